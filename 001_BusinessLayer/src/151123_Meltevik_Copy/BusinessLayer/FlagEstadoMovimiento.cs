@@ -1,0 +1,20 @@
+namespace BusinessLayer
+{
+    public class FlagEstadoMovimiento
+    {
+        public static string Abierto
+        {
+            get { return "A"; }
+        }
+
+        public static string Cerrado
+        {
+            get { return "C"; }
+        }
+
+        public static string Listo
+        {
+            get { return "L"; }
+        }
+    }
+}

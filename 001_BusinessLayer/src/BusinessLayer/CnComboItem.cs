@@ -1,0 +1,14 @@
+namespace BusinessLayer
+{
+    public class CnComboItem
+    {
+        public string Id { get; set; }
+        public string Texto { get; set; }
+
+
+        public override string ToString()
+        {
+            return Texto;
+        }
+    }
+}
