@@ -691,7 +691,7 @@ namespace DataLayer
 
         public static void setDatosServidor()
         {
-            CadenaConexion = "Data Source=" + Servidor + ";Initial Catalog=" + BaseDatos + ";Persist Security Info=True;User ID=" + Usuario + ";Password=" + Password + ";";
+            CadenaConexion = "Data Source=" + Servidor + "," + Puerto + ";Initial Catalog=" + BaseDatos + ";Persist Security Info=True;User ID=" + Usuario + ";Password=" + Password + ";";
             
         }
 
