@@ -1,0 +1,24 @@
+using System;
+using System.Configuration;
+using BusinessLayer;
+using DataLayer;
+
+namespace Enterprise.Tests
+{
+    // Points the code at the stand-ins named in App.config, as the programs do at start.
+    // ENTERPRISE_DB may name another database (e.g. one per working copy).
+    public static class Entorno
+    {
+        static Entorno()
+        {
+            var s = ConfigurationManager.AppSettings;
+            AccesoDatos.setDatosServidor(s["Servidor"], s["Puerto"], s["Usuario"], s["Password"],
+                Environment.GetEnvironmentVariable("ENTERPRISE_DB") ?? s["BaseDatos"]);
+            BlConfiguracion.HOST_WHATSAPP = s["HOST_WHATSAPP"];
+            BlConfiguracion.API_KEY_WHATSAPP = s["API_KEY_WHATSAPP"];
+            BlConfiguracion.ID_WHATSAPP = s["ID_WHATSAPP"];
+        }
+
+        public static void Preparar() { }
+    }
+}
