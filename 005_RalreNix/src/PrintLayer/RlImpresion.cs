@@ -383,7 +383,7 @@ namespace ReportsLayer
             if (!VisibleForm)
             {
                 fr.ExportReport(BlConfiguracion.RRutaTemporal, "Cierre " + DateTime.Parse(FechaA).Day + "-"
-                    + DateTime.Parse(FechaA).Month + "-" + DateTime.Parse(FechaA).Year + " Nro " + CnUtil.addCeros(IdCierre ?? "", 8), "PDF");
+                    + DateTime.Parse(FechaA).Month + "-" + DateTime.Parse(FechaA).Year + " Nro " + CnUtil.addCeros(IdCierre ?? "", 8), "pdf");
             }
             else
             {

@@ -65,10 +65,10 @@ namespace ReportsLayer
                     dt.Rows[i][40],
                     Util.SumaCatch(valor1: dt.Rows[i][7].ToString(), valor2: dt.Rows[i][9].ToString()),
                     Util.SumaCatch(valor1: dt.Rows[i][8].ToString(), valor2: dt.Rows[i][10].ToString()),
-                    Util.CambiaSigno(valor1: dt.Rows[i][9].ToString()),
-                    Util.CambiaSigno(valor1: dt.Rows[i][10].ToString()),
-                    Util.EjeTrans(valor1: dt.Rows[i][11].ToString()),
-                    Util.EjeTrans(valor1: dt.Rows[i][12].ToString()));
+                    Util.CambiaSigno(valor: dt.Rows[i][9].ToString()),
+                    Util.CambiaSigno(valor: dt.Rows[i][10].ToString()),
+                    Util.EjeTrans(valor: dt.Rows[i][11].ToString()),
+                    Util.EjeTrans(valor: dt.Rows[i][12].ToString()));
             }
             ReportParameter[] parameters =
             {
@@ -191,10 +191,10 @@ namespace ReportsLayer
                     dt.Rows[i][40],
                     Util.SumaCatch(valor1: dt.Rows[i][7].ToString(), valor2: dt.Rows[i][9].ToString()),
                     Util.SumaCatch(valor1: dt.Rows[i][8].ToString(), valor2: dt.Rows[i][10].ToString()),
-                    Util.CambiaSigno(valor1: dt.Rows[i][9].ToString()),
-                    Util.CambiaSigno(valor1: dt.Rows[i][10].ToString()),
-                    Util.EjeTrans(valor1: dt.Rows[i][11].ToString()),
-                    Util.EjeTrans(valor1: dt.Rows[i][12].ToString()));
+                    Util.CambiaSigno(valor: dt.Rows[i][9].ToString()),
+                    Util.CambiaSigno(valor: dt.Rows[i][10].ToString()),
+                    Util.EjeTrans(valor: dt.Rows[i][11].ToString()),
+                    Util.EjeTrans(valor: dt.Rows[i][12].ToString()));
             }
             ReportParameter[] parameters =
             {

@@ -21,7 +21,7 @@ namespace ReportsLayer
         {
             try
             {
-                return (double.Parse(valor) >= 0) ? "-" + double.Parse(valor) : "+" + double.Parse(valor);
+                return (double.Parse(valor) >= 0) ? "-" + double.Parse(valor) : "+" + -double.Parse(valor);
             }
             catch (System.Exception)
             {
@@ -99,6 +99,7 @@ namespace ReportsLayer
             System.String fromText = "";
 
             value = System.Math.Truncate(value);
+            if (value < 0) return "MENOS " + toText(-value);
 
             if (value == 0)
             {
