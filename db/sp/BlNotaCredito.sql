@@ -1,0 +1,27 @@
+-- Procedures called by BusinessLayer.BlNotaCredito
+-- addNotaCredito: registers a credit note and gives back its new code (NC + 8 digits) as the OUTPUT value.
+CREATE OR REPLACE FUNCTION spAddNotaCredito(INOUT p_codnotacredito varchar, p_coddocumento varchar, p_seriedoc varchar,
+    p_nrodoc varchar, p_codigomovimiento varchar, p_idcliente int, p_monto numeric, p_noafecto numeric, p_estado varchar,
+    p_estadonota varchar, p_reponsable varchar, p_fechaemision timestamp, p_fecharegistro timestamp,
+    p_codestablecimiento varchar, p_periodo varchar, p_idtiponotacredito int, p_glosa varchar, p_codigoventa varchar,
+    p_idfactura int, p_cobronota numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    p_codnotacredito := 'NC' || lpad(nextval('notacredito_seq')::text, 8, '0');
+    INSERT INTO notacredito VALUES (p_codnotacredito, p_coddocumento, p_seriedoc, p_nrodoc, p_codigomovimiento, p_idcliente,
+        p_monto, p_noafecto, p_estado, p_estadonota, p_reponsable, p_fechaemision, p_fecharegistro, p_codestablecimiento,
+        p_periodo, p_idtiponotacredito, p_glosa, p_codigoventa, p_idfactura, p_cobronota);
+END $$;
+
+-- A sale's payment taken from the not-applied amount of the client's credit note:
+-- the OUTPUT value is what remains not applied (0 when the client has no such note).
+CREATE OR REPLACE FUNCTION sp_nota_credito_modificar_no_afecto_registro_cobro_venta(INOUT p_idcliente double precision,
+    p_codnotacredito varchar, p_monto double precision)
+LANGUAGE plpgsql AS $$
+DECLARE resto numeric;
+BEGIN
+    UPDATE notacredito SET noafecto = noafecto - p_monto::numeric
+        WHERE codnotacredito = p_codnotacredito AND idcliente = p_idcliente
+        RETURNING noafecto INTO resto;
+    p_idcliente := coalesce(resto, 0);
+END $$;
