@@ -1,0 +1,41 @@
+-- Procedures called by BusinessLayer.BlProducto
+-- Stock card of the warehouse's products (an empty code or a 0 filter takes every product), by product and date.
+CREATE OR REPLACE FUNCTION spKardex(p_codigoproducto varchar, p_codalmacen varchar, p_idcategoria int, p_idmodelo int)
+RETURNS TABLE ("Fecha" timestamp, "Detalle" varchar, "CantEntra" numeric, "PrecioEntra" numeric, "TotalEntra" numeric,
+    "CantSal" numeric, "PrecioSal" numeric, "TotalSal" numeric, "Producto" varchar, "CodigoProducto" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT m.fechaoperacion, (m.codigomovimiento || ' ' || coalesce(m.observacion, ''))::varchar,
+        CASE WHEN m.tipomovimiento = 'E' THEN d.cantidad ELSE 0 END, CASE WHEN m.tipomovimiento = 'E' THEN d.precio ELSE 0 END,
+        CASE WHEN m.tipomovimiento = 'E' THEN d.cantidad * d.precio ELSE 0 END,
+        CASE WHEN m.tipomovimiento = 'S' THEN d.cantidad ELSE 0 END, CASE WHEN m.tipomovimiento = 'S' THEN d.precio ELSE 0 END,
+        CASE WHEN m.tipomovimiento = 'S' THEN d.cantidad * d.precio ELSE 0 END, p.descripcion, p.codigoproducto
+        FROM detallemovimiento d JOIN movimiento m ON m.idmovimiento = d.idmovimiento
+        JOIN producto p ON p.codigoproducto = d.codigoproducto
+        WHERE m.codigoalmacen = p_codalmacen AND (coalesce(p_codigoproducto, '') = '' OR p.codigoproducto = p_codigoproducto)
+          AND (p_idcategoria = 0 OR p.idcategoria = p_idcategoria) AND (p_idmodelo = 0 OR p.idmodelo = p_idmodelo)
+        ORDER BY p.codigoproducto, m.fechaoperacion, m.idmovimiento;
+END $$;
+
+-- Products sharing their description with another product.
+CREATE OR REPLACE FUNCTION spGetProductosRepetidos()
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "NombreMarca" varchar, "NombreModelo" varchar, "REP" bigint)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, p.marca, p.modelo, r.n
+        FROM producto p JOIN (SELECT descripcion, count(*) AS n FROM producto GROUP BY descripcion HAVING count(*) > 1) r
+        ON r.descripcion = p.descripcion ORDER BY p.descripcion, p.codigoproducto;
+END $$;
+
+-- The warehouse's products with their stock (0 = every family / brand).
+CREATE OR REPLACE FUNCTION spFillProductoCSV(p_codigoalmacen varchar, p_idfamilia int, p_idmarca int)
+RETURNS TABLE ("Codigo" varchar, "Descripcion" varchar, "Stock" numeric, "PVenta" numeric, "Marca" varchar, "Modelo" varchar,
+    "Presentacion" varchar, "UPCOMPRA" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, a.stock, p.pventa, p.marca, p.modelo, p.presentacion, p.ultimopcompra
+        FROM producto p JOIN productoalmacen a ON a.codigoproducto = p.codigoproducto
+        WHERE a.codigoalmacen = p_codigoalmacen AND (p_idfamilia = 0 OR p.idfamilia = p_idfamilia)
+          AND (p_idmarca = 0 OR p.idmarca = p_idmarca)
+        ORDER BY p.codigoproducto;
+END $$;

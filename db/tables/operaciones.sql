@@ -1,0 +1,21 @@
+CREATE TABLE operaciones (
+    idoperacion serial PRIMARY KEY,
+    idcajachica int,
+    codfichagasto varchar(20),
+    tipo varchar(10),
+    codigotipooperacion varchar(5),
+    tipooperacion varchar(50),
+    tipogasto varchar(30),
+    concepto varchar(200),
+    detalle varchar(200),
+    monto numeric(18, 2),
+    formapago varchar(30),
+    fechaoperacion timestamp,
+    fecharegistro timestamp,
+    proveedor varchar(150),
+    codproyecto varchar(20),
+    seriefact varchar(10),
+    nrofact varchar(20),
+    responsable varchar(100),
+    estado varchar(10)
+);
