@@ -18,8 +18,6 @@ namespace Microsoft.Reporting.WinForms
 
         public string ReportEmbeddedResource { get; set; }
 
-        public string ReportPath { get; set; }
-
         public string DisplayName { get; set; }
 
         public Collection<ReportDataSource> DataSources { get; } = new Collection<ReportDataSource>();
@@ -34,13 +32,6 @@ namespace Microsoft.Reporting.WinForms
         }
 
         public IList<ReportParameter> GetParameters() => parametros.AsReadOnly();
-
-        public void Refresh() { }
-
-        public byte[] Render(string format)
-        {
-            return Render(format, null, out _, out _, out _, out _, out _);
-        }
 
         public byte[] Render(string format, string deviceInfo, out string mimeType, out string encoding,
             out string fileNameExtension, out string[] streams, out Warning[] warnings)
@@ -63,7 +54,7 @@ namespace Microsoft.Reporting.WinForms
             }
         }
 
-        internal string Titulo => DisplayName ?? Path.GetFileNameWithoutExtension(ReportPath ?? ReportEmbeddedResource ?? "");
+        internal string Titulo => DisplayName ?? ReportEmbeddedResource;
 
         internal static DataTable Tabla(ReportDataSource ds) => ds.Value as DataTable ?? new DataTable();
 
@@ -147,8 +138,6 @@ namespace Microsoft.Reporting.WinForms
 
     public class ReportDataSource
     {
-        public ReportDataSource() { }
-
         public ReportDataSource(string name, object dataSourceValue)
         {
             Name = name;
