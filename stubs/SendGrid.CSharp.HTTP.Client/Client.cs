@@ -33,10 +33,10 @@ namespace SendGrid.CSharp.HTTP.Client
         private readonly string version;
         private readonly string urlPath;
 
-        public Client(string host, Dictionary<string, string> default_headers = null, string version = null, string urlPath = null)
+        public Client(string host, Dictionary<string, string> requestHeaders = null, string version = null, string urlPath = null)
         {
             this.host = host;
-            defaultHeaders = default_headers ?? new Dictionary<string, string>();
+            defaultHeaders = requestHeaders ?? new Dictionary<string, string>();
             this.version = version;
             this.urlPath = urlPath ?? "";
         }

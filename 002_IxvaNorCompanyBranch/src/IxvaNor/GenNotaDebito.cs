@@ -47,7 +47,7 @@ namespace IxvaNor
                 }
 
                 var headers = new Dictionary<string, string> { };
-                dynamic sg = new Client(host: WEB_FACTURACION, default_headers: headers);
+                dynamic sg = new Client(host: WEB_FACTURACION, requestHeaders: headers);
                 var login = new Dictionary<string, string> { };
 
                 dynamic response_sg = await sg.login.get(queryParams: "", requestHeaders: login);
@@ -57,7 +57,7 @@ namespace IxvaNor
                 login.Clear();
                 login.Add("Authorization", "Bearer " + API_KEY);
                 login.Add("Content-Type", "application/json");
-                response_sg = await sg.documents.api.post(requestBody: requestBody.ToString(), requestHeaders: login);
+                response_sg = await sg.api.documents.post(requestBody: requestBody.ToString(), requestHeaders: login);
 
 
                 log.Info("<Response> StatusCode - " + ((int)response_sg.StatusCode).ToString());

@@ -5,15 +5,17 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using WhatsAppRest.Entidades;
-using WhatsAppRest.Utilitarios;
 
 namespace WhatsAppRest.Metodos
 {
-    public class SendSingleChat
+    public class WhatsAppSingleChat
     {
 
-        public static async Task<DTOWhatsApp> Execute(DTOWhatsApp objWhatsApp)
+        public static async Task<DTOWhatsApp> Execute(DTOWhatsApp objWhatsApp, string adjunto)
         {
+            if (!string.IsNullOrEmpty(adjunto))
+                return await WhatsAppBulkChat.Execute(objWhatsApp, adjunto);
+
             DTOWhatsApp objRespuesta = new DTOWhatsApp();
 
             var urlSendMessage = objWhatsApp.sendSingle ? $"{BlConfiguracion.HOST_WHATSAPP}?secret=" + EncodeQueryValue(objWhatsApp.secret) + "&account=" + EncodeQueryValue(objWhatsApp.account) + "&recipient=" + EncodeQueryValue(objWhatsApp.recipient) + "&type=" + EncodeQueryValue(objWhatsApp.type.ToString()) + "&message=" + EncodeQueryValue(objWhatsApp.message) : $"{BlConfiguracion.HOST_WHATSAPP}.bulk?secret=" + EncodeQueryValue(objWhatsApp.secret) + "&account=" + EncodeQueryValue(objWhatsApp.account) + "&campaign=" + EncodeQueryValue(objWhatsApp.campaign) + "&recipients=" + EncodeQueryValue(objWhatsApp.recipient) + "&type=" + EncodeQueryValue(objWhatsApp.type.ToString()) + "&message=" + EncodeQueryValue(objWhatsApp.message);

@@ -17,7 +17,7 @@ namespace WhatsAppRest.Metodos
             {
                 try
                 {
-                    string apiUrl = @"https://whatsexpress.com/new/api/get/wa.accounts?secret=" + BlConfiguracion.API_KEY_WHATSAPP;
+                    string apiUrl = BlConfiguracion.HOST_WHATSAPP.Replace("/send/whatsapp", "/get/wa.accounts") + "?secret=" + BlConfiguracion.API_KEY_WHATSAPP;
                     HttpResponseMessage response = await client.GetAsync(apiUrl);
 
                     if (response.IsSuccessStatusCode)

@@ -19,7 +19,7 @@ namespace WhatsAppRest.Metodos
                 try
                 {
 
-                    string apiUrl = @"https://whatsexpress.com/new/api/send/whatsapp?secret=" + BlConfiguracion.API_KEY_WHATSAPP +
+                    string apiUrl = BlConfiguracion.HOST_WHATSAPP + "?secret=" + BlConfiguracion.API_KEY_WHATSAPP +
                                     "&account=" + BlConfiguracion.ID_WHATSAPP +
                                     "&recipient=+51900000000" +
                                     "&type=media" +

@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using System.Net.Http;
+using System.IO;
 using WhatsAppRest.Entidades;
 using BusinessLayer;
 using System.Net.Http.Headers;
@@ -8,9 +9,9 @@ using Newtonsoft.Json;
 
 namespace WhatsAppRest.Metodos
 {
-    public class WhatsAppSendChat
+    public class WhatsAppBulkChat
     {
-        public static async Task<DTOWhatsApp> Execute( DTOWhatsApp objWhatsApp )
+        public static async Task<DTOWhatsApp> Execute( DTOWhatsApp objWhatsApp, string adjunto )
         {
             DTOWhatsApp whatsApp =  new DTOWhatsApp();
 
@@ -20,35 +21,47 @@ namespace WhatsAppRest.Metodos
                 {
                     string apiUrl = objWhatsApp.sendSingle ?
                                     BlConfiguracion.HOST_WHATSAPP + "?" +
-                                    "secret=" + objWhatsApp.secret +
-                                    "&account=" + objWhatsApp.account +
-                                    "&recipient=" + objWhatsApp.recipient +
-                                    "&type=" + objWhatsApp.type.ToString() +
-                                    "&message=" + objWhatsApp.message :
+                                    "secret=" + Uri.EscapeDataString(objWhatsApp.secret ?? "") +
+                                    "&account=" + Uri.EscapeDataString(objWhatsApp.account ?? "") +
+                                    "&recipient=" + Uri.EscapeDataString(objWhatsApp.recipient ?? "") +
+                                    "&type=" + (string.IsNullOrEmpty(adjunto) ? objWhatsApp.type.ToString() : "media") +
+                                    "&message=" + Uri.EscapeDataString(objWhatsApp.message ?? "") :
 
                                     BlConfiguracion.HOST_WHATSAPP + ".bulk?" +
-                                    "secret=" + objWhatsApp.secret +
-                                    "&account=" + objWhatsApp.account +
-                                    "&campaign=" + objWhatsApp.campaign +
-                                    "&recipients=" + objWhatsApp.recipient +
-                                    "&type=" + objWhatsApp.type.ToString() +
-                                    "&message=" + objWhatsApp.message;
-                    HttpResponseMessage response = await client.PostAsync(apiUrl, null);
+                                    "secret=" + Uri.EscapeDataString(objWhatsApp.secret ?? "") +
+                                    "&account=" + Uri.EscapeDataString(objWhatsApp.account ?? "") +
+                                    "&campaign=" + Uri.EscapeDataString(objWhatsApp.campaign ?? "") +
+                                    "&recipients=" + Uri.EscapeDataString(objWhatsApp.recipient ?? "") +
+                                    "&type=" + (string.IsNullOrEmpty(adjunto) ? objWhatsApp.type.ToString() : "media") +
+                                    "&message=" + Uri.EscapeDataString(objWhatsApp.message ?? "");
+                    MultipartFormDataContent formData = null;
+                    if (!string.IsNullOrEmpty(adjunto))
+                    {
+                        formData = new MultipartFormDataContent();
+                        formData.Add(new ByteArrayContent(File.ReadAllBytes(adjunto)), "media_file", Path.GetFileName(adjunto));
+                    }
+                    HttpResponseMessage response = await client.PostAsync(apiUrl, formData).ConfigureAwait(false);
+                    string responseBody = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
 
                     if (response.IsSuccessStatusCode)
                     {
                         
-                        string responseBody = await response.Content.ReadAsStringAsync();
                         Console.WriteLine(responseBody);
                     }
                     else
                     {
                         Console.WriteLine($"Error: {response.StatusCode}");
                     }
+
+                    dynamic data = JsonConvert.DeserializeObject<object>(responseBody);
+                    whatsApp.body_success = data.data;
+                    whatsApp.body_message = data.message;
+                    whatsApp.body_statusCode = data.status;
                 }
                 catch (Exception ex)
                 {
                     Console.WriteLine("Error: " + ex.Message);
+                    whatsApp.body_message = ex.Message;
                 }
             }
 

@@ -1,0 +1,7 @@
+namespace WhatsAppRest.Entidades
+{
+    public enum EType
+    {
+        PHONE
+    }
+}
