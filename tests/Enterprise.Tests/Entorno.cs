@@ -2,6 +2,10 @@ using System;
 using System.Configuration;
 using BusinessLayer;
 using DataLayer;
+using Xunit;
+
+// The tests share the database, the stand-ins and the static session state: run them one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Enterprise.Tests
 {
