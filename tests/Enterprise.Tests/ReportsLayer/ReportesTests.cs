@@ -141,7 +141,7 @@ namespace Enterprise.Tests.ReportsLayer
             Assert.Contains("SaldoFinal: 340", texto);
 
             DataRow correo = new BlConfigEmpresa { IdEmpresa = 1 }.getCorreoConfigEmpresa("A01").Rows[0];
-            string asunto = "Resumen Caja : PRINCIPAL " + id;
+            string asunto = "Resumen Caja : PRINCIPAL " + Guid.NewGuid().ToString("N");
             new CorreoEnviar
             {
                 CorreoRemitente = correo["CorreoOrigen"] + "",
