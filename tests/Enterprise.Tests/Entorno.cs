@@ -21,6 +21,18 @@ namespace Enterprise.Tests
             BlConfiguracion.HOST_WHATSAPP = s["HOST_WHATSAPP"];
             BlConfiguracion.API_KEY_WHATSAPP = s["API_KEY_WHATSAPP"];
             BlConfiguracion.ID_WHATSAPP = s["ID_WHATSAPP"];
+
+            // the session of the seeded administrator (db/seed/000_sesion.sql) in the warehouse 001
+            BlConfiguracion.CIdUsuario = 1;
+            BlConfiguracion.CNombreUsuario = "admin";
+            BlConfiguracion.CIdPersonal = 1;
+            BlConfiguracion.CResponsable = "ADMINISTRADOR DEL SISTEMA";
+            BlConfiguracion.CIdGrupo = 1;
+            BlConfiguracion.CCodigoAlmacen = "001";
+            BlConfiguracion.CNombreAlmacen = "PRINCIPAL";
+            BlConfiguracion.CIdCajaBanco = 1;
+            BlConfiguracion.CNombreCaja = "CAJA PRINCIPAL";
+            BlConfiguracion.ENombreEmpresa = "EMPRESA DEMO S.A.C.";
         }
 
         public static void Preparar() { }

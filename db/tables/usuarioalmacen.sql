@@ -1,0 +1,5 @@
+CREATE TABLE usuarioalmacen (
+    idusuario int,
+    codigoalmacen varchar(10),
+    PRIMARY KEY (idusuario, codigoalmacen)
+);

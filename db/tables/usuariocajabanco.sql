@@ -1,0 +1,5 @@
+CREATE TABLE usuariocajabanco (
+    idusuario int,
+    idcajabanco int,
+    PRIMARY KEY (idusuario, idcajabanco)
+);
