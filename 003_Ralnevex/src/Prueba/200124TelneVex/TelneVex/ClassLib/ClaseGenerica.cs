@@ -47,7 +47,6 @@ namespace Ralnevex.ClassLib
             try
             {
 
-                    OfficeOpenXml.ExcelPackage.LicenseContext = OfficeOpenXml.LicenseContext.Commercial;
 
                     using (OfficeOpenXml.ExcelPackage package = new OfficeOpenXml.ExcelPackage())
                     {
