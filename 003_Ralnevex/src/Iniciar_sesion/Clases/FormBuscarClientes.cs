@@ -195,8 +195,8 @@ namespace Ralnevex.Ventas
                         nuevaSincronizacion(blCliente);
                     }
                 }
-
-                dataGrid.DataSource = blCliente.fillCliente(textBuscar.Text);
+                else
+                    dataGrid.DataSource = blCliente.fillCliente(textBuscar.Text);
                 if (dataGrid.DataSource != null)
                 {
                     dataGrid.Columns["IdCliente"].Visible = false;
@@ -444,6 +444,7 @@ namespace Ralnevex.Ventas
             this.groupPanel1.BackColor = System.Drawing.Color.Transparent;
             this.groupPanel1.CanvasColor = System.Drawing.SystemColors.Control;
             this.groupPanel1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
+            this.groupPanel1.Controls.Add(this.cbTipoBuscar);
             this.groupPanel1.Controls.Add(this.textBuscar);
             this.groupPanel1.Controls.Add(this.buttonBuscar);
             this.groupPanel1.Location = new System.Drawing.Point(12, 12);
@@ -487,9 +488,9 @@ namespace Ralnevex.Ventas
             this.textBuscar.Border.Class = "TextBoxBorder";
             this.textBuscar.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.textBuscar.FocusHighlightEnabled = true;
-            this.textBuscar.Location = new System.Drawing.Point(10, 3);
+            this.textBuscar.Location = new System.Drawing.Point(183, 3);
             this.textBuscar.Name = "textBuscar";
-            this.textBuscar.Size = new System.Drawing.Size(470, 20);
+            this.textBuscar.Size = new System.Drawing.Size(319, 20);
             this.textBuscar.TabIndex = 0;
             this.textBuscar.WatermarkText = "Ingrese el texto a buscar y presione la tecla enter";
             this.textBuscar.TextChanged += new System.EventHandler(this.textBuscar_TextChanged);

@@ -1,0 +1,4 @@
+-- The establishments (warehouses). '001' is the main one the session starts in.
+INSERT INTO almacen (codigoalmacen, nombrealmacen, direccion, iddistrito, estado) VALUES
+    ('001', 'PRINCIPAL', 'AV. LARCO 101', 150122, 'H'),
+    ('002', 'SUCURSAL AREQUIPA', 'CALLE MERCADERES 200', 40101, 'H');

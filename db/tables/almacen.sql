@@ -1,0 +1,7 @@
+CREATE TABLE almacen (
+    codigoalmacen varchar(10) PRIMARY KEY,
+    nombrealmacen varchar(100),
+    direccion varchar(200),
+    iddistrito int,
+    estado varchar(1)
+);

@@ -1,0 +1,4 @@
+CREATE TABLE departamento (
+    iddepartamento int PRIMARY KEY,
+    nombredepartamento varchar(100)
+);

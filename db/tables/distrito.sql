@@ -1,0 +1,5 @@
+CREATE TABLE distrito (
+    iddistrito int PRIMARY KEY,
+    idprovincia int,
+    nombredistrito varchar(100)
+);

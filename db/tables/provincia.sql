@@ -1,0 +1,5 @@
+CREATE TABLE provincia (
+    idprovincia int PRIMARY KEY,
+    iddepartamento int,
+    nombreprovincia varchar(100)
+);
