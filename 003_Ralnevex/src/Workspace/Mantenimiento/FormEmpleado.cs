@@ -36,6 +36,9 @@ namespace Ralnevex.Mantenimiento
         private global::DevComponents.DotNetBar.Controls.ComboBoxEx cbEstado;
         private global::DevComponents.Editors.ComboItem comboItem1;
         private global::DevComponents.Editors.ComboItem comboItem2;
+        private global::DevComponents.DotNetBar.ButtonX buttonGuardar;
+        private global::DevComponents.DotNetBar.ButtonX buttonLimpiar;
+        private global::DevComponents.DotNetBar.ButtonX buttonCancelar;
         #endregion
         #region Accessors
         public bool ExisteCambios
@@ -261,6 +264,9 @@ namespace Ralnevex.Mantenimiento
             this.lbEstado = new DevComponents.DotNetBar.LabelX();
             this.cbCargos = new DevComponents.DotNetBar.Controls.ComboBoxEx();
             this.lbCargos = new DevComponents.DotNetBar.LabelX();
+            this.buttonGuardar = new DevComponents.DotNetBar.ButtonX();
+            this.buttonLimpiar = new DevComponents.DotNetBar.ButtonX();
+            this.buttonCancelar = new DevComponents.DotNetBar.ButtonX();
             this.gbPanel.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -500,12 +506,50 @@ namespace Ralnevex.Mantenimiento
             this.lbCargos.TabIndex = 13;
             this.lbCargos.Text = "CARGO";
             // 
+            // buttonGuardar
+            // 
+            this.buttonGuardar.ColorTable = DevComponents.DotNetBar.eButtonColor.Flat;
+            this.buttonGuardar.Image = global::Ralnevex.Properties.Resources.accept;
+            this.buttonGuardar.Location = new System.Drawing.Point(155, 240);
+            this.buttonGuardar.Name = "buttonGuardar";
+            this.buttonGuardar.Size = new System.Drawing.Size(97, 30);
+            this.buttonGuardar.TabIndex = 15;
+            this.buttonGuardar.Text = "Guardar";
+            this.buttonGuardar.Click += new System.EventHandler(this.buttonGuardar_Click);
+            // 
+            // buttonLimpiar
+            // 
+            this.buttonLimpiar.ColorTable = DevComponents.DotNetBar.eButtonColor.Flat;
+            this.buttonLimpiar.Image = global::Ralnevex.Properties.Resources.MantNew;
+            this.buttonLimpiar.Location = new System.Drawing.Point(260, 240);
+            this.buttonLimpiar.Name = "buttonLimpiar";
+            this.buttonLimpiar.Size = new System.Drawing.Size(97, 30);
+            this.buttonLimpiar.TabIndex = 16;
+            this.buttonLimpiar.Text = "Limpiar";
+            this.buttonLimpiar.Click += new System.EventHandler(this.buttonLimpiar_Click);
+            // 
+            // buttonCancelar
+            // 
+            this.buttonCancelar.ColorTable = DevComponents.DotNetBar.eButtonColor.Flat;
+            this.buttonCancelar.Image = global::Ralnevex.Properties.Resources.FormCancel;
+            this.buttonCancelar.Location = new System.Drawing.Point(365, 240);
+            this.buttonCancelar.Name = "buttonCancelar";
+            this.buttonCancelar.Size = new System.Drawing.Size(97, 30);
+            this.buttonCancelar.TabIndex = 17;
+            this.buttonCancelar.Text = "Cancelar";
+            this.buttonCancelar.Click += new System.EventHandler(this.buttonCancelar_Click);
+            // 
             // FormEmpleado
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(493, 292);
             this.Controls.Add(this.gbPanel);
+            this.Controls.Add(this.buttonGuardar);
+            this.Controls.Add(this.buttonLimpiar);
+            this.Controls.Add(this.buttonCancelar);
+            this.AcceptButton = this.buttonGuardar;
+            this.CancelButton = this.buttonCancelar;
             this.DoubleBuffered = true;
             this.EnableGlass = false;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
