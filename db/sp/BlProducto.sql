@@ -39,3 +39,42 @@ BEGIN
           AND (p_idmarca = 0 OR p.idmarca = p_idmarca)
         ORDER BY p.codigoproducto;
 END $$;
+
+-- A product with every id of its catalog (the brand and model names are kept beside the ids for the reports).
+CREATE OR REPLACE FUNCTION spAddProducto(p_codigoproducto varchar, p_subcodigo varchar, p_descripcion varchar, p_codigofabrica varchar,
+    p_seriefabrica varchar, p_reorden double precision, p_caracteristicas varchar, p_idcategoria int, p_idmodelo int,
+    p_idestadoproducto int, p_pventa double precision, p_pventaantes double precision, p_estado varchar, p_idtipounidadmedida int,
+    p_idubicacion int, p_idmaterial int, p_idtalla int, p_ultimopcompra double precision, p_enkardex varchar,
+    p_pventamedio double precision, p_pventaminimo double precision, p_esluna varchar, p_comision double precision)
+RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    INSERT INTO producto (codigoproducto, subcodigo, descripcion, caracteristicas, idcategoria, idmodelo, pventa, estado,
+        idtipounidadmedida, idubicacion, idmaterial, idtalla, ultimopcompra, enkardex, pventamedio, pventaminimo,
+        idmarca, marca, modelo, idfamilia)
+    SELECT p_codigoproducto, p_subcodigo, p_descripcion, p_caracteristicas, p_idcategoria, p_idmodelo, p_pventa, p_estado,
+        p_idtipounidadmedida, p_idubicacion, p_idmaterial, p_idtalla, p_ultimopcompra, p_enkardex, p_pventamedio, p_pventaminimo,
+        mo.idmarca, ma.nombremarca, mo.nombremodelo,
+        (SELECT l.idfamilia FROM categoria c JOIN linea l ON l.idlinea = c.idlinea WHERE c.idcategoria = p_idcategoria)
+    FROM (SELECT 1) uno LEFT JOIN modelo mo ON mo.idmodelo = p_idmodelo LEFT JOIN marca ma ON ma.idmarca = mo.idmarca;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
+-- Highest numeric product code (Maximo), whether other codes exist (Existe) and how many products there are (Filas).
+CREATE OR REPLACE FUNCTION spGetMaxCodProducto()
+RETURNS TABLE ("Maximo" varchar, "Existe" varchar, "Filas" bigint)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT max(CASE WHEN p.codigoproducto ~ '^[0-9]+$' THEN p.codigoproducto::bigint END)::varchar,
+        (CASE WHEN count(*) > 0 THEN 'S' ELSE 'N' END)::varchar, count(*) FROM producto p;
+END $$;
+
+-- The product that already has this sub-code.
+CREATE OR REPLACE FUNCTION spIsExisteProdPorSubCodigo(p_subcodigo varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion FROM producto p WHERE p.subcodigo = p_subcodigo;
+END $$;

@@ -9,5 +9,15 @@ CREATE TABLE producto (
     idcategoria int,
     idmodelo int,
     idfamilia int,
-    idmarca int
+    idmarca int,
+    subcodigo varchar(50),
+    caracteristicas varchar(200),
+    estado varchar(1),
+    enkardex varchar(1),
+    idtipounidadmedida int,
+    idubicacion int,
+    idmaterial int,
+    idtalla int,
+    pventamedio numeric(18, 2),
+    pventaminimo numeric(18, 2)
 );

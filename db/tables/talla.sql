@@ -1,0 +1,4 @@
+CREATE TABLE talla (
+    idtalla serial PRIMARY KEY,
+    nombretalla varchar(100)
+);
