@@ -200,7 +200,7 @@ namespace Ralnevex.ClassLib
                     WhatsAppRest.Entidades.DTOWhatsApp dtoWhatsApp = new WhatsAppRest.Entidades.DTOWhatsApp
                     {
                         secret = BlConfiguracion.API_KEY_WHATSAPP,
-                        account = "YOUR_WHATSAPP_ACCOUNT_ID",
+                        account = BlConfiguracion.ID_WHATSAPP,
                         recipient = obtenerTelefonosPais(telefono),
                         type = eType,
                         message = mensaje,
@@ -242,7 +242,7 @@ namespace Ralnevex.ClassLib
                     WhatsAppRest.Entidades.DTOWhatsApp dtoWhatsApp = new WhatsAppRest.Entidades.DTOWhatsApp
                     {
                         secret = BlConfiguracion.API_KEY_WHATSAPP,
-                        account = "YOUR_WHATSAPP_ACCOUNT_ID",
+                        account = BlConfiguracion.ID_WHATSAPP,
                         recipient = obtenerTelefonosPais(telefono),
                         campaign = "Bulk",
                         type = eType,
@@ -277,7 +277,7 @@ namespace Ralnevex.ClassLib
                         WhatsAppRest.Entidades.DTOWhatsApp dtoWhatsApp = new WhatsAppRest.Entidades.DTOWhatsApp
                         {
                             secret = BlConfiguracion.API_KEY_WHATSAPP,
-                            account = "YOUR_WHATSAPP_ACCOUNT_ID",
+                            account = BlConfiguracion.ID_WHATSAPP,
                             recipient = obtenerTelefonosPais(telefono),
                             campaign = "Bulk",
                             type = eType,
@@ -326,7 +326,7 @@ namespace Ralnevex.ClassLib
                         WhatsAppRest.Entidades.DTOWhatsApp dtoWhatsApp = new WhatsAppRest.Entidades.DTOWhatsApp
                         {
                             secret = BlConfiguracion.API_KEY_WHATSAPP,
-                            account = "YOUR_WHATSAPP_ACCOUNT_ID",
+                            account = BlConfiguracion.ID_WHATSAPP,
                             recipient = obtenerTelefonosPais(datosCliente[i][0].ToString()),
                             campaign = "Bulk",
                             type = eType,

@@ -14,7 +14,7 @@ namespace WhatsAppRest.Metodos
         public static async Task<DTOWhatsApp> Execute(DTOWhatsApp objWhatsApp, string adjunto)
         {
             if (!string.IsNullOrEmpty(adjunto))
-                return await WhatsAppBulkChat.Execute(objWhatsApp, adjunto);
+                return await WhatsAppBulkChat.Execute(objWhatsApp, adjunto).ConfigureAwait(false);
 
             DTOWhatsApp objRespuesta = new DTOWhatsApp();
 
@@ -23,7 +23,7 @@ namespace WhatsAppRest.Metodos
             var headers = new Dictionary<string, string>();
             dynamic client = new Client(urlSendMessage, headers);
             var requestHeaders = new Dictionary<string, string>();
-            dynamic response = await client.post(requestBody: requestData, requestHeaders: requestHeaders);
+            dynamic response = await client.post(requestBody: requestData, requestHeaders: requestHeaders).ConfigureAwait(false);
 
             dynamic data = JsonConvert.DeserializeObject<object>(response.Body.ReadAsStringAsync().Result);
 
