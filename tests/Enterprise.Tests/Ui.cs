@@ -15,7 +15,7 @@ namespace Enterprise.Tests
         public DialogResult Respuesta = DialogResult.Yes;
         private readonly List<Form> abiertos = new List<Form>();
         private readonly Timer reloj = new Timer { Interval = 50 };
-        private readonly List<KeyValuePair<Type, Action<Form>>> dialogos = new List<KeyValuePair<Type, Action<Form>>>();
+        private readonly List<KeyValuePair<Func<Form, bool>, Action<Form>>> dialogos = new List<KeyValuePair<Func<Form, bool>, Action<Form>>>();
         private Exception fallo;
 
         public Ui()
@@ -29,17 +29,45 @@ namespace Enterprise.Tests
         /// <summary>When a form of type T opens (e.g. with ShowDialog), runs the action on it once.</summary>
         public void AlAbrir<T>(Action<T> accion) where T : Form
         {
-            dialogos.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => accion((T)f)));
+            AlAbrir(f => f is T, f => accion((T)f), typeof(T).Name);
         }
+
+        private readonly List<string> esperados = new List<string>();
+
+        private void AlAbrir(Func<Form, bool> es, Action<Form> accion, string nombre)
+        {
+            dialogos.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(es, accion));
+            esperados.Add(nombre);
+        }
+
+        /// <summary>When Mono's save-file dialog opens, types the path and clicks Save.</summary>
+        public void AlGuardarComo(string ruta)
+        {
+            AlAbrir(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm", f =>
+            {
+                Label etiqueta = Todos(f).OfType<Label>().First(l => l.Text == "File name:");
+                Todos(f).OfType<ComboBox>().OrderBy(c => Math.Abs(c.Top - etiqueta.Top)).First().Text = ruta;
+                Todos(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+            }, "SaveFileDialog");
+        }
+
+        /// <summary>Closes the next box shown with MessageBox.Show directly (not through MensajesBox).</summary>
+        public void AlMessageBox()
+        {
+            AlAbrir(f => f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm", f => f.Close(), "MessageBox");
+        }
+
+        private static IEnumerable<Control> Todos(Control c) => c.Controls.Cast<Control>().SelectMany(h => new[] { h }.Concat(Todos(h)));
 
         private void AtenderDialogos()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                int i = dialogos.FindIndex(d => d.Key.IsInstanceOfType(f));
+                int i = dialogos.FindIndex(d => d.Key(f));
                 if (i < 0 || !f.Visible) continue;
                 var accion = dialogos[i].Value;
                 dialogos.RemoveAt(i);
+                esperados.RemoveAt(i);
                 try { accion(f); }
                 catch (Exception ex) { fallo = fallo ?? ex; f.Close(); }
             }
@@ -84,7 +112,7 @@ namespace Enterprise.Tests
             MensajesBox.Mostrar = MessageBox.Show;
             // an assertion that failed inside a dialog fails the test
             if (fallo != null) throw new Exception("Failed inside a dialog", fallo);
-            if (dialogos.Count > 0) throw new Exception("Dialog never opened: " + dialogos[0].Key.Name);
+            if (dialogos.Count > 0) throw new Exception("Dialog never opened: " + esperados[0]);
         }
     }
 }
