@@ -25,3 +25,24 @@ BEGIN
         RETURNING noafecto INTO resto;
     p_idcliente := coalesce(resto, 0);
 END $$;
+
+-- The note with its type's SUNAT code (cod: 01 annulment, 07 return, ...).
+CREATE OR REPLACE FUNCTION spGetNotaCredito(p_codnotacredito varchar)
+RETURNS TABLE ("CodNotaCredito" varchar, cod varchar, "Monto" numeric, "Glosa" varchar, external_id varchar, link_pdf varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT n.codnotacredito, lpad(n.idtiponotacredito::text, 2, '0')::varchar, n.monto, n.glosa, n.external_id, n.link_pdf
+        FROM notacredito n WHERE n.codnotacredito = p_codnotacredito;
+END $$;
+
+-- Stores the e-invoicing service's answer for the note.
+CREATE OR REPLACE FUNCTION spEnviadoSunatNotaCredito(p_codnotacredito varchar, p_external_id varchar, p_link_pdf varchar, p_hash varchar)
+RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    UPDATE notacredito SET external_id = p_external_id, link_pdf = p_link_pdf, hash = p_hash, estadonota = 'ENVIADA'
+        WHERE codnotacredito = p_codnotacredito;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;

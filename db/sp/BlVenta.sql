@@ -21,3 +21,21 @@ BEGIN
         FROM cobroventa c JOIN venta v ON v.idventa = c.idventa
         WHERE c.idcajachica = p_idcajachica AND v.idcajachica <> p_idcajachica ORDER BY c.fecharegistro;
 END $$;
+
+-- The sale's payment terms (1 cash, 2 instalments) and total.
+CREATE OR REPLACE FUNCTION spGetDatosVenta(p_codigoventa varchar)
+RETURNS TABLE ("CodigoVenta" varchar, "FechaOperacion" timestamp, "Total" numeric, condicion_pago int, cuotas int, dias_cuotas int)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT v.codigoventa, v.fechaventa, v.total, v.condicionpago, v.cuotas, v.diascuotas FROM venta v
+        WHERE v.codigoventa = p_codigoventa;
+END $$;
+
+-- What was collected for the sale, by payment method.
+CREATE OR REPLACE FUNCTION spGetPagosPorVenta(p_codigoventa varchar)
+RETURNS TABLE ("FORMA" varchar, "MONTO" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT c.mediopago, c.monto FROM cobroventa c JOIN venta v ON v.idventa = c.idventa
+        WHERE v.codigoventa = p_codigoventa ORDER BY c.fecharegistro;
+END $$;

@@ -12,5 +12,9 @@ CREATE TABLE venta (
     tipopago varchar(20),
     tipoventa varchar(20),
     entrega varchar(20),
-    montonc numeric(18, 2)
+    montonc numeric(18, 2),
+    condicionpago int DEFAULT 1,
+    cuotas int,
+    diascuotas int,
+    igv numeric(5, 4) DEFAULT 0.18
 );

@@ -50,14 +50,14 @@ namespace IxvaNor
                 dynamic sg = new Client(host: WEB_FACTURACION, requestHeaders: headers);
                 var login = new Dictionary<string, string> { };
 
-                dynamic response_sg = await sg.login.get(queryParams: "", requestHeaders: login);
+                dynamic response_sg = await sg.login.get(queryParams: "", requestHeaders: login).ConfigureAwait(false);
 
                 var requestBody = JsonConvert.SerializeObject(objNotaCredito, Formatting.Indented);
                 log.Info("<Request> - " + requestBody);
                 login.Clear();
                 login.Add("Authorization", "Bearer " + API_KEY);
                 login.Add("Content-Type", "application/json");
-                response_sg = await sg.api.documents.post(requestBody: requestBody.ToString(), requestHeaders: login);
+                response_sg = await sg.api.documents.post(requestBody: requestBody.ToString(), requestHeaders: login).ConfigureAwait(false);
 
 
                 log.Info("<Response> StatusCode - " + ((int)response_sg.StatusCode).ToString());

@@ -14,6 +14,7 @@ namespace Enterprise.Tests.Ralnevex
         [Fact]
         public void GuardaUnEmpleadoConSuBoton()
         {
+            Entorno.Preparar();
             BlConfiguracion.CCodigoAlmacen = "001";
             Sql("DELETE FROM empleado WHERE dni = '70112233'; SELECT 1");
             using (var ui = new Ui())

@@ -62,7 +62,7 @@ namespace IxvaNor
                 var _login = await _client.api.login.get(
                     queryParams: "", 
                     requestHeaders: _requestHeaders
-                );
+                ).ConfigureAwait(false);
 
                 string _requestBody = JsonConvert.SerializeObject(objNotaCredito, Newtonsoft.Json.Formatting.Indented);
                 log.Info("<Request> - " + _requestBody);
@@ -71,7 +71,7 @@ namespace IxvaNor
                 _requestHeaders.Add("Authorization", "Bearer " + s_token_EBilling);
                 _requestHeaders.Add("Content-Type", "application/json");
 
-                var response2 = await _client.api.documents.post(requestBody: _requestBody.ToString(), requestHeaders: _requestHeaders);
+                var response2 = await _client.api.documents.post(requestBody: _requestBody.ToString(), requestHeaders: _requestHeaders).ConfigureAwait(false);
                 log.Info("<Response> StatusCode - " + ((int)response2.StatusCode).ToString());
                 log.Info("<Response> Header - " + response2.Headers.ToString());
                 log.Info("<Response> Body - " + response2.Body.ReadAsStringAsync().Result);
