@@ -29,3 +29,11 @@ BEGIN
         WHERE o.idcajachica = p_idcajachica AND coalesce(o.estado, '') <> 'ANULADO'
         GROUP BY o.formapago, c.nombrecaja ORDER BY o.formapago;
 END $$;
+
+-- The alternative company name an establishment prints on its cash closings ('' when it has none).
+CREATE OR REPLACE FUNCTION spdatoEmpresaAlterno(p_codigoalmacen varchar)
+RETURNS TABLE ("NombreEmpresaAlterno" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT coalesce(a.nombreempresaalterno, '')::varchar FROM almacen a WHERE a.codigoalmacen = p_codigoalmacen;
+END $$;

@@ -3,5 +3,6 @@ CREATE TABLE almacen (
     nombrealmacen varchar(100),
     direccion varchar(200),
     iddistrito int,
-    estado varchar(1)
+    estado varchar(1),
+    nombreempresaalterno varchar(150)
 );
