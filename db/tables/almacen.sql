@@ -4,5 +4,7 @@ CREATE TABLE almacen (
     direccion varchar(200),
     telefono varchar(30),
     permiteventa varchar(1) DEFAULT 'S',
+    iddistrito int,
+    nombreempresaalterno varchar(150),
     estado varchar(1) DEFAULT 'H'
 );
