@@ -1,0 +1,5 @@
+CREATE TABLE cargo (
+    idcargo serial PRIMARY KEY,
+    nombrecargo varchar(100),
+    estado varchar(1) DEFAULT 'H'
+);

@@ -1,0 +1,7 @@
+CREATE TABLE menugrupo (
+    idmenu int,
+    idgrupo int,
+    habilitado boolean DEFAULT true,
+    visible boolean DEFAULT true,
+    PRIMARY KEY (idmenu, idgrupo)
+);

@@ -1,0 +1,4 @@
+CREATE TABLE modulo (
+    idmodulo serial PRIMARY KEY,
+    nombremodulo varchar(100)
+);
