@@ -23,5 +23,25 @@ namespace BusinessLayer
             object[] values = { idUsuario, CodEstablecimiento };
             return objAd.ExecuteQueryData("spGetAllCajaBancosPorUsuario", values);
         }
+
+        /// <summary>
+        /// Todas las cajas, con Acceso = 'S' en las que el usuario puede usar
+        /// </summary>
+        public DataTable GetAccesoUsuarioCajaBanco(int idUsuario)
+        {
+            AccesoDatos objAd = new AccesoDatos();
+            object[] values = { idUsuario };
+            return objAd.ExecuteQueryData("spGetAccesoUsuarioCajaBanco", values);
+        }
+
+        /// <summary>
+        /// Da (checkX = "S") o quita (checkX = "N") al usuario el acceso a la caja
+        /// </summary>
+        public int AddUsuarioCajaBanco(int idUsuario, string checkX)
+        {
+            AccesoDatos objAd = new AccesoDatos();
+            object[] values = { IdCajaBanco, idUsuario, checkX };
+            return objAd.ExecuteQuery("spAddUsuarioCajaBanco", values);
+        }
     }
 }

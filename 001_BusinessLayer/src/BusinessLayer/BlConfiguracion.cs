@@ -1,6 +1,9 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
+using System.Reflection;
+using DataLayer;
 
 namespace BusinessLayer
 {
@@ -119,6 +122,31 @@ namespace BusinessLayer
         public static bool bvEstadoPago { get; set; }
         public static string bvSerie { get; set; } = "";
         #endregion
+
+        /// <summary>
+        /// Carga los parámetros guardados (tabla parametro) en las propiedades del mismo nombre; la licencia (CIsDemo) no se toca
+        /// </summary>
+        public static void CargarParametros()
+        {
+            DataTable dt = new AccesoDatos().ExecuteQueryData("spGetAllParametro");
+            if (dt == null) return;
+            foreach (DataRow row in dt.Rows)
+            {
+                PropertyInfo prop = typeof(BlConfiguracion).GetProperty(row["Clave"].ToString(), BindingFlags.Public | BindingFlags.Static);
+                if (prop != null && prop.Name != nameof(CIsDemo))
+                    prop.SetValue(null, Convert.ChangeType(row["Valor"].ToString(), prop.PropertyType, CultureInfo.InvariantCulture));
+            }
+        }
+
+        /// <summary>
+        /// Guarda el valor de un parámetro (nombre de la propiedad) para los próximos inicios de sesión
+        /// </summary>
+        public static int GuardarParametro(string clave, string valor)
+        {
+            if (clave == nameof(CIsDemo)) return 0;
+            object[] parametros = { clave, valor };
+            return new AccesoDatos().ExecuteQuery("spUpdateParametro", parametros);
+        }
 
         /// <summary>
         /// Recarga el estado de la caja chica del usuario en el almacén de la sesión
