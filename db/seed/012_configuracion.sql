@@ -1,5 +1,4 @@
--- Positions of the staff, the documents the sales and purchases number, and the offline switches of the terminals.
-INSERT INTO cargo (nombrecargo) VALUES ('ADMINISTRADOR'), ('VENDEDOR'), ('CAJERO');
+-- The administrator's job title, the documents the sales and purchases number, and the offline switches of the terminals.
 UPDATE empleado SET idcargo = 1, dni = '00000000' WHERE idempleado = 1;
 INSERT INTO documento (coddocumento, nombredocumento, abreviatura, namereporte) VALUES
 ('01', 'FACTURA', 'FAC', 'RptFactura'), ('03', 'BOLETA DE VENTA', 'BOL', 'RptBoleta'),

@@ -3,5 +3,5 @@ CREATE OR REPLACE FUNCTION spGetAllCargo()
 RETURNS TABLE ("IdCargo" int, "NombreCargo" varchar, "Estado" varchar)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT c.idcargo, c.nombrecargo, c.estado FROM cargo c ORDER BY c.idcargo;
+    RETURN QUERY SELECT c.idcargo, c.nombrecargo, c.estado FROM cargo c WHERE c.estado = 'H' ORDER BY c.idcargo;
 END $$;

@@ -2,11 +2,11 @@
 -- passes these first and 5 more), spUpdateEmpleado the 12 of updateEmpleado() (updateEmpleado(AccesoDatos): these and 2 more);
 -- a mail or date not given (null, DateTime.MinValue) keeps the stored one.
 CREATE OR REPLACE FUNCTION spAddEmpleado(INOUT p_idempleado int, p_nombres varchar, p_apellidos varchar, p_dni varchar,
-    p_direccion varchar, p_telefono varchar, p_estado varchar, p_idcargo int, p_isvendedor varchar, p_codalmacen varchar)
+    p_direccion varchar, p_telefono varchar, p_estado varchar, p_idcargo int, p_isvendedor varchar, p_codigoalmacen varchar)
 LANGUAGE plpgsql AS $$
 BEGIN
-    INSERT INTO empleado (nombres, apellidos, dni, direccion, telefono, estado, idcargo, isvendedor, codalmacen)
-    VALUES (p_nombres, p_apellidos, p_dni, p_direccion, p_telefono, p_estado, p_idcargo, p_isvendedor, p_codalmacen)
+    INSERT INTO empleado (nombres, apellidos, dni, direccion, telefono, estado, idcargo, isvendedor, codigoalmacen)
+    VALUES (p_nombres, p_apellidos, p_dni, p_direccion, p_telefono, p_estado, p_idcargo, coalesce(p_isvendedor, 'N'), p_codigoalmacen)
     RETURNING idempleado INTO p_idempleado;
 END $$;
 

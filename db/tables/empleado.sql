@@ -8,7 +8,7 @@ CREATE TABLE empleado (
     estado varchar(1) DEFAULT 'H',
     idcargo int,
     isvendedor varchar(1) DEFAULT 'N',
-    codalmacen varchar(10),
+    codigoalmacen varchar(10),
     correo varchar(100),
     fechanacimiento date,
     fechainicio date,
