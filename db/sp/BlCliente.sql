@@ -90,3 +90,12 @@ BEGIN
     RETURN QUERY SELECT a.fecha, a.accion, a.responsable, a.detalle FROM clienteauditoria a
         WHERE a.idcliente = p_idcliente ORDER BY a.idauditoria DESC;
 END $$;
+
+-- The customers with that DNI, RUC or foreigner's card number.
+CREATE OR REPLACE FUNCTION spIsExisteClienteDNIRUCEXTR(p_nro varchar)
+RETURNS TABLE ("IdCliente" int, "Nombres" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT c.idcliente, c.nombres FROM cliente c
+        WHERE p_nro <> '' AND (c.dni = p_nro OR c.ruc = p_nro OR c.nroextranjeria = p_nro);
+END $$;

@@ -52,7 +52,7 @@ namespace Ralnevex.Configuracion
         {
             BlConfiguracionOffline offline = new BlConfiguracionOffline();
             DataTable dt = offline.GetAllConfiguracionOffLine();
-            if (MensajesBox.MensajeAdvertencia(dt == null, "Error de conexión : " + offline.MessageErrorConnection))
+            if (MensajesBox.MensajeAdvertencia(dt == null, "Error de conexión : " + DataLayer.AccesoDatos.MensajeErrorConectionGeneral))
                 return;
             dataGridOffline.DataSource = dt;
             dataGridOffline.Columns["id_configuracion_offline"].Visible = false;
