@@ -1,4 +1,5 @@
--- Menus of the module Ralnevex (1): one row per ribbon tab (tipo 1) and button (tipo 2) of FormPrincipal, by Name.
+-- Menus of the module Ralnevex (1): one row per ribbon tab (tipo 1) and button (tipo 2) of FormPrincipal, by Name;
+-- the buttons of the quick access toolbar and of the application menu hang from no tab.
 INSERT INTO modulo (idmodulo, nombremodulo) VALUES (1, 'RALNEVEX');
 INSERT INTO menu (idmenu, nombremenu, descripcion, posicionorden, idtipomenu, idmenusuperior, idmodulo) VALUES
 (1, 'rTabVentas', 'VENTAS', 1, 1, 0, 1),
@@ -88,7 +89,14 @@ INSERT INTO menu (idmenu, nombremenu, descripcion, posicionorden, idtipomenu, id
 (85, 'bItemAccesoPorGrupo', 'Accesos por Grupos', 85, 2, 79, 1),
 (86, 'bItemAccesoPorUsuario', 'Accesos por Usuario', 86, 2, 79, 1),
 (87, 'bItemAccesoAlmacen', 'Acceso a Almacenes', 87, 2, 79, 1),
-(88, 'bItemAccesoCaja', 'Acceso a Cajas', 88, 2, 79, 1);
-ALTER SEQUENCE menu_idmenu_seq RESTART WITH 89;
+(88, 'bItemAccesoCaja', 'Acceso a Cajas', 88, 2, 79, 1),
+(89, 'bItemCambiarClave', 'Cambiar Clave', 89, 2, 0, 1),
+(90, 'bItemCambiarPass', 'Cambiar Contraseña', 90, 2, 0, 1),
+(91, 'bItemCambiarAlmacen', 'Cambiar de Almacen', 91, 2, 0, 1),
+(92, 'bItemAgenda', 'Recordatorios', 92, 2, 0, 1),
+(93, 'bItemSQL', 'Querys', 93, 2, 0, 1),
+(94, 'buttonItem12', 'Opciones', 94, 2, 0, 1),
+(95, 'buttonItem13', 'Salir', 95, 2, 0, 1);
+ALTER SEQUENCE menu_idmenu_seq RESTART WITH 96;
 -- The administrators' group sees every menu.
 INSERT INTO menugrupo (idmenu, idgrupo, habilitado, visible) SELECT idmenu, 1, true, true FROM menu;
