@@ -36,17 +36,22 @@ namespace Enterprise.Tests.Ralnevex.Herramientas
         {
             using (var ui = new Ui())
             {
-                string codigo = Unico("X");
+                // a numeric code, like those the system generates, removed at the end (the generator takes the greatest)
+                string codigo = new System.Random().Next(10000000, 99999999).ToString();
                 Sql($"INSERT INTO producto (codigoproducto, descripcion, pventa, ultimopcompra) VALUES ('{codigo}', 'PRODUCTO DE PRUEBA', 1, 1); SELECT 1");
-                var form = ui.Abrir(new FormImportarExcel());
-                form.CargarExcel(Libro(new object[] { "codigo", "PrecioVenta", "PRECIOCOMPRA" },
-                    new object[] { codigo, 25.5, 18 }, new object[] { "NO" + codigo, 3, 2 }, new object[] { codigo, "caro", 1 }));
-                Ui.Control<ButtonX>(form, "btnImportar").PerformClick();
+                try
+                {
+                    var form = ui.Abrir(new FormImportarExcel());
+                    form.CargarExcel(Libro(new object[] { "codigo", "PrecioVenta", "PRECIOCOMPRA" },
+                        new object[] { codigo, 25.5, 18 }, new object[] { "NO" + codigo, 3, 2 }, new object[] { codigo, "caro", 1 }));
+                    Ui.Control<ButtonX>(form, "btnImportar").PerformClick();
 
-                Assert.Equal(new[] { "Precios actualizados: 1 de 3" }, ui.Mensajes);
-                Assert.Equal(new[] { "ACTUALIZADO", "NO EXISTE", "PRECIO NO VALIDO" }, Resultados(form));
-                var producto = Sql($"SELECT pventa, ultimopcompra FROM producto WHERE codigoproducto = '{codigo}'").Rows[0];
-                Assert.Equal(new[] { 25.5m, 18m }, new[] { (decimal)producto[0], (decimal)producto[1] });
+                    Assert.Equal(new[] { "Precios actualizados: 1 de 3" }, ui.Mensajes);
+                    Assert.Equal(new[] { "ACTUALIZADO", "NO EXISTE", "PRECIO NO VALIDO" }, Resultados(form));
+                    var producto = Sql($"SELECT pventa, ultimopcompra FROM producto WHERE codigoproducto = '{codigo}'").Rows[0];
+                    Assert.Equal(new[] { 25.5m, 18m }, new[] { (decimal)producto[0], (decimal)producto[1] });
+                }
+                finally { Sql($"DELETE FROM producto WHERE codigoproducto = '{codigo}'; SELECT 1"); }
             }
         }
 
