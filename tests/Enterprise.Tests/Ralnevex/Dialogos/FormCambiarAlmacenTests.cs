@@ -13,6 +13,8 @@ namespace Enterprise.Tests.Ralnevex.Dialogos
     {
         private static void Cambiar(Ui ui, string nombre)
         {
+            BlConfiguracion.CIdUsuario = 1;
+            BlConfiguracion.CCodigoAlmacen = "001";
             var form = ui.Abrir(new FormCambiarAlmacen());
             var cbAlmacen = Ui.Control<ComboBoxEx>(form, "cbAlmacen");
             Assert.Equal("PRINCIPAL", cbAlmacen.Text);

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using BusinessLayer;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Ralnevex.Herramientas;
@@ -14,6 +15,7 @@ namespace Enterprise.Tests.Ralnevex.Herramientas
     {
         private static FormAgenda Abrir(Ui ui)
         {
+            BlConfiguracion.CCodigoAlmacen = "001";
             var fecha = new DateTime(2100 + new Random().Next(800), new Random().Next(1, 13), 10);
             Sql($"DELETE FROM agenda WHERE codestablecimiento = '001' AND date_trunc('month', fecha) = '{fecha:yyyy-MM-01}'; SELECT 1");
             var form = ui.Abrir(new FormAgenda());
