@@ -39,3 +39,104 @@ BEGIN
           AND (p_idmarca = 0 OR p.idmarca = p_idmarca)
         ORDER BY p.codigoproducto;
 END $$;
+
+-- A new product; its brand, model and family names are kept with it for the reports.
+CREATE OR REPLACE FUNCTION spAddProducto(p_codigoproducto varchar, p_subcodigo varchar, p_descripcion varchar, p_codigofabrica varchar,
+    p_seriefabrica varchar, p_reorden numeric, p_caracteristicas varchar, p_idcategoria int, p_idmodelo int, p_idestadoproducto int,
+    p_pventa numeric, p_pventaantes numeric, p_estado varchar, p_idtipounidadmedida int, p_idubicacion int, p_idmaterial int,
+    p_idtalla int, p_ultimopcompra numeric, p_enkardex varchar, p_pventamedio numeric, p_pventaminimo numeric, p_esluna varchar,
+    p_comision numeric) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    INSERT INTO producto (codigoproducto, subcodigo, descripcion, codigofabrica, seriefabrica, reorden, caracteristicas, idcategoria,
+        idmodelo, idestadoproducto, pventa, pventaantes, estado, idtipounidadmedida, idubicacion, idmaterial, idtalla, ultimopcompra,
+        enkardex, pventamedio, pventaminimo, esluna, comision)
+        VALUES (p_codigoproducto, p_subcodigo, p_descripcion, p_codigofabrica, p_seriefabrica, p_reorden, p_caracteristicas,
+        p_idcategoria, p_idmodelo, p_idestadoproducto, p_pventa, p_pventaantes, p_estado, p_idtipounidadmedida, p_idubicacion,
+        p_idmaterial, p_idtalla, p_ultimopcompra, p_enkardex, p_pventamedio, p_pventaminimo, p_esluna, p_comision);
+    GET DIAGNOSTICS n = ROW_COUNT;
+    PERFORM spSetClasificacionProducto(p_codigoproducto);
+    RETURN n;
+END $$;
+
+CREATE OR REPLACE FUNCTION spUpdateProducto(p_codigoproducto varchar, p_subcodigo varchar, p_descripcion varchar,
+    p_codigofabrica varchar, p_seriefabrica varchar, p_reorden numeric, p_caracteristicas varchar, p_idcategoria int, p_idmodelo int,
+    p_idestadoproducto int, p_pventa numeric, p_pventaantes numeric, p_estado varchar, p_idtipounidadmedida int, p_idubicacion int,
+    p_codigoproductoantes varchar, p_idmaterial int, p_idtalla int, p_ultimopcompra numeric, p_enkardex varchar,
+    p_pventamedio numeric, p_pventaminimo numeric, p_esluna varchar, p_comision numeric) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    UPDATE producto SET codigoproducto = p_codigoproducto, subcodigo = p_subcodigo, descripcion = p_descripcion,
+        codigofabrica = p_codigofabrica, seriefabrica = p_seriefabrica, reorden = p_reorden, caracteristicas = p_caracteristicas,
+        idcategoria = p_idcategoria, idmodelo = p_idmodelo, idestadoproducto = p_idestadoproducto, pventa = p_pventa,
+        pventaantes = p_pventaantes, estado = p_estado, idtipounidadmedida = p_idtipounidadmedida, idubicacion = p_idubicacion,
+        idmaterial = p_idmaterial, idtalla = p_idtalla, ultimopcompra = p_ultimopcompra, enkardex = p_enkardex,
+        pventamedio = p_pventamedio, pventaminimo = p_pventaminimo, esluna = p_esluna, comision = p_comision
+        WHERE codigoproducto = p_codigoproductoantes;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    PERFORM spSetClasificacionProducto(p_codigoproducto);
+    RETURN n;
+END $$;
+
+-- Copies to the product the brand and model names and the brand and family ids of its model and category.
+CREATE OR REPLACE FUNCTION spSetClasificacionProducto(p_codigoproducto varchar) RETURNS void
+LANGUAGE plpgsql AS $$
+BEGIN
+    UPDATE producto p SET idmarca = m.idmarca, marca = k.nombremarca, modelo = m.nombremodelo
+        FROM modelo m LEFT JOIN marca k ON k.idmarca = m.idmarca
+        WHERE p.codigoproducto = p_codigoproducto AND m.idmodelo = p.idmodelo;
+    UPDATE producto p SET idfamilia = l.idfamilia
+        FROM categoria c JOIN linea l ON l.idlinea = c.idlinea
+        WHERE p.codigoproducto = p_codigoproducto AND c.idcategoria = p.idcategoria;
+END $$;
+
+-- Products by description (p_tipobuscar 1: by code or subcode); empty state, 0 model and 0 location take all.
+CREATE OR REPLACE FUNCTION spFillProducto(p_textobuscar varchar, p_tipobuscar int, p_estado varchar, p_codigoalmacen varchar,
+    p_idmodelo int, p_seriefabrica varchar, p_idubicacion int)
+RETURNS TABLE ("CodigoProducto" varchar, "SubCodigo" varchar, "Descripcion" varchar, "NombreMarca" varchar, "NombreModelo" varchar,
+    "NombreFamilia" varchar, "NombreLinea" varchar, "NombreCategoria" varchar, "NombreUbicacion" varchar, "Unidad" varchar,
+    "PVenta" numeric, "PVentaMedio" numeric, "PVentaMinimo" numeric, "UltimoPCompra" numeric, "Stock" numeric, "Estado" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.subcodigo, p.descripcion, p.marca, p.modelo, f.nombrefamilia, l.nombrelinea,
+        c.nombrecategoria, u.nombreubicacion, t.nombretipoum, p.pventa, p.pventamedio, p.pventaminimo, p.ultimopcompra,
+        coalesce((SELECT sum(a.stock) FROM productoalmacen a WHERE a.codigoproducto = p.codigoproducto
+            AND a.codigoalmacen = p_codigoalmacen), 0), p.estado
+        FROM producto p LEFT JOIN categoria c ON c.idcategoria = p.idcategoria LEFT JOIN linea l ON l.idlinea = c.idlinea
+        LEFT JOIN familia f ON f.idfamilia = l.idfamilia LEFT JOIN ubicacion u ON u.idubicacion = p.idubicacion
+        LEFT JOIN tipounidadmedida t ON t.idtipounidadmedida = p.idtipounidadmedida
+        WHERE (CASE WHEN p_tipobuscar = 1 THEN p.codigoproducto || ' ' || coalesce(p.subcodigo, '') ELSE p.descripcion END)
+              ILIKE '%' || coalesce(p_textobuscar, '') || '%'
+          AND (coalesce(p_estado, '') = '' OR p.estado = p_estado) AND (coalesce(p_idmodelo, 0) = 0 OR p.idmodelo = p_idmodelo)
+          AND (coalesce(p_seriefabrica, '') = '' OR p.seriefabrica = p_seriefabrica)
+          AND (coalesce(p_idubicacion, 0) = 0 OR p.idubicacion = p_idubicacion)
+        ORDER BY p.descripcion, p.codigoproducto;
+END $$;
+
+CREATE OR REPLACE FUNCTION spGetProducto(p_codigoproducto varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "SubCodigo" varchar, "Descripcion" varchar, "CodigoFabrica" varchar, "SerieFabrica" varchar,
+    "Reorden" numeric, "Caracteristicas" varchar, "IdCategoria" int, "IdModelo" int, "IdEstadoProducto" int, "PVenta" numeric,
+    "PVentaAntes" numeric, "Estado" varchar, "IdTipoUnidadMedida" int, "IdUbicacion" int, "IdMaterial" int, "IdTalla" int,
+    "UltimoPCompra" numeric, "EnKardex" varchar, "PVentaMedio" numeric, "PVentaMinimo" numeric, "EsLuna" varchar, "Comision" numeric,
+    "IdLinea" int, "IdFamilia" int, "IdMarca" int, "NombreModelo" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.subcodigo, p.descripcion, p.codigofabrica, p.seriefabrica, p.reorden, p.caracteristicas,
+        p.idcategoria, p.idmodelo, p.idestadoproducto, p.pventa, p.pventaantes, p.estado, p.idtipounidadmedida, p.idubicacion,
+        p.idmaterial, p.idtalla, p.ultimopcompra, p.enkardex, p.pventamedio, p.pventaminimo, p.esluna, p.comision,
+        c.idlinea, p.idfamilia, p.idmarca, p.modelo
+        FROM producto p LEFT JOIN categoria c ON c.idcategoria = p.idcategoria WHERE p.codigoproducto = p_codigoproducto;
+END $$;
+
+-- The highest numeric product code, the number of products and whether the next code by count is taken.
+CREATE OR REPLACE FUNCTION spGetMaxCodProducto()
+RETURNS TABLE ("Maximo" varchar, "Existe" varchar, "Filas" bigint)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT (SELECT max(p.codigoproducto::bigint)::varchar FROM producto p WHERE p.codigoproducto ~ '^[0-9]{1,18}$'),
+        (CASE WHEN EXISTS (SELECT 1 FROM producto p WHERE p.codigoproducto = lpad(((SELECT count(*) FROM producto) + 1)::text, 8, '0'))
+            THEN 'S' ELSE 'N' END)::varchar,
+        (SELECT count(*) FROM producto);
+END $$;

@@ -4,5 +4,6 @@ CREATE TABLE almacen (
     direccion varchar(200),
     telefono varchar(30),
     permiteventa varchar(1) DEFAULT 'S',
-    estado varchar(1) DEFAULT 'H'
+    estado varchar(1) DEFAULT 'H',
+    iddistrito int
 );

@@ -9,5 +9,22 @@ CREATE TABLE producto (
     idcategoria int,
     idmodelo int,
     idfamilia int,
-    idmarca int
+    idmarca int,
+    subcodigo varchar(50),
+    codigofabrica varchar(50),
+    seriefabrica varchar(50),
+    reorden numeric(18, 2),
+    caracteristicas varchar(500),
+    idestadoproducto int,
+    pventaantes numeric(18, 2),
+    estado varchar(1) DEFAULT 'H',
+    idtipounidadmedida int,
+    idubicacion int,
+    idmaterial int,
+    idtalla int,
+    enkardex varchar(1),
+    pventamedio numeric(18, 2),
+    pventaminimo numeric(18, 2),
+    esluna varchar(1),
+    comision numeric(18, 2)
 );

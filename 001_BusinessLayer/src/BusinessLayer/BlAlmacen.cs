@@ -6,10 +6,28 @@ namespace BusinessLayer
     public class BlAlmacen
     {
         public string CodigoAlmacen { get; set; }
+        public string Direccion { get; set; }
+        public string Estado { get; set; }
+        public int IdDistrito { get; set; }
         public string MessageErrorConnection { get { return AccesoDatos.MensajeErrorConectionGeneral; } }
         public string NombreAlmacen { get; set; }
+        public string Telefono { get; set; }
 
         public BlAlmacen() { }
+
+        public int addAlmacen()
+        {
+            AccesoDatos objAd = new AccesoDatos();
+            object[] values = { CodigoAlmacen, NombreAlmacen, Direccion, Telefono, IdDistrito, Estado };
+            return objAd.ExecuteQuery("spAddAlmacen", values);
+        }
+
+        public DataTable fillAlmacen(string textoBuscar)
+        {
+            AccesoDatos objAd = new AccesoDatos();
+            object[] values = { textoBuscar };
+            return objAd.ExecuteQueryData("spFillAlmacen", values);
+        }
 
         public DataTable getAllAlmacen()
         {
@@ -27,6 +45,13 @@ namespace BusinessLayer
         public override string ToString()
         {
             return NombreAlmacen;
+        }
+
+        public int updateAlmacen(string CodigoAlmacenAntes)
+        {
+            AccesoDatos objAd = new AccesoDatos();
+            object[] values = { CodigoAlmacen, NombreAlmacen, Direccion, Telefono, IdDistrito, Estado, CodigoAlmacenAntes };
+            return objAd.ExecuteQuery("spUpdateAlmacen", values);
         }
     }
 }

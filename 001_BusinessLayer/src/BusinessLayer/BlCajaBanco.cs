@@ -9,6 +9,7 @@ namespace BusinessLayer
         public string CuentaGeneral { get; set; }
         public string EsConsigna { get; set; }
         public string Estado { get; set; }
+        public int IdBanco { get; set; }
         public int IdCajaBanco { get; set; }
         public int IdMoneda { get; set; }
         public string MessageErrorConnection { get { return AccesoDatos.MensajeErrorConectionGeneral; } }
@@ -17,11 +18,32 @@ namespace BusinessLayer
 
         public BlCajaBanco() { }
 
+        public int addCajaBanco()
+        {
+            AccesoDatos objAd = new AccesoDatos();
+            object[] values = { IdCajaBanco, NombreCaja, CuentaGeneral, IdMoneda, IdBanco, CodEstablecimiento, EsConsigna, Mostrador, Estado };
+            return objAd.ExecuteQueryOuput("spAddCajaBanco", values);
+        }
+
+        public DataTable fillCajaBanco(string textoBuscar)
+        {
+            AccesoDatos objAd = new AccesoDatos();
+            object[] values = { textoBuscar };
+            return objAd.ExecuteQueryData("spFillCajaBanco", values);
+        }
+
         public DataTable GetAllCajaBancosPorUsuario(int idUsuario)
         {
             AccesoDatos objAd = new AccesoDatos();
             object[] values = { idUsuario, CodEstablecimiento };
             return objAd.ExecuteQueryData("spGetAllCajaBancosPorUsuario", values);
+        }
+
+        public int updateCajaBanco()
+        {
+            AccesoDatos objAd = new AccesoDatos();
+            object[] values = { IdCajaBanco, NombreCaja, CuentaGeneral, IdMoneda, IdBanco, CodEstablecimiento, EsConsigna, Mostrador, Estado };
+            return objAd.ExecuteQuery("spUpdateCajaBanco", values);
         }
     }
 }

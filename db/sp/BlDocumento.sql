@@ -1,0 +1,32 @@
+-- Procedures called by BusinessLayer.BlDocumento
+CREATE OR REPLACE FUNCTION spAddDocumento(p_coddocumento varchar, p_nombredocumento varchar, p_abreviatura varchar, p_estado varchar,
+    p_contable varchar, p_afectoimpuesto varchar, p_namereporte varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    INSERT INTO documento (coddocumento, nombredocumento, abreviatura, estado, contable, afectoimpuesto, namereporte)
+        VALUES (p_coddocumento, p_nombredocumento, p_abreviatura, p_estado, p_contable, p_afectoimpuesto, p_namereporte);
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
+CREATE OR REPLACE FUNCTION spUpdateDocumento(p_coddocumento varchar, p_nombredocumento varchar, p_abreviatura varchar, p_estado varchar,
+    p_contable varchar, p_afectoimpuesto varchar, p_namereporte varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    UPDATE documento SET nombredocumento = p_nombredocumento, abreviatura = p_abreviatura, estado = p_estado, contable = p_contable,
+        afectoimpuesto = p_afectoimpuesto, namereporte = p_namereporte WHERE coddocumento = p_coddocumento;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
+-- Document types by name (the maintenance's search).
+CREATE OR REPLACE FUNCTION spFillMantDocs(p_nombredocumento varchar)
+RETURNS TABLE ("CodDocumento" varchar, "NombreDocumento" varchar, "Abreviatura" varchar, "Contable" varchar, "AfectoImpuesto" varchar,
+    "NameReporte" varchar, "Estado" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT d.coddocumento, d.nombredocumento, d.abreviatura, d.contable, d.afectoimpuesto, d.namereporte, d.estado
+        FROM documento d WHERE d.nombredocumento ILIKE '%' || coalesce(p_nombredocumento, '') || '%' ORDER BY d.coddocumento;
+END $$;

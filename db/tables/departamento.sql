@@ -1,0 +1,4 @@
+CREATE TABLE departamento (
+    iddepartamento serial PRIMARY KEY,
+    nombredepartamento varchar(60)
+);

@@ -1,0 +1,5 @@
+CREATE TABLE distrito (
+    iddistrito serial PRIMARY KEY,
+    idprovincia int,
+    nombredistrito varchar(60)
+);

@@ -1,0 +1,9 @@
+CREATE TABLE documento (
+    coddocumento varchar(5) PRIMARY KEY,
+    nombredocumento varchar(100),
+    abreviatura varchar(10),
+    estado varchar(1) DEFAULT 'H',
+    contable varchar(1) DEFAULT 'N',
+    afectoimpuesto varchar(1) DEFAULT 'N',
+    namereporte varchar(100)
+);

@@ -1,0 +1,5 @@
+CREATE TABLE marca (
+    idmarca serial PRIMARY KEY,
+    nombremarca varchar(100),
+    estado varchar(1) DEFAULT 'H'
+);

@@ -1,0 +1,6 @@
+CREATE TABLE modelo (
+    idmodelo serial PRIMARY KEY,
+    nombremodelo varchar(100),
+    idmarca int,
+    estado varchar(1) DEFAULT 'H'
+);

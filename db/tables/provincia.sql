@@ -1,0 +1,5 @@
+CREATE TABLE provincia (
+    idprovincia serial PRIMARY KEY,
+    iddepartamento int,
+    nombreprovincia varchar(60)
+);

@@ -1,0 +1,5 @@
+CREATE TABLE tipoproveedor (
+    idtipoproveedor serial PRIMARY KEY,
+    rubro varchar(100),
+    estado varchar(1) DEFAULT 'H'
+);

@@ -1,0 +1,4 @@
+CREATE TABLE ubicacion (
+    idubicacion serial PRIMARY KEY,
+    nombreubicacion varchar(100)
+);
