@@ -1,4 +1,4 @@
 CREATE TABLE departamento (
-    iddepartamento serial PRIMARY KEY,
-    nombredepartamento varchar(60)
+    iddepartamento int PRIMARY KEY,
+    nombredepartamento varchar(100)
 );

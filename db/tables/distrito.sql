@@ -1,5 +1,5 @@
 CREATE TABLE distrito (
-    iddistrito serial PRIMARY KEY,
+    iddistrito int PRIMARY KEY,
     idprovincia int,
-    nombredistrito varchar(60)
+    nombredistrito varchar(100)
 );

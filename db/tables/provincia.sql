@@ -1,5 +1,5 @@
 CREATE TABLE provincia (
-    idprovincia serial PRIMARY KEY,
+    idprovincia int PRIMARY KEY,
     iddepartamento int,
-    nombreprovincia varchar(60)
+    nombreprovincia varchar(100)
 );
