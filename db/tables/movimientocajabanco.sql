@@ -2,7 +2,7 @@ CREATE TABLE movimientocajabanco (
     codigomovcb varchar(20) PRIMARY KEY,
     idcajabanco int,
     concepto varchar(200),
-    tipo varchar(10),
+    tipo varchar(20),
     monto numeric(18, 2),
     documento varchar(50),
     fechaoperacion timestamp,

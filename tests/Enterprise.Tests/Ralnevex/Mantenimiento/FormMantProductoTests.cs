@@ -8,6 +8,8 @@ namespace Enterprise.Tests.Ralnevex.Mantenimiento
 {
     public class FormMantProductoTests
     {
+        public FormMantProductoTests() => Entorno.Preparar();
+
         private static int Id(string sql) => Convert.ToInt32(Sql(sql).Rows[0][0]);
 
         [Fact]

@@ -8,6 +8,8 @@ namespace Enterprise.Tests.Ralnevex.Mantenimiento
 {
     public class FormMantProveedorTests
     {
+        public FormMantProveedorTests() => Entorno.Preparar();
+
         [Fact]
         public void RegistraDosProveedoresConSuRubroYModificaUno()
         {

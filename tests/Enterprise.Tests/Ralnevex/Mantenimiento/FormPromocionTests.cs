@@ -9,6 +9,8 @@ namespace Enterprise.Tests.Ralnevex.Mantenimiento
 {
     public class FormPromocionTests
     {
+        public FormPromocionTests() => Entorno.Preparar();
+
         [Fact]
         public void RegistraDosPromocionesDeUnProductoYAnulaUna()
         {

@@ -10,6 +10,8 @@ namespace Enterprise.Tests.Ralnevex.Proyectos
 {
     public class FormConsolProyectoTests
     {
+        public FormConsolProyectoTests() => Entorno.Preparar();
+
         [Fact]
         public void MuestraLaEjecucionDeUnProyectoEImprimeSusGastosYHonorarios()
         {
