@@ -1,11 +1,10 @@
 -- Procedures called by BusinessLayer.BlModelo
--- Another model of the same brand with that name.
+-- The modelo with this name (within its parent), if it exists.
 CREATE OR REPLACE FUNCTION spExisteModelo(p_idmodelo int, p_nombremodelo varchar, p_idmarca int)
 RETURNS TABLE ("IdModelo" int, "NombreModelo" varchar)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT m.idmodelo, m.nombremodelo FROM modelo m
-        WHERE upper(m.nombremodelo) = upper(p_nombremodelo) AND m.idmarca = p_idmarca AND m.idmodelo <> coalesce(p_idmodelo, 0);
+    RETURN QUERY SELECT x.idmodelo, x.nombremodelo FROM modelo x WHERE upper(trim(x.nombremodelo)) = upper(trim(p_nombremodelo)) AND x.idmarca = p_idmarca;
 END $$;
 
 CREATE OR REPLACE FUNCTION spAddModelo(INOUT p_idmodelo int, p_nombremodelo varchar, p_idmarca int, p_estado varchar)

@@ -140,3 +140,11 @@ BEGIN
             THEN 'S' ELSE 'N' END)::varchar,
         (SELECT count(*) FROM producto);
 END $$;
+
+-- The product that already has this sub-code.
+CREATE OR REPLACE FUNCTION spIsExisteProdPorSubCodigo(p_subcodigo varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion FROM producto p WHERE p.subcodigo = p_subcodigo;
+END $$;

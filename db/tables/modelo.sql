@@ -2,5 +2,5 @@ CREATE TABLE modelo (
     idmodelo serial PRIMARY KEY,
     nombremodelo varchar(100),
     idmarca int,
-    estado varchar(1) DEFAULT 'H'
+    estado varchar(1)
 );
