@@ -31,196 +31,111 @@ namespace Ralnevex.Proyectos
             ((System.ComponentModel.ISupportInitialize)(this.gridDetalle)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numGasto)).BeginInit();
             this.SuspendLayout();
-            // 
-            // lbDesde
-            // 
             this.lbDesde.Location = new System.Drawing.Point(12, 14);
             this.lbDesde.Name = "lbDesde";
             this.lbDesde.Size = new System.Drawing.Size(45, 20);
             this.lbDesde.Text = "Desde";
-            // 
-            // dtpDesde
-            // 
             this.dtpDesde.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpDesde.Location = new System.Drawing.Point(60, 12);
             this.dtpDesde.Name = "dtpDesde";
             this.dtpDesde.Size = new System.Drawing.Size(110, 20);
-            this.dtpDesde.TabIndex = 1;
-            // 
-            // lbHasta
-            // 
             this.lbHasta.Location = new System.Drawing.Point(180, 14);
             this.lbHasta.Name = "lbHasta";
             this.lbHasta.Size = new System.Drawing.Size(45, 20);
             this.lbHasta.Text = "Hasta";
-            // 
-            // dtpHasta
-            // 
             this.dtpHasta.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpHasta.Location = new System.Drawing.Point(230, 12);
             this.dtpHasta.Name = "dtpHasta";
             this.dtpHasta.Size = new System.Drawing.Size(110, 20);
-            this.dtpHasta.TabIndex = 3;
-            // 
-            // btnBuscar
-            // 
             this.btnBuscar.Location = new System.Drawing.Point(350, 10);
             this.btnBuscar.Name = "btnBuscar";
             this.btnBuscar.Size = new System.Drawing.Size(90, 25);
-            this.btnBuscar.TabIndex = 4;
             this.btnBuscar.Text = "Buscar";
             this.btnBuscar.Click += new System.EventHandler(this.btnBuscar_Click);
-            // 
-            // dataGrid
-            // 
             this.dataGrid.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
             this.dataGrid.AllowUserToAddRows = false;
             this.dataGrid.AllowUserToDeleteRows = false;
             this.dataGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-            this.dataGrid.BackgroundColor = System.Drawing.Color.White;
             this.dataGrid.MultiSelect = false;
             this.dataGrid.ReadOnly = true;
             this.dataGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGrid.Location = new System.Drawing.Point(12, 40);
             this.dataGrid.Name = "dataGrid";
             this.dataGrid.Size = new System.Drawing.Size(736, 180);
-            this.dataGrid.TabIndex = 5;
             this.dataGrid.SelectionChanged += new System.EventHandler(this.dataGrid_SelectionChanged);
-            // 
-            // lbMonto
-            // 
             this.lbMonto.Location = new System.Drawing.Point(12, 232);
             this.lbMonto.Name = "lbMonto";
             this.lbMonto.Size = new System.Drawing.Size(90, 20);
             this.lbMonto.Text = "Monto";
-            // 
-            // numMonto
-            // 
             this.numMonto.DecimalPlaces = 2;
             this.numMonto.Maximum = new decimal(new int[] { 10000000, 0, 0, 0 });
             this.numMonto.Location = new System.Drawing.Point(105, 230);
             this.numMonto.Name = "numMonto";
             this.numMonto.Size = new System.Drawing.Size(100, 20);
-            this.numMonto.TabIndex = 7;
-            // 
-            // lbObservacion
-            // 
             this.lbObservacion.Location = new System.Drawing.Point(215, 232);
             this.lbObservacion.Name = "lbObservacion";
             this.lbObservacion.Size = new System.Drawing.Size(75, 20);
             this.lbObservacion.Text = "Observación";
-            // 
-            // textObservacion
-            // 
             this.textObservacion.Location = new System.Drawing.Point(295, 230);
             this.textObservacion.Name = "textObservacion";
             this.textObservacion.Size = new System.Drawing.Size(330, 20);
-            this.textObservacion.TabIndex = 9;
-            // 
-            // btnNuevaFicha
-            // 
             this.btnNuevaFicha.Location = new System.Drawing.Point(635, 227);
             this.btnNuevaFicha.Name = "btnNuevaFicha";
             this.btnNuevaFicha.Size = new System.Drawing.Size(113, 25);
-            this.btnNuevaFicha.TabIndex = 10;
             this.btnNuevaFicha.Text = "Nueva ficha";
             this.btnNuevaFicha.Click += new System.EventHandler(this.btnNuevaFicha_Click);
-            // 
-            // gridDetalle
-            // 
             this.gridDetalle.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
             this.gridDetalle.AllowUserToAddRows = false;
             this.gridDetalle.AllowUserToDeleteRows = false;
             this.gridDetalle.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-            this.gridDetalle.BackgroundColor = System.Drawing.Color.White;
             this.gridDetalle.MultiSelect = false;
             this.gridDetalle.ReadOnly = true;
             this.gridDetalle.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridDetalle.Location = new System.Drawing.Point(12, 260);
             this.gridDetalle.Name = "gridDetalle";
             this.gridDetalle.Size = new System.Drawing.Size(736, 150);
-            this.gridDetalle.TabIndex = 11;
-            // 
-            // lbConcepto
-            // 
             this.lbConcepto.Location = new System.Drawing.Point(12, 422);
             this.lbConcepto.Name = "lbConcepto";
             this.lbConcepto.Size = new System.Drawing.Size(90, 20);
             this.lbConcepto.Text = "Concepto";
-            // 
-            // cbConcepto
-            // 
             this.cbConcepto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbConcepto.Location = new System.Drawing.Point(105, 420);
             this.cbConcepto.Name = "cbConcepto";
             this.cbConcepto.Size = new System.Drawing.Size(200, 21);
-            this.cbConcepto.TabIndex = 13;
-            // 
-            // lbDetalle
-            // 
             this.lbDetalle.Location = new System.Drawing.Point(315, 422);
             this.lbDetalle.Name = "lbDetalle";
             this.lbDetalle.Size = new System.Drawing.Size(50, 20);
             this.lbDetalle.Text = "Detalle";
-            // 
-            // textDetalle
-            // 
             this.textDetalle.Location = new System.Drawing.Point(370, 420);
             this.textDetalle.Name = "textDetalle";
             this.textDetalle.Size = new System.Drawing.Size(378, 20);
-            this.textDetalle.TabIndex = 15;
-            // 
-            // lbProyecto
-            // 
             this.lbProyecto.Location = new System.Drawing.Point(12, 452);
             this.lbProyecto.Name = "lbProyecto";
             this.lbProyecto.Size = new System.Drawing.Size(90, 20);
             this.lbProyecto.Text = "Proyecto";
-            // 
-            // textProyecto
-            // 
             this.textProyecto.Location = new System.Drawing.Point(105, 450);
             this.textProyecto.Name = "textProyecto";
             this.textProyecto.Size = new System.Drawing.Size(120, 20);
-            this.textProyecto.TabIndex = 17;
-            // 
-            // lbGasto
-            // 
             this.lbGasto.Location = new System.Drawing.Point(235, 452);
             this.lbGasto.Name = "lbGasto";
             this.lbGasto.Size = new System.Drawing.Size(45, 20);
             this.lbGasto.Text = "Monto";
-            // 
-            // numGasto
-            // 
             this.numGasto.DecimalPlaces = 2;
             this.numGasto.Maximum = new decimal(new int[] { 10000000, 0, 0, 0 });
             this.numGasto.Location = new System.Drawing.Point(285, 450);
             this.numGasto.Name = "numGasto";
             this.numGasto.Size = new System.Drawing.Size(100, 20);
-            this.numGasto.TabIndex = 19;
-            // 
-            // btnAgregarGasto
-            // 
             this.btnAgregarGasto.Location = new System.Drawing.Point(635, 447);
             this.btnAgregarGasto.Name = "btnAgregarGasto";
             this.btnAgregarGasto.Size = new System.Drawing.Size(113, 25);
-            this.btnAgregarGasto.TabIndex = 20;
             this.btnAgregarGasto.Text = "Agregar gasto";
             this.btnAgregarGasto.Click += new System.EventHandler(this.btnAgregarGasto_Click);
-            // 
-            // btnEnviar
-            // 
             this.btnEnviar.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right));
             this.btnEnviar.Location = new System.Drawing.Point(635, 497);
             this.btnEnviar.Name = "btnEnviar";
             this.btnEnviar.Size = new System.Drawing.Size(113, 30);
-            this.btnEnviar.TabIndex = 21;
             this.btnEnviar.Text = "Enviar ficha";
             this.btnEnviar.Click += new System.EventHandler(this.btnEnviar_Click);
-            // 
-            // FormMisFichas
-            // 
             this.ClientSize = new System.Drawing.Size(760, 540);
             this.Controls.Add(this.lbDesde);
             this.Controls.Add(this.dtpDesde);

@@ -17,93 +17,53 @@ namespace Ralnevex.Proyectos
             ((System.ComponentModel.ISupportInitialize)(this.numMonto)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGrid)).BeginInit();
             this.SuspendLayout();
-            // 
-            // lbOrigen
-            // 
             this.lbOrigen.Location = new System.Drawing.Point(12, 14);
             this.lbOrigen.Name = "lbOrigen";
             this.lbOrigen.Size = new System.Drawing.Size(90, 20);
             this.lbOrigen.Text = "Cuenta consigna";
-            // 
-            // cbOrigen
-            // 
             this.cbOrigen.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbOrigen.Location = new System.Drawing.Point(105, 12);
             this.cbOrigen.Name = "cbOrigen";
             this.cbOrigen.Size = new System.Drawing.Size(250, 21);
-            this.cbOrigen.TabIndex = 1;
-            // 
-            // lbDestino
-            // 
             this.lbDestino.Location = new System.Drawing.Point(370, 14);
             this.lbDestino.Name = "lbDestino";
             this.lbDestino.Size = new System.Drawing.Size(50, 20);
             this.lbDestino.Text = "Destino";
-            // 
-            // cbDestino
-            // 
             this.cbDestino.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbDestino.Location = new System.Drawing.Point(425, 12);
             this.cbDestino.Name = "cbDestino";
             this.cbDestino.Size = new System.Drawing.Size(250, 21);
-            this.cbDestino.TabIndex = 3;
-            // 
-            // lbMonto
-            // 
             this.lbMonto.Location = new System.Drawing.Point(12, 44);
             this.lbMonto.Name = "lbMonto";
             this.lbMonto.Size = new System.Drawing.Size(90, 20);
             this.lbMonto.Text = "Monto";
-            // 
-            // numMonto
-            // 
             this.numMonto.DecimalPlaces = 2;
             this.numMonto.Maximum = new decimal(new int[] { 10000000, 0, 0, 0 });
             this.numMonto.Location = new System.Drawing.Point(105, 42);
             this.numMonto.Name = "numMonto";
             this.numMonto.Size = new System.Drawing.Size(100, 20);
-            this.numMonto.TabIndex = 5;
-            // 
-            // lbConcepto
-            // 
             this.lbConcepto.Location = new System.Drawing.Point(215, 44);
             this.lbConcepto.Name = "lbConcepto";
             this.lbConcepto.Size = new System.Drawing.Size(60, 20);
             this.lbConcepto.Text = "Concepto";
-            // 
-            // textConcepto
-            // 
             this.textConcepto.Location = new System.Drawing.Point(280, 42);
             this.textConcepto.Name = "textConcepto";
             this.textConcepto.Size = new System.Drawing.Size(350, 20);
-            this.textConcepto.TabIndex = 7;
-            // 
-            // btnRegistrar
-            // 
             this.btnRegistrar.Location = new System.Drawing.Point(640, 39);
             this.btnRegistrar.Name = "btnRegistrar";
             this.btnRegistrar.Size = new System.Drawing.Size(108, 25);
-            this.btnRegistrar.TabIndex = 8;
             this.btnRegistrar.Text = "Transferir";
             this.btnRegistrar.Click += new System.EventHandler(this.btnRegistrar_Click);
-            // 
-            // dataGrid
-            // 
             this.dataGrid.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
             this.dataGrid.AllowUserToAddRows = false;
             this.dataGrid.AllowUserToDeleteRows = false;
             this.dataGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-            this.dataGrid.BackgroundColor = System.Drawing.Color.White;
             this.dataGrid.MultiSelect = false;
             this.dataGrid.ReadOnly = true;
             this.dataGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGrid.Location = new System.Drawing.Point(12, 75);
             this.dataGrid.Name = "dataGrid";
             this.dataGrid.Size = new System.Drawing.Size(736, 373);
-            this.dataGrid.TabIndex = 9;
-            // 
-            // FormTransConsigna
-            // 
             this.ClientSize = new System.Drawing.Size(760, 460);
             this.Controls.Add(this.lbOrigen);
             this.Controls.Add(this.cbOrigen);
