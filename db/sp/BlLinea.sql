@@ -12,3 +12,10 @@ LANGUAGE plpgsql AS $$
 BEGIN
     INSERT INTO linea (nombrelinea, estado, idfamilia) VALUES (p_nombrelinea, p_estado, p_idfamilia) RETURNING idlinea INTO p_idlinea;
 END $$;
+
+CREATE OR REPLACE FUNCTION spGetLineasPorfamilia(p_idfamilia int)
+RETURNS TABLE ("IdLinea" int, "NombreLinea" varchar, "Estado" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT l.idlinea, l.nombrelinea, l.estado FROM linea l WHERE l.idfamilia = p_idfamilia ORDER BY l.nombrelinea;
+END $$;
