@@ -32,7 +32,6 @@ namespace TelneVex.ClassLib
         {
             try
             {
-                ExcelPackage.LicenseContext = LicenseContext.Commercial;
                 using (ExcelPackage pck = new ExcelPackage())
                 {
                     //Crear un WorkSheet con un Nombre y habiledad de que no habra ningun repetido

@@ -1,0 +1,23 @@
+namespace Ralnevex.WhatsApp
+{
+    partial class FormHistorialWhatsApp
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.ClientSize = new System.Drawing.Size(600, 400);
+            this.Name = "FormHistorialWhatsApp";
+            this.Text = "Historial WhatsApp";
+            this.ResumeLayout(false);
+        }
+    }
+}

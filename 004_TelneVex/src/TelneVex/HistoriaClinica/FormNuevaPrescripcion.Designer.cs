@@ -1,0 +1,23 @@
+namespace TelneVex.HistoriaClinica
+{
+    partial class FormNuevaPrescripcion
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.ClientSize = new System.Drawing.Size(600, 400);
+            this.Name = "FormNuevaPrescripcion";
+            this.Text = "Prescripción";
+            this.ResumeLayout(false);
+        }
+    }
+}
