@@ -25,3 +25,36 @@ BEGIN
         RETURNING noafecto INTO resto;
     p_idcliente := coalesce(resto, 0);
 END $$;
+
+-- The credit note; "cod" is its SUNAT note type (catalogue 09), the type id in two digits.
+CREATE OR REPLACE FUNCTION spGetNotaCredito(p_codnotacredito varchar)
+RETURNS TABLE ("CodNotaCredito" varchar, "cod" varchar, "SerieDoc" varchar, "NroDoc" varchar, "Monto" numeric, "Glosa" varchar,
+    "CodigoVenta" varchar, "IdFactura" int, "external_id" varchar, "link_pdf" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT n.codnotacredito, lpad(n.idtiponotacredito::text, 2, '0')::varchar, n.seriedoc, n.nrodoc, n.monto, n.glosa,
+        n.codigoventa, n.idfactura, n.external_id, n.link_pdf
+        FROM notacredito n WHERE n.codnotacredito = p_codnotacredito;
+END $$;
+
+-- The answer of the electronic invoicing service for a credit note.
+CREATE OR REPLACE FUNCTION spEnviadoSunatNotaCredito(p_codnotacredito varchar, p_external_id varchar, p_link_pdf varchar,
+    p_hash varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n int;
+BEGIN
+    UPDATE notacredito SET external_id = p_external_id, link_pdf = p_link_pdf, hash = p_hash, estadonota = 'ENVIADA'
+        WHERE codnotacredito = p_codnotacredito;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
+-- Marks the invoice as having a credit or debit note.
+CREATE OR REPLACE FUNCTION spUpdateFacturaNotaCreditoDebito(p_idfactura int) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n int;
+BEGIN
+    UPDATE facturaventa SET notacreditodebito = 'S' WHERE idfactura = p_idfactura;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;

@@ -45,3 +45,49 @@ BEGIN
         o.seriefact, o.nrofact, o.fechaoperacion, o.monto
         FROM operaciones o WHERE o.codfichagasto = p_codfichagasto AND coalesce(o.estado, '') <> 'ANULADO' ORDER BY o.idoperacion;
 END $$;
+
+-- addOperaciones: an income (Tipo I) or expense (E) of a cash box; stored with the words the closing shows (INGRESO / EGRESO,
+-- the operation type's and the payment form's names, ANULADO). A payment received for a sale is also kept in cobroventa.
+-- The new id is the OUTPUT value.
+CREATE OR REPLACE FUNCTION spAddOperaciones(INOUT p_idoperacion int, p_concepto varchar, p_tipo varchar, p_monto numeric,
+    p_pagado numeric, p_vuelto numeric, p_afectacaja varchar, p_codigotipooperacion varchar, p_documento varchar, p_estado varchar,
+    p_fechaoperacion timestamp, p_fecharegistro timestamp, p_fechamodificacion timestamp, p_responsable varchar, p_idcajachica int,
+    p_codigoventa varchar, p_idformapago int, p_codnotacredito varchar, p_idcajabanco int, p_idcajabancodest int,
+    p_codopetrans varchar, p_tipocambio numeric, p_idmoneda int, p_nrotarjeta varchar, p_nrooperacion varchar, p_idtipotarjeta int,
+    p_idproveedor int, p_idfacturacompra int, p_codproyecto varchar, p_iddeudoracreedor int, p_codfichagasto varchar,
+    p_idcotizacion int, p_idpersonal int, p_codsubtipo varchar, p_codestablecimiento varchar, p_idletra int, p_montotc numeric,
+    p_op_letra boolean, p_idusuario int)
+LANGUAGE plpgsql AS $$
+DECLARE v_tipo varchar := CASE upper(p_tipo) WHEN 'I' THEN 'INGRESO' WHEN 'E' THEN 'EGRESO' ELSE p_tipo END;
+    v_forma varchar := (SELECT f.nombreformapago FROM formapago f WHERE f.idformapago = p_idformapago);
+BEGIN
+    INSERT INTO operaciones (idcajachica, codfichagasto, tipo, codigotipooperacion, tipooperacion, concepto, monto, formapago,
+        fechaoperacion, fecharegistro, codproyecto, responsable, estado, pagado, vuelto, afectacaja, documento, fechamodificacion,
+        codigoventa, idformapago, codnotacredito, idcajabanco, idcajabancodest, codopetrans, tipocambio, idmoneda, nrotarjeta,
+        nrooperacion, idtipotarjeta, idproveedor, idfacturacompra, iddeudoracreedor, idcotizacion, idpersonal, codsubtipo,
+        codestablecimiento, idletra, montotc, op_letra, idusuario)
+    VALUES (p_idcajachica, nullif(p_codfichagasto, ''), v_tipo, p_codigotipooperacion,
+        coalesce((SELECT t.nombretipooperacion FROM tipooperacion t WHERE t.codigotipooperacion = p_codigotipooperacion), p_codigotipooperacion),
+        p_concepto, p_monto, v_forma, p_fechaoperacion, p_fecharegistro, nullif(p_codproyecto, ''), p_responsable,
+        CASE WHEN p_estado = 'D' THEN 'ANULADO' ELSE p_estado END, p_pagado, p_vuelto, p_afectacaja, p_documento, p_fechamodificacion,
+        nullif(p_codigoventa, ''), p_idformapago, p_codnotacredito, p_idcajabanco, p_idcajabancodest, p_codopetrans, p_tipocambio,
+        p_idmoneda, p_nrotarjeta, p_nrooperacion, p_idtipotarjeta, p_idproveedor, p_idfacturacompra, p_iddeudoracreedor, p_idcotizacion,
+        p_idpersonal, p_codsubtipo, p_codestablecimiento, p_idletra, p_montotc, coalesce(p_op_letra, false), p_idusuario)
+    RETURNING idoperacion INTO p_idoperacion;
+    IF v_tipo = 'INGRESO' AND coalesce(p_codigoventa, '') <> '' THEN
+        INSERT INTO cobroventa (idventa, idcajachica, monto, mediopago, fecharegistro)
+            SELECT v.idventa, p_idcajachica, p_monto, v_forma, now() FROM venta v WHERE v.codigoventa = p_codigoventa;
+    END IF;
+END $$;
+
+-- Annuls the operations of a sale (p_estado D), and drops its payments from the cash box.
+CREATE OR REPLACE FUNCTION spAnularOperacionPorCodigoVenta(p_codigoventa varchar, p_estado varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n int;
+BEGIN
+    UPDATE operaciones SET estado = CASE WHEN p_estado = 'D' THEN 'ANULADO' ELSE p_estado END
+        WHERE codigoventa = p_codigoventa AND coalesce(estado, '') <> 'ANULADO';
+    GET DIAGNOSTICS n = ROW_COUNT;
+    DELETE FROM cobroventa WHERE idventa IN (SELECT v.idventa FROM venta v WHERE v.codigoventa = p_codigoventa);
+    RETURN n;
+END $$;

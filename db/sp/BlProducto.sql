@@ -39,3 +39,34 @@ BEGIN
           AND (p_idmarca = 0 OR p.idmarca = p_idmarca)
         ORDER BY p.codigoproducto;
 END $$;
+
+-- Products to put in a document (sale, quotation), by description (p_tipobuscar 0) or code (1), with their stock in the
+-- warehouse; the price of the warehouse when prices go by warehouse (p_pventaporalmacen S).
+CREATE OR REPLACE FUNCTION spFillProductosForDocuments(p_textobuscar varchar, p_tipobuscar int, p_codigoalmacen varchar,
+    p_pventaporalmacen varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Marca" varchar, "Stock" numeric, "PVenta" numeric,
+    "UltimoPCompra" numeric, "EnKardex" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, p.marca, coalesce(a.stock, 0),
+        CASE WHEN p_pventaporalmacen = 'S' THEN coalesce(a.pventa, p.pventa) ELSE p.pventa END,
+        coalesce(a.ultimopcompra, p.ultimopcompra), coalesce(p.enkardex, 'S')
+        FROM producto p LEFT JOIN productoalmacen a ON a.codigoproducto = p.codigoproducto AND a.codigoalmacen = p_codigoalmacen
+        WHERE coalesce(p.estado, 'H') = 'H'
+          AND CASE WHEN p_tipobuscar = 1 THEN p.codigoproducto ILIKE coalesce(p_textobuscar, '') || '%'
+                   ELSE p.descripcion ILIKE '%' || coalesce(p_textobuscar, '') || '%' END
+        ORDER BY p.descripcion LIMIT 200;
+END $$;
+
+-- Stock of the products whose description has the text, in the warehouse (p_tipo 'S': only those with stock).
+CREATE OR REPLACE FUNCTION spConsultaStock(p_descripcion varchar, p_codigoalmacen varchar, p_pventaporalmacen varchar, p_tipo varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Marca" varchar, "Modelo" varchar, "PVenta" numeric, "Stock" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, p.marca, p.modelo,
+        CASE WHEN p_pventaporalmacen = 'S' THEN coalesce(a.pventa, p.pventa) ELSE p.pventa END, coalesce(a.stock, 0)
+        FROM producto p LEFT JOIN productoalmacen a ON a.codigoproducto = p.codigoproducto AND a.codigoalmacen = p_codigoalmacen
+        WHERE (p.descripcion ILIKE '%' || coalesce(p_descripcion, '') || '%' OR p.codigoproducto = p_descripcion)
+          AND (coalesce(p_tipo, '') <> 'S' OR coalesce(a.stock, 0) > 0)
+        ORDER BY p.descripcion LIMIT 200;
+END $$;

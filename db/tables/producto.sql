@@ -9,5 +9,7 @@ CREATE TABLE producto (
     idcategoria int,
     idmodelo int,
     idfamilia int,
-    idmarca int
+    idmarca int,
+    enkardex varchar(1) DEFAULT 'S',
+    estado varchar(1) DEFAULT 'H'
 );

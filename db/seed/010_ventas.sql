@@ -1,0 +1,15 @@
+-- What sales need from the start: the occasional customer (RIdClientePorDefecto = 1), the payment forms (FlagFormaPago),
+-- the cash operation types (RCodeTipoOpeVenta 01, RCodeTipoOpePagoHonor 05, RCodTipoOpeNotaCredito 07), the sale documents
+-- with their series in warehouse 001, and the credit instalment choices.
+INSERT INTO cliente (nombres, apellidop, apellidom, dni, tipo, estado, direccion) VALUES ('CLIENTE EVENTUAL', '', '', '00000000', '0', 'H', '-');
+INSERT INTO formapago (nombreformapago, afectacaja, alcontado) VALUES ('EFECTIVO', 'S', 'S'), ('TARJETA', 'S', 'S'), ('CHEQUE', 'S', 'S'),
+    ('DEPOSITO EN BANCO', 'N', 'S'), ('NOTA DE CREDITO', 'N', 'S');
+INSERT INTO tipooperacion (codigotipooperacion, nombretipooperacion, tipo) VALUES ('01', 'VENTA', 'I'), ('02', 'INGRESO DE CAJA', 'I'),
+    ('03', 'GASTO DE CAJA', 'E'), ('05', 'PAGO DE HONORARIOS', 'E'), ('07', 'NOTA DE CREDITO', 'E');
+INSERT INTO documento (coddocumento, nombredocumento, abreviatura) VALUES ('01', 'FACTURA', 'F'), ('03', 'BOLETA DE VENTA', 'B'),
+    ('07', 'NOTA DE CREDITO', 'NC'), ('12', 'NOTA DE VENTA', 'NV');
+INSERT INTO documentocorrelativo (coddocumento, codalmacen, serieactual, codestablecimiento, soloventas) VALUES
+    ('01', '001', 'F001', '001', 'S'), ('03', '001', 'B001', '001', 'S'), ('12', '001', 'NV01', '001', 'S'),
+    ('07', '001', 'FC01', '001', 'N'), ('07', '001', 'BC01', '001', 'N');
+INSERT INTO cuotas (descripcion, cantidad) VALUES ('1 CUOTA', 1), ('2 CUOTAS', 2), ('3 CUOTAS', 3), ('6 CUOTAS', 6), ('12 CUOTAS', 12);
+INSERT INTO dias_cuotas (descripcion, dias) VALUES ('CADA 15 DIAS', 15), ('CADA 30 DIAS', 30);
