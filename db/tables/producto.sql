@@ -10,6 +10,14 @@ CREATE TABLE producto (
     idmodelo int,
     idfamilia int,
     idmarca int,
-    enkardex varchar(1) DEFAULT 'S',
-    estado varchar(1) DEFAULT 'H'
+    subcodigo varchar(50),
+    caracteristicas varchar(200),
+    estado varchar(1),
+    enkardex varchar(1),
+    idtipounidadmedida int,
+    idubicacion int,
+    idmaterial int,
+    idtalla int,
+    pventamedio numeric(18, 2),
+    pventaminimo numeric(18, 2)
 );
