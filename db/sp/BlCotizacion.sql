@@ -71,7 +71,7 @@ RETURNS TABLE ("CodigoVenta" varchar, "AlContado" varchar, "FechaOperacion" time
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT q.nro, 'PROFORMA'::varchar, q.fechaoperacion, 'COT'::varchar, q.nro, 0::numeric,
-        trim(concat_ws(' ', c.nombres, c.apellidop, c.apellidom))::varchar, c.nombrecomercial, coalesce(nullif(c.ruc, ''), c.dni),
+        trim(concat_ws(' ', c.nombres, c.apellidop, c.apellidom))::varchar, c.nombrecomercial, coalesce(nullif(c.ruc, ''), c.dni)::varchar,
         ''::varchar, c.telefono, c.direccion, d.cantidad, 'UND'::varchar, d.descripcion, round(d.pventa, 2),
         round(d.cantidad * d.pventa, 2), ''::varchar
         FROM cotizacion q JOIN detallecotizacion d ON d.idcotizacion = q.idcotizacion LEFT JOIN cliente c ON c.idcliente = q.idcliente

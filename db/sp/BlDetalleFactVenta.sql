@@ -13,7 +13,7 @@ CREATE OR REPLACE FUNCTION spGetDetalleVentaPendFactura(p_codigoventa varchar)
 RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Cantidad" numeric, "PVenta" numeric)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT d.codigoproducto, coalesce(nullif(d.descripdetalle, ''), p.descripcion), d.cantidad, d.pventa
+    RETURN QUERY SELECT d.codigoproducto, coalesce(nullif(d.descripdetalle, ''), p.descripcion)::varchar, d.cantidad, d.pventa
         FROM detalleventa d LEFT JOIN producto p ON p.codigoproducto = d.codigoproducto
         WHERE d.codigoventa = p_codigoventa ORDER BY d.iddetalleventa;
 END $$;

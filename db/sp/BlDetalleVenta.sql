@@ -45,7 +45,7 @@ RETURNS TABLE ("CODIGO" varchar, "DESCRIPCION" varchar, "CAN" numeric, "PRECIO" 
     "bonificacion" boolean)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT d.codigoproducto, coalesce(nullif(d.descripdetalle, ''), p.descripcion), d.cantidad, round(d.pventainicial, 2),
+    RETURN QUERY SELECT d.codigoproducto, coalesce(nullif(d.descripdetalle, ''), p.descripcion)::varchar, d.cantidad, round(d.pventainicial, 2),
         d.descuentoaplicado, round(d.cantidad * d.pventa, 2), d.bonificacion
         FROM detalleventa d LEFT JOIN producto p ON p.codigoproducto = d.codigoproducto
         WHERE d.codigoventa = p_codigoventa ORDER BY d.iddetalleventa;

@@ -134,7 +134,7 @@ RETURNS TABLE ("Documento" varchar, "Serie" varchar, "Nro" varchar, "FechaEmisio
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT d.nombredocumento, f.serie, f.nro, f.fechaemision, trim(concat_ws(' ', c.nombres, c.apellidop, c.apellidom))::varchar,
-        coalesce(nullif(c.ruc, ''), c.dni), c.direccion, x.cant, coalesce(p.descripcion, x.codigoproducto), round(x.preciofact, 2),
+        coalesce(nullif(c.ruc, ''), c.dni)::varchar, c.direccion, x.cant, coalesce(p.descripcion, x.codigoproducto), round(x.preciofact, 2),
         round(x.cant * x.preciofact, 2), f.total, f.estadoweb, f.link_pdf
         FROM facturaventa f JOIN detallefactventa x ON x.idfactura = f.idfactura LEFT JOIN producto p ON p.codigoproducto = x.codigoproducto
         LEFT JOIN documento d ON d.coddocumento = f.coddocumento LEFT JOIN cliente c ON c.idcliente = f.idclientefacturar

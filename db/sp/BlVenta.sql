@@ -135,8 +135,8 @@ RETURNS TABLE ("CodigoVenta" varchar, "AlContado" varchar, "FechaOperacion" time
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT v.codigoventa, v.tipopago, v.fechaoperacion, v.seriedoc, v.nrodoc, v.acuenta, v.cliente, c.nombrecomercial,
-        coalesce(nullif(c.ruc, ''), c.dni), ''::varchar, c.telefono, c.direccion, d.cantidad, 'UND'::varchar,
-        coalesce(nullif(d.descripdetalle, ''), p.descripcion), round(d.pventa, 2), round(d.cantidad * d.pventa, 2), v.observacion
+        coalesce(nullif(c.ruc, ''), c.dni)::varchar, ''::varchar, c.telefono, c.direccion, d.cantidad, 'UND'::varchar,
+        coalesce(nullif(d.descripdetalle, ''), p.descripcion)::varchar, round(d.pventa, 2), round(d.cantidad * d.pventa, 2), v.observacion
         FROM venta v JOIN detalleventa d ON d.codigoventa = v.codigoventa LEFT JOIN producto p ON p.codigoproducto = d.codigoproducto
         LEFT JOIN cliente c ON c.idcliente = v.idcliente
         WHERE v.codigoventa = p_codigoventa ORDER BY d.iddetalleventa;
