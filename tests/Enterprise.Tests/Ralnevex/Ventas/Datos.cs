@@ -36,8 +36,9 @@ namespace Enterprise.Tests.Ralnevex.Ventas
             return id;
         }
 
-        public static int Cliente(string nombres, string ruc)
+        public static int Cliente(string nombres)
         {
+            string ruc = "20" + new Random().Next(100000000, 999999999);
             return Convert.ToInt32(Sql($"INSERT INTO cliente (nombres, ruc, dni, tipo, estado, direccion) VALUES ('{nombres}', '{ruc}', '{ruc.Substring(2, 8)}', '1', 'H', 'JR. UNION 5') RETURNING idcliente").Rows[0][0]);
         }
 
