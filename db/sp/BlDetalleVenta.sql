@@ -8,11 +8,11 @@ CREATE OR REPLACE FUNCTION spAddDetalleVenta(p_codigoventa varchar, p_codigoprod
     p_descuento_porcentaje boolean) RETURNS integer
 LANGUAGE plpgsql AS $$
 BEGIN
-    INSERT INTO detalleventa (codigoventa, codigoproducto, cantidad, pventa, pcompra, descripdetalle, descuentoaplicado, pventainicial,
+    INSERT INTO detalleventa (codigoventa, codigoproducto, cantidad, pventa, pcompra, descripcion, descuento, importe, pventainicial,
         enkardex, esluna, identrada, idgraduacion, tipovision, pvlunader, pvlunaizq, altura, observadscto, idpromocion, comision,
         bonificacion, descuento_porcentaje)
-    VALUES (p_codigoventa, nullif(p_codigoproducto, ''), p_cantidad, p_pventa, p_pcompra, p_descripdetalle, p_descuentoaplicado,
-        p_pventainicial, p_enkardex, p_esluna, p_identrada, p_idgraduacion, p_tipovision, p_pvlunader, p_pvlunaizq, p_altura,
+    VALUES (p_codigoventa, nullif(p_codigoproducto, ''), p_cantidad, p_pventa, p_pcompra, p_descripdetalle, coalesce(p_descuentoaplicado, 0),
+        round(p_cantidad * p_pventa + coalesce(p_descuentoaplicado, 0), 2), p_pventainicial, p_enkardex, p_esluna, p_identrada, p_idgraduacion, p_tipovision, p_pvlunader, p_pvlunaizq, p_altura,
         p_observadscto, p_idpromocion, p_comision, coalesce(p_bonificacion, false), coalesce(p_descuento_porcentaje, false));
     RETURN 1;
 END $$;
@@ -39,14 +39,14 @@ LANGUAGE sql AS $$
         p_idpromocion, p_comision, p_bonificacion, p_descuento_porcentaje);
 $$;
 
--- The lines of a sale (also read by ClassFacturacionElectronica.CreditoDebito: CODIGO, DESCRIPCION, CAN, IMPORTE, bonificacion).
+-- The lines of a sale, what each charges (also read by ClassFacturacionElectronica.CreditoDebito: CODIGO, DESCRIPCION, CAN, IMPORTE, bonificacion).
 CREATE OR REPLACE FUNCTION spGetDetalleVenta(p_codigoventa varchar)
 RETURNS TABLE ("CODIGO" varchar, "DESCRIPCION" varchar, "CAN" numeric, "PRECIO" numeric, "DSCTO" numeric, "IMPORTE" numeric,
     "bonificacion" boolean)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT d.codigoproducto, coalesce(nullif(d.descripdetalle, ''), p.descripcion)::varchar, d.cantidad, round(d.pventainicial, 2),
-        d.descuentoaplicado, round(d.cantidad * d.pventa, 2), d.bonificacion
+    RETURN QUERY SELECT d.codigoproducto, coalesce(nullif(d.descripcion, ''), p.descripcion)::varchar, d.cantidad,
+        round(coalesce(d.pventainicial, d.pventa), 2), d.descuento, d.importe - d.descuento, d.bonificacion
         FROM detalleventa d LEFT JOIN producto p ON p.codigoproducto = d.codigoproducto
         WHERE d.codigoventa = p_codigoventa ORDER BY d.iddetalleventa;
 END $$;

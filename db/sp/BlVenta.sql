@@ -40,7 +40,7 @@ BEGIN
         alcontado, fecharegistro, fechaoperacion, regularizar, observacion, idcliente, coddocumento, seriedoc, estado, estadopago,
         codigoalmacen, periodo, pormodificar, despachoalmacen, idcotizacion, idcontactocliente, codestablecimiento,
         fechavencimiento, idusuario, idvendedor, dscto, ventaluna, descripciondoc, fechaentrega, codestadoentrega, igv,
-        codproyecto, observadscto, tipodscto, idmoneda, idgraduacion, idproveedor, condicion_pago, cuotas, dias_cuotas, bonificacion)
+        codproyecto, observadscto, tipodscto, idmoneda, idgraduacion, idproveedor, condicionpago, cuotas, diascuotas, bonificacion)
     VALUES (p_idcajachica, p_fechaoperacion, (SELECT d.nombredocumento FROM documento d WHERE d.coddocumento = p_coddocumento),
         p_nrodoc, (SELECT trim(concat_ws(' ', c.nombres, c.apellidop, c.apellidom)) FROM cliente c WHERE c.idcliente = p_idcliente),
         p_total, p_acuenta, CASE WHEN p_alcontado = 'S' THEN 'CONTADO' ELSE 'CREDITO' END, p_tipoventa,
@@ -86,7 +86,7 @@ BEGIN
     SELECT false, v.fechaoperacion, (v.documento || ' ' || concat_ws('-', v.seriedoc, v.nrodoc))::varchar, v.cliente,
         trim(concat_ws(' ', e.nombres, e.apellidos))::varchar, v.total, v.pagado, v.total - v.pagado, v.entrega,
         (CASE WHEN v.estado = 'D' THEN 'ANULADA' WHEN v.total - v.pagado <= 0 THEN 'PAGADA' ELSE 'PENDIENTE' END)::varchar,
-        v.idgraduacion, count(*) OVER (), v.condicion_pago, v.despachoalmacen, v.codigoventa, v.estadopago, v.codigoalmacen,
+        v.idgraduacion, count(*) OVER (), v.condicionpago, v.despachoalmacen, v.codigoventa, v.estadopago, v.codigoalmacen,
         v.tipopago, v.observacion, v.tipoventa, v.idcajachica, v.idcliente,
         (CASE WHEN v.facturacion = 'S' THEN 'F' ELSE 'N' END)::varchar, v.coddocumento, v.nrodoc, v.bonificacion, v.seriedoc,
         v.tipopago, sum(v.total) OVER (), sum(v.pagado) OVER (), sum(v.total - v.pagado) OVER (), v.estado
@@ -112,18 +112,19 @@ RETURNS TABLE ("CodigoVenta" varchar, "CodDocumento" varchar, "SerieDoc" varchar
     "cuotas" int, "dias_cuotas" int, "bonificacion" boolean, "Estado" varchar)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT v.codigoventa, v.coddocumento, v.seriedoc, v.nrodoc, v.documento, v.idcliente, v.cliente, v.fechaoperacion,
-        v.total, v.acuenta, coalesce(v.condicion_pago, 1), coalesce(v.cuotas, 0), coalesce(v.dias_cuotas, 0), v.bonificacion, v.estado
+    RETURN QUERY SELECT v.codigoventa, v.coddocumento, v.seriedoc, v.nrodoc, v.documento, v.idcliente, v.cliente,
+        coalesce(v.fechaoperacion, v.fechaventa), v.total, v.acuenta, coalesce(v.condicionpago, 1), coalesce(v.cuotas, 0),
+        coalesce(v.diascuotas, 0), v.bonificacion, v.estado
         FROM venta v WHERE v.codigoventa = p_codigoventa;
 END $$;
 
--- Payments of a sale (its income operations not annulled).
+-- What was collected for the sale, by payment method.
 CREATE OR REPLACE FUNCTION spGetPagosPorVenta(p_codigoventa varchar)
-RETURNS TABLE ("IdOperacion" int, "FECHA" timestamp, "FORMA" varchar, "MONTO" numeric, "CONCEPTO" varchar)
+RETURNS TABLE ("FORMA" varchar, "MONTO" numeric)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT o.idoperacion, o.fechaoperacion, o.formapago, o.monto, o.concepto FROM operaciones o
-        WHERE o.codigoventa = p_codigoventa AND o.tipo = 'INGRESO' AND coalesce(o.estado, '') <> 'ANULADO' ORDER BY o.idoperacion;
+    RETURN QUERY SELECT c.mediopago, c.monto FROM cobroventa c JOIN venta v ON v.idventa = c.idventa
+        WHERE v.codigoventa = p_codigoventa ORDER BY c.fecharegistro;
 END $$;
 
 -- The sale document, one row per line (RlImpresion.PrintNotaVenta).
@@ -136,7 +137,7 @@ LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT v.codigoventa, v.tipopago, v.fechaoperacion, v.seriedoc, v.nrodoc, v.acuenta, v.cliente, c.nombrecomercial,
         coalesce(nullif(c.ruc, ''), c.dni)::varchar, ''::varchar, c.telefono, c.direccion, d.cantidad, 'UND'::varchar,
-        coalesce(nullif(d.descripdetalle, ''), p.descripcion)::varchar, round(d.pventa, 2), round(d.cantidad * d.pventa, 2), v.observacion
+        coalesce(nullif(d.descripcion, ''), p.descripcion)::varchar, round(d.pventa, 2), d.importe - d.descuento, v.observacion
         FROM venta v JOIN detalleventa d ON d.codigoventa = v.codigoventa LEFT JOIN producto p ON p.codigoproducto = d.codigoproducto
         LEFT JOIN cliente c ON c.idcliente = v.idcliente
         WHERE v.codigoventa = p_codigoventa ORDER BY d.iddetalleventa;
