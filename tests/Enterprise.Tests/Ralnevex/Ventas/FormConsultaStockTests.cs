@@ -32,10 +32,10 @@ namespace Enterprise.Tests.Ralnevex.Ventas
         {
             string unico = Datos.Unico();
             string codigo = Datos.Producto("GOTAS " + unico, 7, 15);
-            Datos.Producto("GOTAS AGOTADAS " + unico, 0, 15);
+            Datos.Producto("GOTAS " + unico + " AGOTADAS", 0, 15);
             Sql($"INSERT INTO productoalmacen (codigoproducto, codigoalmacen, stock) VALUES ('{codigo}', '002', 3) RETURNING 1");
 
-            Assert.Equal(new[] { $"GOTAS {unico} 7.00", $"GOTAS AGOTADAS {unico} 0.00" }, Filas(Buscar(ui, new FormConsultaStock(), unico, false), "dataGrid", "Descripcion"));
+            Assert.Equal(new[] { $"GOTAS {unico} 7.00", $"GOTAS {unico} AGOTADAS 0.00" }, Filas(Buscar(ui, new FormConsultaStock(), unico, false), "dataGrid", "Descripcion"));
             var form = Buscar(ui, new FormConsultaStock(), unico, true);
 
             Assert.Equal(new[] { $"GOTAS {unico} 7.00" }, Filas(form, "dataGrid", "Descripcion"));
