@@ -1,5 +1,6 @@
 -- Procedures called by BusinessLayer.BlNotaCredito
--- addNotaCredito: registers a credit note and gives back its new code (NC + 8 digits) as the OUTPUT value.
+-- addNotaCredito: registers a credit note and gives back its new code (NC + 8 digits) as the OUTPUT value; moves the
+-- document's correlative on.
 CREATE OR REPLACE FUNCTION spAddNotaCredito(INOUT p_codnotacredito varchar, p_coddocumento varchar, p_seriedoc varchar,
     p_nrodoc varchar, p_codigomovimiento varchar, p_idcliente int, p_monto numeric, p_noafecto numeric, p_estado varchar,
     p_estadonota varchar, p_reponsable varchar, p_fechaemision timestamp, p_fecharegistro timestamp,
@@ -11,6 +12,10 @@ BEGIN
     INSERT INTO notacredito VALUES (p_codnotacredito, p_coddocumento, p_seriedoc, p_nrodoc, p_codigomovimiento, p_idcliente,
         p_monto, p_noafecto, p_estado, p_estadonota, p_reponsable, p_fechaemision, p_fecharegistro, p_codestablecimiento,
         p_periodo, p_idtiponotacredito, p_glosa, p_codigoventa, p_idfactura, p_cobronota);
+    IF p_nrodoc ~ '^[0-9]+$' THEN
+        UPDATE documentocorrelativo SET emitidos = greatest(emitidos, p_nrodoc::int)
+            WHERE coddocumento = p_coddocumento AND serieactual = p_seriedoc AND codestablecimiento = p_codestablecimiento;
+    END IF;
 END $$;
 
 -- A sale's payment taken from the not-applied amount of the client's credit note:
