@@ -79,3 +79,11 @@ BEGIN
     GET DIAGNOSTICS n = ROW_COUNT;
     RETURN n;
 END $$;
+
+-- The alternative company name an establishment prints on its cash closings ('' when it has none).
+CREATE OR REPLACE FUNCTION spdatoEmpresaAlterno(p_codigoalmacen varchar)
+RETURNS TABLE ("NombreEmpresaAlterno" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT coalesce(a.nombreempresaalterno, '')::varchar FROM almacen a WHERE a.codigoalmacen = p_codigoalmacen;
+END $$;

@@ -1,9 +1,9 @@
 -- Procedures called by BusinessLayer.BlMoneda
 CREATE OR REPLACE FUNCTION spGetAllMoneda()
-RETURNS TABLE ("IdMoneda" int, "NombreMoneda" varchar, "Simbolo" varchar)
+RETURNS TABLE ("IdMoneda" int, "NombreMoneda" varchar, "Simbolo" varchar, "Estado" varchar)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT m.idmoneda, m.nombremoneda, m.simbolo FROM moneda m WHERE m.estado = 'H' ORDER BY m.idmoneda;
+    RETURN QUERY SELECT m.idmoneda, m.nombremoneda, m.simbolo, m.estado FROM moneda m ORDER BY m.idmoneda;
 END $$;
 
 -- The exchange rate of a currency in a cash box, set when it is opened.
