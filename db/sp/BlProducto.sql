@@ -62,13 +62,16 @@ BEGIN
     RETURN n;
 END $$;
 
--- Highest numeric product code (Maximo), whether other codes exist (Existe) and how many products there are (Filas).
+-- Highest numeric product code (Maximo), the number of products (Filas) and whether the code that count would give
+-- (Filas + 1, eight digits) is already taken (Existe).
 CREATE OR REPLACE FUNCTION spGetMaxCodProducto()
 RETURNS TABLE ("Maximo" varchar, "Existe" varchar, "Filas" bigint)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT max(CASE WHEN p.codigoproducto ~ '^[0-9]+$' THEN p.codigoproducto::bigint END)::varchar,
-        (CASE WHEN count(*) > 0 THEN 'S' ELSE 'N' END)::varchar, count(*) FROM producto p;
+    RETURN QUERY SELECT t.maximo, (CASE WHEN EXISTS (SELECT 1 FROM producto x WHERE x.codigoproducto = lpad((t.filas + 1)::text, 8, '0'))
+        THEN 'S' ELSE 'N' END)::varchar, t.filas
+    FROM (SELECT max(CASE WHEN p.codigoproducto ~ '^[0-9]+$' THEN p.codigoproducto::bigint END)::varchar AS maximo, count(*) AS filas
+        FROM producto p) t;
 END $$;
 
 -- The product that already has this sub-code.

@@ -39,7 +39,8 @@ namespace Enterprise.Tests.Ralnevex
 
             string pdf = carpeta + "Cierre 7-6-2024 Nro " + CnUtil.addCeros(id + "", 8) + ".pdf";
             string eml = Directory.GetFiles(ConfigurationManager.AppSettings["CarpetaCorreo"], "*.eml").Select(File.ReadAllText)
-                .Single(m => m.Contains("Subject:  Resumen Caja : PRINCIPAL " + new DateTime(2024, 6, 7).ToShortDateString()) && m.Contains(Convert.ToBase64String(File.ReadAllBytes(pdf)).Substring(0, 60)));
+                .Single(m => m.Replace("\r\n", "").Contains(Convert.ToBase64String(File.ReadAllBytes(pdf))));
+            Assert.Contains("Subject:  Resumen Caja : PRINCIPAL " + new DateTime(2024, 6, 7).ToShortDateString(), eml);
             Assert.Contains("To: gerencia@enterprise.local", eml);
         }
     }

@@ -70,6 +70,7 @@ namespace Enterprise.Tests.Ralnevex
                               new object[] { "ESTUCHE RIGIDO", "GENERICO", "EST-01", "ACCESORIOS", "ESTUCHES", "RIGIDOS", "IMP-002", "3.5", "10", "25" });
 
             Ejecutar(form, "buttonProcesar");
+            Assert.True(Codigos(form).Count == 2, string.Join("\n", Ui.Control<ListBox>(form, "listProgreso").Items.Cast<object>()));
             Assert.Equal(new[] { "NUEVO", "NUEVO" }, Codigos(form).Select(c => c.Valor));
             DataTable productos = Sql("SELECT codigoproducto, descripcion, marca, modelo, pventa, ultimopcompra FROM producto WHERE subcodigo LIKE 'IMP-%' ORDER BY subcodigo");
             Assert.Equal(Codigos(form).Select(c => c.Id), Columna(productos, "codigoproducto"));
