@@ -1,10 +1,12 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BusinessLayer;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
+using Newtonsoft.Json;
 using Ralnevex;
 using Ralnevex.Ventas;
 using Xunit;
@@ -27,7 +29,11 @@ namespace Enterprise.Tests.Ralnevex
             BlConfiguracion.PBusquedaSesitiva = false;
         }
 
-        public void Dispose() => ui.Dispose();
+        public void Dispose()
+        {
+            BlConfiguracion.CIsClienteOffLine = false;
+            ui.Dispose();
+        }
 
         private static int Cliente(string nombres, string dni) =>
             Convert.ToInt32(Sql($"DELETE FROM cliente WHERE dni = '{dni}'; INSERT INTO cliente (nombres, dni, tipo, estado, direccion, fechamodificacion) " +
@@ -57,6 +63,24 @@ namespace Enterprise.Tests.Ralnevex
             var porDni = Buscar("41230002", 1);
             Assert.Same(porDni, Ui.Control<ComboBoxEx>(porDni, "cbTipoBuscar").FindForm());
             Assert.Equal(new[] { "RAUL QUISPE TORRES" }, Nombres(porDni));
+            Assert.Empty(ui.Mensajes);
+        }
+
+        [Fact]
+        public void SinConexionMuestraLosClientesDelArchivoLocal()
+        {
+            Cliente("ROSA QUISPE MAMANI", "41230001");
+            string carpeta = Path.Combine(Path.GetTempPath(), "offline-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(carpeta);
+            string id = Sql("INSERT INTO archivojsoncliente (json, fecha) VALUES ('\\x7b7d', '01/06/2024') RETURNING id_archivo_json_cliente").Rows[0][0] + "";
+            DataTable local = new BlCliente().fillCliente("41230001");
+            local.Rows[0]["CLIENTE"] = "ROSA QUISPE (COPIA LOCAL)";
+            File.WriteAllText(carpeta + "registros\\clientes\\" + id + ".json", JsonConvert.SerializeObject(local));
+            BlConfiguracion.CIsClienteOffLine = true;
+            BlConfiguracion.RRutaOffline = carpeta;
+            BlConfiguracion.codigoOfflineCliente = id;
+
+            Assert.Equal(new[] { "ROSA QUISPE (COPIA LOCAL)" }, Nombres(Buscar("")));
             Assert.Empty(ui.Mensajes);
         }
 
