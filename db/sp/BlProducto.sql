@@ -1,5 +1,3 @@
--- Procedures called by BusinessLayer.BlProducto
--- Stock card of the warehouse's products (an empty code or a 0 filter takes every product), by product and date.
 CREATE OR REPLACE FUNCTION spKardex(p_codigoproducto varchar, p_codalmacen varchar, p_idcategoria int, p_idmodelo int)
 RETURNS TABLE ("Fecha" timestamp, "Detalle" varchar, "CantEntra" numeric, "PrecioEntra" numeric, "TotalEntra" numeric,
     "CantSal" numeric, "PrecioSal" numeric, "TotalSal" numeric, "Producto" varchar, "CodigoProducto" varchar)
@@ -17,7 +15,6 @@ BEGIN
         ORDER BY p.codigoproducto, m.fechaoperacion, m.idmovimiento;
 END $$;
 
--- Products sharing their description with another product.
 CREATE OR REPLACE FUNCTION spGetProductosRepetidos()
 RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "NombreMarca" varchar, "NombreModelo" varchar, "REP" bigint)
 LANGUAGE plpgsql AS $$
@@ -27,7 +24,6 @@ BEGIN
         ON r.descripcion = p.descripcion ORDER BY p.descripcion, p.codigoproducto;
 END $$;
 
--- The warehouse's products with their stock (0 = every family / brand).
 CREATE OR REPLACE FUNCTION spFillProductoCSV(p_codigoalmacen varchar, p_idfamilia int, p_idmarca int)
 RETURNS TABLE ("Codigo" varchar, "Descripcion" varchar, "Stock" numeric, "PVenta" numeric, "Marca" varchar, "Modelo" varchar,
     "Presentacion" varchar, "UPCOMPRA" numeric)
@@ -40,7 +36,34 @@ BEGIN
         ORDER BY p.codigoproducto;
 END $$;
 
--- A new product; its brand, model and family names are kept with it for the reports.
+CREATE OR REPLACE FUNCTION spFillProductosForDocuments(p_textobuscar varchar, p_tipobuscar int, p_codigoalmacen varchar,
+    p_pventaporalmacen varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Marca" varchar, "Stock" numeric, "PVenta" numeric,
+    "UltimoPCompra" numeric, "EnKardex" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, p.marca, coalesce(a.stock, 0),
+        CASE WHEN p_pventaporalmacen = 'S' THEN coalesce(a.pventa, p.pventa) ELSE p.pventa END,
+        coalesce(a.ultimopcompra, p.ultimopcompra), coalesce(p.enkardex, 'S')
+        FROM producto p LEFT JOIN productoalmacen a ON a.codigoproducto = p.codigoproducto AND a.codigoalmacen = p_codigoalmacen
+        WHERE coalesce(p.estado, 'H') = 'H'
+          AND CASE WHEN p_tipobuscar = 1 THEN p.codigoproducto ILIKE coalesce(p_textobuscar, '') || '%'
+                   ELSE p.descripcion ILIKE '%' || coalesce(p_textobuscar, '') || '%' END
+        ORDER BY p.descripcion LIMIT 200;
+END $$;
+
+CREATE OR REPLACE FUNCTION spConsultaStock(p_descripcion varchar, p_codigoalmacen varchar, p_pventaporalmacen varchar, p_tipo varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Marca" varchar, "Modelo" varchar, "PVenta" numeric, "Stock" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, p.marca, p.modelo,
+        CASE WHEN p_pventaporalmacen = 'S' THEN coalesce(a.pventa, p.pventa) ELSE p.pventa END, coalesce(a.stock, 0)
+        FROM producto p LEFT JOIN productoalmacen a ON a.codigoproducto = p.codigoproducto AND a.codigoalmacen = p_codigoalmacen
+        WHERE (p.descripcion ILIKE '%' || coalesce(p_descripcion, '') || '%' OR p.codigoproducto = p_descripcion)
+          AND (coalesce(p_tipo, '') <> 'S' OR coalesce(a.stock, 0) > 0)
+        ORDER BY p.descripcion LIMIT 200;
+END $$;
+
 CREATE OR REPLACE FUNCTION spAddProducto(p_codigoproducto varchar, p_subcodigo varchar, p_descripcion varchar, p_codigofabrica varchar,
     p_seriefabrica varchar, p_reorden numeric, p_caracteristicas varchar, p_idcategoria int, p_idmodelo int, p_idestadoproducto int,
     p_pventa numeric, p_pventaantes numeric, p_estado varchar, p_idtipounidadmedida int, p_idubicacion int, p_idmaterial int,
@@ -80,7 +103,6 @@ BEGIN
     RETURN n;
 END $$;
 
--- Copies to the product the brand and model names and the brand and family ids of its model and category.
 CREATE OR REPLACE FUNCTION spSetClasificacionProducto(p_codigoproducto varchar) RETURNS void
 LANGUAGE plpgsql AS $$
 BEGIN
@@ -92,7 +114,6 @@ BEGIN
         WHERE p.codigoproducto = p_codigoproducto AND c.idcategoria = p.idcategoria;
 END $$;
 
--- Products by description (p_tipobuscar 1: by code or subcode); empty state, 0 model and 0 location take all.
 CREATE OR REPLACE FUNCTION spFillProducto(p_textobuscar varchar, p_tipobuscar int, p_estado varchar, p_codigoalmacen varchar,
     p_idmodelo int, p_seriefabrica varchar, p_idubicacion int)
 RETURNS TABLE ("CodigoProducto" varchar, "SubCodigo" varchar, "Descripcion" varchar, "NombreMarca" varchar, "NombreModelo" varchar,
@@ -130,7 +151,6 @@ BEGIN
         FROM producto p LEFT JOIN categoria c ON c.idcategoria = p.idcategoria WHERE p.codigoproducto = p_codigoproducto;
 END $$;
 
--- The highest numeric product code, the number of products and whether the next code by count is taken.
 CREATE OR REPLACE FUNCTION spGetMaxCodProducto()
 RETURNS TABLE ("Maximo" varchar, "Existe" varchar, "Filas" bigint)
 LANGUAGE plpgsql AS $$
@@ -141,7 +161,6 @@ BEGIN
         (SELECT count(*) FROM producto);
 END $$;
 
--- The product that already has this sub-code.
 CREATE OR REPLACE FUNCTION spIsExisteProdPorSubCodigo(p_subcodigo varchar)
 RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar)
 LANGUAGE plpgsql AS $$

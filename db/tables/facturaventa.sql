@@ -1,4 +1,4 @@
--- Electronic documents (invoice 01 / receipt 03) issued for a sale, and what the e-invoicing service answered.
+-- Electronic documents (invoice 01 / receipt 03) issued for one or more sales, and what the e-invoicing service answered.
 CREATE TABLE facturaventa (
     idfactura serial PRIMARY KEY,
     codventa varchar(20),
@@ -14,5 +14,13 @@ CREATE TABLE facturaventa (
     url varchar(500),
     external_id varchar(100),
     estadoweb varchar(50),
-    hash varchar(200)
+    hash varchar(200),
+    estado varchar(1) DEFAULT 'H',
+    estadofactura varchar(20),
+    fecharegistro timestamp,
+    idusuario int,
+    idcliente int,
+    idrelacion varchar(20),
+    tipoparanota varchar(20),
+    notacreditodebito varchar(1) DEFAULT 'N'
 );
