@@ -45,3 +45,14 @@ BEGIN
         END IF;
     END IF;
 END $$;
+
+-- The messages of one kind sent to a customer, newest first.
+CREATE OR REPLACE FUNCTION spGetAuditoriaWhatsAppIdTipoMensaje(p_idtipomensaje int, p_id_cliente int)
+RETURNS TABLE ("FECHA" timestamp, "TIPO" varchar, "MENSAJE" varchar, "ESTADO" varchar, "USUARIO" varchar, "VENTA" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT a.fecha_registro, a.tipo, a.mensaje, (CASE WHEN a.estado = 200 THEN 'ENVIADO' ELSE 'NO ENVIADO' END)::varchar,
+        u.nombreusuario, a.codigoventa
+        FROM auditoriawhatsapp a LEFT JOIN usuario u ON u.idusuario = a.id_usuario
+        WHERE a.idtipomensaje = p_idtipomensaje AND a.id_cliente = p_id_cliente ORDER BY a.id DESC;
+END $$;

@@ -179,3 +179,65 @@ BEGIN
           AND (coalesce(v.cliente, '') || ' ' || concat_ws('-', v.seriedoc, v.nrodoc)) ILIKE '%' || coalesce(p_textobuscar, '') || '%'
         ORDER BY v.fechaoperacion;
 END $$;
+
+-- The customers to send a message of kind p_tipo (a value of cabecera 1, by its place in the list): 1st glasses ready (sales
+-- not delivered), 2nd pending payment (sales with a balance), 3rd promotions (the customers), 4th appointment reminder (the
+-- prescriptions whose next appointment falls in the dates). By dates when p_porfecha is 'S'; p_mensajemes 'S' leaves out whom
+-- a message of that kind reached this month. One page of p_registros rows; every kind gives the same columns.
+CREATE OR REPLACE FUNCTION spFillMensajes(p_fechadesde timestamp, p_fechahasta timestamp, p_porfecha varchar,
+    p_codigoalmacen varchar, p_tipo int, p_pagina int, p_registros int, p_mensajemes varchar)
+RETURNS TABLE ("CODIGOVENTA" varchar, "IDCLIENTE" int, "IDGRADUACION" int, "FECHA" timestamp, "DOCUMENTO" varchar,
+    "CLIENTE" varchar, "TELEFONO" varchar, "VENDEDOR" varchar, "TOTAL" numeric, "PAGADO" numeric, "SALDO" numeric,
+    "ENTREGA" varchar, "FECHA_ENTREGA" varchar, "FECHA_CITA" timestamp, "ESTADO" varchar, "FECHA_ENVIO" timestamp,
+    "FECHA_ENVIO_MES" timestamp, "OBSERVACION" varchar, "CONDICION_PAGO" int, "DESPACHOALMACEN" varchar, "ESTADOPAGO" varchar,
+    "CODIGOALMACEN" varchar, "TIPOPAGO" varchar, "TIPOVENTA" varchar, "IDCAJACHICA" int, "POSICION" varchar,
+    "CODDOCUMENTO" varchar, "NRODOC" varchar, "BONIFICACION" boolean, "SERIEDOC" varchar, "MODO" varchar,
+    "CANTIDAD_REGISTROS" bigint)
+LANGUAGE plpgsql AS $$
+DECLARE v_pos int := (SELECT count(*) FROM cabeceradetalle d WHERE d.id_cabecera = 1 AND d.id_cabeceras_detalles <= p_tipo);
+    v_mes date := date_trunc('month', now())::date;
+BEGIN
+    RETURN QUERY WITH filas AS (
+        SELECT v.codigoventa, v.idcliente, v.idgraduacion, v.fechaventa AS fecha,
+            (v.documento || ' ' || concat_ws('-', v.seriedoc, v.nrodoc))::varchar AS documento, v.cliente,
+            trim(concat_ws(' ', e.nombres, e.apellidos))::varchar AS vendedor, v.total, p.pagado, v.total - p.pagado AS saldo,
+            v.entrega, to_char(coalesce(v.fechaentrega, v.fechaventa), 'YYYY-MM-DD')::varchar AS fechaentrega,
+            coalesce(g.fechaproxcita, v.fechaentrega, v.fechaventa) AS fechacita,
+            (CASE WHEN v.total - p.pagado <= 0 THEN 'PAGADA' ELSE 'PENDIENTE' END)::varchar AS estado, v.observacion,
+            v.condicionpago, v.despachoalmacen, v.estadopago, v.codigoalmacen, v.tipopago, v.tipoventa, v.idcajachica,
+            (CASE WHEN v.facturacion = 'S' THEN 'F' ELSE 'N' END)::varchar AS posicion, v.coddocumento, v.nrodoc,
+            v.bonificacion, v.seriedoc, v.tipopago AS modo
+        FROM venta v
+        CROSS JOIN LATERAL (SELECT coalesce(sum(o.monto), 0) AS pagado FROM operaciones o WHERE o.codigoventa = v.codigoventa
+            AND o.tipo = 'INGRESO' AND coalesce(o.estado, '') <> 'ANULADO') p
+        LEFT JOIN empleado e ON e.idempleado = v.idvendedor
+        LEFT JOIN graduacion g ON g.idgraduacion = v.idgraduacion
+        WHERE v_pos IN (1, 2) AND v.estado = 'H' AND v.codigoalmacen = p_codigoalmacen
+          AND (p_porfecha <> 'S' OR v.fechaventa::date BETWEEN p_fechadesde::date AND p_fechahasta::date)
+          AND (v_pos <> 1 OR coalesce(v.codestadoentrega, '01') <> '02') AND (v_pos <> 2 OR v.total - p.pagado > 0)
+        UNION ALL
+        SELECT ''::varchar, c.idcliente, g.idgraduacion, coalesce(g.fecha, c.fecharegistro), ''::varchar,
+            trim(c.nombres || ' ' || coalesce(c.apellidop, '') || ' ' || coalesce(c.apellidom, ''))::varchar, ''::varchar, 0::numeric,
+            0::numeric, 0::numeric, ''::varchar, to_char(now(), 'YYYY-MM-DD')::varchar, coalesce(g.fechaproxcita, now()::timestamp),
+            'HABILITADO'::varchar, coalesce(g.nota, '')::varchar, 0, ''::varchar, ''::varchar, c.codigoalmacen, ''::varchar,
+            ''::varchar, 0, ''::varchar, ''::varchar, ''::varchar, false, ''::varchar, ''::varchar
+        FROM cliente c
+        LEFT JOIN graduacion g ON v_pos = 4 AND g.idcliente = c.idcliente
+        WHERE v_pos IN (3, 4) AND coalesce(c.estado, 'H') = 'H' AND coalesce(c.codigoalmacen, p_codigoalmacen) = p_codigoalmacen
+          AND (v_pos = 3 OR (g.idgraduacion IS NOT NULL AND coalesce(g.estado, 'H') <> 'D'
+              AND (p_porfecha <> 'S' OR g.fechaproxcita::date BETWEEN p_fechadesde::date AND p_fechahasta::date)))
+    ), enviados AS (
+        SELECT f.*, coalesce(nullif(k.telmovil, ''), k.telefono, '')::varchar AS telefono,
+            (SELECT max(a.fecha_registro) FROM auditoriawhatsapp a WHERE a.id_cliente = f.idcliente AND a.idtipomensaje = p_tipo
+                AND a.estado = 200 AND (f.codigoventa = '' OR a.codigoventa = f.codigoventa)) AS envio
+        FROM filas f LEFT JOIN cliente k ON k.idcliente = f.idcliente
+    )
+    SELECT x.codigoventa, x.idcliente, x.idgraduacion, x.fecha, x.documento, x.cliente, x.telefono, x.vendedor, x.total, x.pagado,
+        x.saldo, x.entrega, x.fechaentrega, x.fechacita, x.estado, x.envio, (CASE WHEN x.envio >= v_mes THEN x.envio END),
+        x.observacion, x.condicionpago, x.despachoalmacen, x.estadopago, x.codigoalmacen, x.tipopago, x.tipoventa, x.idcajachica,
+        x.posicion, x.coddocumento, x.nrodoc, x.bonificacion, x.seriedoc, x.modo, count(*) OVER ()
+    FROM enviados x
+    WHERE p_mensajemes <> 'S' OR x.envio IS NULL OR x.envio < v_mes
+    ORDER BY x.fecha DESC, x.cliente
+    OFFSET p_pagina * p_registros LIMIT p_registros;
+END $$;
