@@ -99,3 +99,27 @@ BEGIN
     RETURN QUERY SELECT c.idcliente, c.nombres FROM cliente c
         WHERE p_nro <> '' AND (c.dni = p_nro OR c.ruc = p_nro OR c.nroextranjeria = p_nro);
 END $$;
+
+-- The customer directory: customers whose name or document contains the text (CODIGO is the customer's id).
+CREATE OR REPLACE FUNCTION spFillCliente2(p_textobuscar varchar)
+RETURNS TABLE ("IdCliente" int, "CODIGO" int, "CLIENTE" varchar, "DNI" varchar, "Ruc" varchar, "edad" varchar,
+    "TELEFONO" varchar, "MOVIL" varchar, "Ocupacion" varchar, "ESTADO" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT c.idcliente, c.idcliente,
+        trim(c.nombres || ' ' || coalesce(c.apellidop, '') || ' ' || coalesce(c.apellidom, ''))::varchar, c.dni, c.ruc, c.edad,
+        c.telefono, c.telmovil, c.ocupacion, (CASE WHEN c.estado = 'D' THEN 'INACTIVO' ELSE 'ACTIVO' END)::varchar
+    FROM cliente c
+    WHERE (c.nombres || ' ' || coalesce(c.apellidop, '') || ' ' || coalesce(c.apellidom, '') || ' ' || coalesce(c.dni, '') || ' '
+        || coalesce(c.ruc, '') || ' ' || coalesce(c.nroextranjeria, '')) ILIKE '%' || coalesce(p_textobuscar, '') || '%'
+    ORDER BY c.nombres, c.apellidop;
+END $$;
+
+CREATE OR REPLACE FUNCTION spDeleteCliente(p_idcliente int) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    DELETE FROM cliente WHERE idcliente = p_idcliente;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;

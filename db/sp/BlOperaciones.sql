@@ -91,3 +91,66 @@ BEGIN
     DELETE FROM cobroventa WHERE idventa IN (SELECT v.idventa FROM venta v WHERE v.codigoventa = p_codigoventa);
     RETURN n;
 END $$;
+
+-- Progress of a monthly sales goal at the date: working days (Monday to Saturday) of the month and those gone by,
+-- the amount sold (p_monto) against the goal, the month's projection at that pace and what is left to sell each day.
+CREATE OR REPLACE FUNCTION fnAvanceMeta(p_meta numeric, p_monto numeric, p_fecha timestamp)
+RETURNS TABLE ("VENTA" numeric, "META" numeric, "DIAS_LABORABLES" int, "AVANCES_HASTA_HOY" int, "AVANCE_META" numeric,
+    "AVANCE" numeric, "DIASXLABORAR" int, "PROYECCION_FIN_MES" numeric, "LOGRO" numeric, "MONTO_VENDER_LOGRAR_META" numeric)
+LANGUAGE plpgsql AS $$
+DECLARE v_inicio date := date_trunc('month', p_fecha)::date;
+    v_laborables int := (SELECT count(*) FROM generate_series(v_inicio, (v_inicio + interval '1 month - 1 day')::date, '1 day') d
+        WHERE extract(isodow FROM d) < 7);
+    v_hoy int := (SELECT count(*) FROM generate_series(v_inicio, p_fecha::date, '1 day') d WHERE extract(isodow FROM d) < 7);
+    v_proyeccion numeric := CASE WHEN v_hoy > 0 THEN round(p_monto / v_hoy * v_laborables, 2) ELSE 0 END;
+BEGIN
+    RETURN QUERY SELECT p_monto, p_meta, v_laborables, v_hoy, p_monto,
+        CASE WHEN p_meta > 0 THEN round(p_monto / p_meta * 100, 2) ELSE 0 END, v_laborables - v_hoy, v_proyeccion,
+        CASE WHEN p_meta > 0 THEN round(v_proyeccion / p_meta * 100, 2) ELSE 0 END,
+        round(greatest(p_meta - p_monto, 0) / greatest(v_laborables - v_hoy, 1), 2);
+END $$;
+
+CREATE OR REPLACE FUNCTION spGetComisionesPorVendedorMetaMontos(p_meta numeric, p_monto numeric, p_idvendedor int, p_fecha timestamp)
+RETURNS TABLE ("VENTA" numeric, "META" numeric, "DIAS_LABORABLES" int, "AVANCES_HASTA_HOY" int, "AVANCE_META" numeric,
+    "AVANCE" numeric, "DIASXLABORAR" int, "PROYECCION_FIN_MES" numeric, "LOGRO" numeric, "MONTO_VENDER_LOGRAR_META" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT * FROM fnAvanceMeta(p_meta, p_monto, p_fecha);
+END $$;
+
+CREATE OR REPLACE FUNCTION spGetComisionesPorAlmacenMetaMontos(p_meta numeric, p_monto numeric, p_codigoalmacen varchar, p_fecha timestamp)
+RETURNS TABLE ("VENTA" numeric, "META" numeric, "DIAS_LABORABLES" int, "AVANCES_HASTA_HOY" int, "AVANCE_META" numeric,
+    "AVANCE" numeric, "DIASXLABORAR" int, "PROYECCION_FIN_MES" numeric, "LOGRO" numeric, "MONTO_VENDER_LOGRAR_META" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT * FROM fnAvanceMeta(p_meta, p_monto, p_fecha);
+END $$;
+
+-- The sellers' goals (of one establishment, or all when empty) with what each sold in the month of the date.
+CREATE OR REPLACE FUNCTION spGetAllComisionesVendedor(p_codestablecimiento varchar, p_fechaoperacion timestamp)
+RETURNS TABLE ("IdVendedor" int, "NOMBRES" varchar, "META" numeric, "MONTO" numeric, "ALMACEN" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT c.idvendedor, trim(concat_ws(' ', e.nombres, e.apellidos))::varchar, c.meta,
+        coalesce((SELECT sum(v.total) FROM venta v WHERE v.idvendedor = c.idvendedor AND v.codigoalmacen = c.codestablecimiento
+            AND v.estado = 'H' AND date_trunc('month', v.fechaventa) = date_trunc('month', p_fechaoperacion)
+            AND v.fechaventa::date <= p_fechaoperacion::date), 0), a.nombrealmacen
+        FROM comision c JOIN empleado e ON e.idempleado = c.idvendedor LEFT JOIN almacen a ON a.codigoalmacen = c.codestablecimiento
+        WHERE c.idvendedor > 0 AND c.isbase = 'S' AND (coalesce(p_codestablecimiento, '') = '' OR c.codestablecimiento = p_codestablecimiento)
+        ORDER BY a.nombrealmacen, 2;
+END $$;
+
+-- The establishments' goals (idvendedor 0) with what each sold in the month of the date.
+CREATE OR REPLACE FUNCTION spGetAllComisionesAlmacen(p_codestablecimiento varchar, p_fechaoperacion timestamp)
+RETURNS TABLE ("CodigoAlmacen" varchar, "ALMACEN" varchar, "META" numeric, "MONTO" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT c.codestablecimiento, a.nombrealmacen, c.meta,
+        coalesce((SELECT sum(v.total) FROM venta v WHERE v.codigoalmacen = c.codestablecimiento AND v.estado = 'H'
+            AND date_trunc('month', v.fechaventa) = date_trunc('month', p_fechaoperacion)
+            AND v.fechaventa::date <= p_fechaoperacion::date), 0)
+        FROM comision c LEFT JOIN almacen a ON a.codigoalmacen = c.codestablecimiento
+        WHERE coalesce(c.idvendedor, 0) = 0 AND c.isbase = 'S'
+          AND (coalesce(p_codestablecimiento, '') = '' OR c.codestablecimiento = p_codestablecimiento)
+        ORDER BY a.nombrealmacen;
+END $$;

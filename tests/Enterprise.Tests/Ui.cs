@@ -51,6 +51,17 @@ namespace Enterprise.Tests
             }, "SaveFileDialog");
         }
 
+        /// <summary>When Mono's open-file dialog opens, types the path and clicks Open.</summary>
+        public void AlElegirArchivo(string ruta)
+        {
+            AlAbrir(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm", f =>
+            {
+                Label etiqueta = Todos(f).OfType<Label>().First(l => l.Text == "File name:");
+                Todos(f).OfType<ComboBox>().OrderBy(c => Math.Abs(c.Top - etiqueta.Top)).First().Text = ruta;
+                Todos(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+            }, "OpenFileDialog");
+        }
+
         /// <summary>Closes the next box shown with MessageBox.Show directly (not through MensajesBox).</summary>
         public void AlMessageBox()
         {

@@ -16,7 +16,7 @@ namespace BusinessLayer
         {
 
             AccesoDatos acceso = new AccesoDatos();
-            object[] parametros = { descripcion, id_cliente, archivo };
+            object[] parametros = { id, descripcion, id_cliente, archivo };
             return acceso.ExecuteQueryOuput("spAddArchivoAdjunto", parametros);
         }
 

@@ -1,8 +1,11 @@
+using System;
+using BusinessLayer;
 using Ralnevex.FormMaster;
+using Ralnevex.UtilForm;
 
 namespace TelneVex.HistoriaClinica
 {
-    /* Elegir una de las prescripciones del cliente */
+    /* Elegir una de las prescripciones (graduaciones) vigentes del cliente */
     public partial class FormFillMedida : FormMasterForm
     {
         public int IdCliente;
@@ -16,11 +19,28 @@ namespace TelneVex.HistoriaClinica
 
         public void ListarGraduaciones()
         {
+            labelCliente.Text = "Paciente: " + NombresCliente;
+            dataGrid.DataSource = new BlClienteGraduacion { IdCliente = IdCliente }.GetGraduacionPorCliente();
         }
 
         public string SelDatoCell(string columna)
         {
-            return "";
+            return dataGrid.CurrentRow.Cells[columna].Value + "";
+        }
+
+        private void btnSeleccionar_Click(object sender, EventArgs e)
+        {
+            if (!MensajesBox.IsNullMensajeValidacion(dataGrid.CurrentRow, "Seleccione una graduación"))
+            {
+                Seleccionado = true;
+                Close();
+            }
+        }
+
+        private void btnCancelar_Click(object sender, EventArgs e)
+        {
+            Seleccionado = false;
+            Close();
         }
     }
 }
