@@ -28,6 +28,7 @@ namespace Enterprise.Tests.TelneVex
         public void BuscaYEligeUnCliente()
         {
             string nombre = "ANA " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Entorno.Preparar();
             Sql("INSERT INTO cliente (nombres, apellidop, dni, estado, tipo, ocupacion) VALUES ('" + nombre + "', 'PEREZ', '41234567', 'H', '0', 'DOCENTE'); SELECT 1");
             using (var ui = new Ui())
             using (var form = new FormBuscarClientes2(true))
