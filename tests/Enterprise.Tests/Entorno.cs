@@ -21,8 +21,11 @@ namespace Enterprise.Tests
             BlConfiguracion.HOST_WHATSAPP = s["HOST_WHATSAPP"];
             BlConfiguracion.API_KEY_WHATSAPP = s["API_KEY_WHATSAPP"];
             BlConfiguracion.ID_WHATSAPP = s["ID_WHATSAPP"];
+        }
 
-            // the session of the seeded administrator (db/seed/000_sesion.sql) in the warehouse 001
+        // Every test starts from the session of the seeded administrator (db/seed/000_sesion.sql) in the warehouse 001.
+        public static void Preparar()
+        {
             BlConfiguracion.CIdUsuario = 1;
             BlConfiguracion.CNombreUsuario = "admin";
             BlConfiguracion.CIdPersonal = 1;
@@ -34,7 +37,5 @@ namespace Enterprise.Tests
             BlConfiguracion.CNombreCaja = "CAJA PRINCIPAL";
             BlConfiguracion.ENombreEmpresa = "EMPRESA DEMO S.A.C.";
         }
-
-        public static void Preparar() { }
     }
 }

@@ -12,7 +12,7 @@ namespace Enterprise.Tests.Ralnevex.Ventas
     // Rows the sales screens start from: a product with stock in warehouse 001, the user's open cash box, a sale.
     public static class Datos
     {
-        public static string Unico() => Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+        public static string Unico() => "V" + Guid.NewGuid().ToString("N").Substring(0, 9).ToUpper();
 
         // A number for a document that the e-invoicing stand-in has not seen yet.
         public static string Numero() => (DateTime.Now.Ticks / 10000 % 90000000 + 1).ToString();
