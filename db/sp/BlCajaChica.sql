@@ -29,3 +29,45 @@ BEGIN
         WHERE o.idcajachica = p_idcajachica AND coalesce(o.estado, '') <> 'ANULADO'
         GROUP BY o.formapago, c.nombrecaja ORDER BY o.formapago;
 END $$;
+
+-- addCajaChica: opens the user's cash box (estadocierre A open, C closed) and gives back its id.
+CREATE OR REPLACE FUNCTION spAddCajaChica(INOUT p_idcajachica int, p_observacionabrir varchar, p_observacioncierre varchar,
+    p_fechaapertura timestamp, p_fechacierre timestamp, p_montoapertura numeric, p_estadocierre varchar, p_estado varchar,
+    p_tipocambio numeric, p_codestablecimiento varchar, p_idusuario int, p_fecharegistro timestamp, p_fechamodificacion timestamp,
+    p_idcajabanco int)
+LANGUAGE plpgsql AS $$
+BEGIN
+    INSERT INTO cajachica (idcajabanco, nombrecaja, idempleado, fechaapertura, fechacierre, montoapertura, estadocierre,
+        observacionabrir, observacioncierre, estado, tipocambio, codestablecimiento, idusuario, fecharegistro, fechamodificacion)
+    VALUES (p_idcajabanco, (SELECT c.nombrecaja FROM cajabanco c WHERE c.idcajabanco = p_idcajabanco),
+        (SELECT u.idempleado FROM usuario u WHERE u.idusuario = p_idusuario), p_fechaapertura, p_fechacierre, p_montoapertura,
+        p_estadocierre, p_observacionabrir, p_observacioncierre, p_estado, p_tipocambio, p_codestablecimiento, p_idusuario,
+        p_fecharegistro, p_fechamodificacion)
+    RETURNING idcajachica INTO p_idcajachica;
+END $$;
+
+CREATE OR REPLACE FUNCTION spCerrarCajaChica(p_idcajachica int, p_observacioncierre varchar, p_fechacierre timestamp,
+    p_montoefectivo numeric, p_fechamodificacion timestamp) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    UPDATE cajachica SET estadocierre = 'C', observacioncierre = p_observacioncierre, fechacierre = p_fechacierre,
+        montoefectivo = p_montoefectivo, fechamodificacion = p_fechamodificacion WHERE idcajachica = p_idcajachica;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
+-- Closed cash boxes of the establishment opened between the two dates (tipo 0 every user's, otherwise only the user's).
+CREATE OR REPLACE FUNCTION spFillCajaChica(p_desde timestamp, p_hasta timestamp, p_tipo int, p_idusuario int,
+    p_codestablecimiento varchar)
+RETURNS TABLE ("IdCajaChica" int, "Caja" varchar, "Cajero" varchar, "FechaApertura" timestamp, "FechaCierre" timestamp,
+    "MontoApertura" numeric, "MontoEfectivo" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT c.idcajachica, c.nombrecaja, trim(concat_ws(' ', e.nombres, e.apellidos))::varchar, c.fechaapertura,
+        c.fechacierre, c.montoapertura, c.montoefectivo
+        FROM cajachica c LEFT JOIN empleado e ON e.idempleado = c.idempleado
+        WHERE c.estadocierre = 'C' AND coalesce(c.codestablecimiento, p_codestablecimiento) = p_codestablecimiento
+          AND (p_tipo = 0 OR c.idusuario = p_idusuario) AND c.fechaapertura::date BETWEEN p_desde::date AND p_hasta::date
+        ORDER BY c.fechaapertura DESC, c.idcajachica DESC;
+END $$;

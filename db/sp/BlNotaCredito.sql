@@ -25,3 +25,46 @@ BEGIN
         RETURNING noafecto INTO resto;
     p_idcliente := coalesce(resto, 0);
 END $$;
+
+-- Credit notes of the establishment (code, customer or document containing the text; pFecha 'S' only those issued between
+-- the two dates; an empty state or code takes any), with what is already paid out of them.
+CREATE OR REPLACE FUNCTION spFillNotaCredito(p_fecha varchar, p_desde timestamp, p_hasta timestamp, p_textobuscar varchar,
+    p_estadonota varchar, p_codnotacredito varchar, p_codestablecimiento varchar)
+RETURNS TABLE ("CodNotaCredito" varchar, "Documento" varchar, "IdCliente" int, "Cliente" varchar, "FechaEmision" timestamp,
+    "Monto" numeric, "Cobrado" numeric, "Saldo" numeric, "CodigoVenta" varchar, "EstadoNota" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT n.codnotacredito, concat_ws('-', n.seriedoc, n.nrodoc)::varchar, n.idcliente,
+        trim(concat_ws(' ', c.nombres, c.apellidop, c.apellidom))::varchar, n.fechaemision, n.monto, coalesce(n.cobronota, 0),
+        n.monto - coalesce(n.cobronota, 0), n.codigoventa, n.estadonota
+        FROM notacredito n LEFT JOIN cliente c ON c.idcliente = n.idcliente
+        WHERE coalesce(n.codestablecimiento, p_codestablecimiento) = p_codestablecimiento
+          AND (coalesce(p_estadonota, '') = '' OR n.estadonota = p_estadonota)
+          AND (coalesce(p_codnotacredito, '') = '' OR n.codnotacredito = p_codnotacredito)
+          AND (p_fecha <> 'S' OR n.fechaemision::date BETWEEN p_desde::date AND p_hasta::date)
+          AND (n.codnotacredito || ' ' || concat_ws('-', n.seriedoc, n.nrodoc) || ' ' || concat_ws(' ', c.nombres, c.apellidop, c.apellidom))
+              ILIKE '%' || coalesce(p_textobuscar, '') || '%'
+        ORDER BY n.fechaemision, n.codnotacredito;
+END $$;
+
+CREATE OR REPLACE FUNCTION spUpdateEstadoNotaCredito(p_codnotacredito varchar, p_estadonota varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    UPDATE notacredito SET estadonota = p_estadonota WHERE codnotacredito = p_codnotacredito;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
+-- An amount paid out of the note: it adds to what is paid, and the note takes the state given once it is paid in full.
+CREATE OR REPLACE FUNCTION spUpdateEstadoNotaCreditoxRebaja(p_codnotacredito varchar, p_estadonota varchar, p_cobronota numeric)
+RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    UPDATE notacredito SET cobronota = coalesce(cobronota, 0) + p_cobronota,
+        estadonota = CASE WHEN coalesce(cobronota, 0) + p_cobronota >= monto THEN p_estadonota ELSE estadonota END
+        WHERE codnotacredito = p_codnotacredito;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;

@@ -45,3 +45,92 @@ BEGIN
         o.seriefact, o.nrofact, o.fechaoperacion, o.monto
         FROM operaciones o WHERE o.codfichagasto = p_codfichagasto AND coalesce(o.estado, '') <> 'ANULADO' ORDER BY o.idoperacion;
 END $$;
+
+-- addOperaciones: registers a cash operation and gives back its id. The type comes as E (income) / S (expense) and is
+-- kept as INGRESO / EGRESO, as the cash reports read it; the payment form and supplier names are kept beside their ids.
+CREATE OR REPLACE FUNCTION spAddOperaciones(INOUT p_idoperacion int, p_concepto varchar, p_tipo varchar, p_monto numeric,
+    p_pagado numeric, p_vuelto numeric, p_afectacaja varchar, p_codigotipooperacion varchar, p_documento varchar,
+    p_estado varchar, p_fechaoperacion timestamp, p_fecharegistro timestamp, p_fechamodificacion timestamp,
+    p_responsable varchar, p_idcajachica int, p_codigoventa varchar, p_idformapago int, p_codnotacredito varchar,
+    p_idcajabanco int, p_idcajabancodest int, p_codopetrans varchar, p_tipocambio numeric, p_idmoneda int,
+    p_nrotarjeta varchar, p_nrooperacion varchar, p_idtipotarjeta int, p_idproveedor int, p_idfacturacompra int,
+    p_codproyecto varchar, p_iddeudoracreedor int, p_codfichagasto varchar, p_idcotizacion int, p_idpersonal int,
+    p_codsubtipo varchar, p_codestablecimiento varchar, p_idletra int, p_montotc numeric, p_op_letra boolean, p_idusuario int)
+LANGUAGE plpgsql AS $$
+BEGIN
+    INSERT INTO operaciones (concepto, tipo, monto, pagado, vuelto, afectacaja, codigotipooperacion, documento, estado,
+        fechaoperacion, fecharegistro, fechamodificacion, responsable, idcajachica, codigoventa, idformapago, formapago,
+        codnotacredito, idcajabanco, idcajabancodest, codopetrans, tipocambio, idmoneda, nrotarjeta, nrooperacion, idtipotarjeta,
+        idproveedor, proveedor, idfacturacompra, codproyecto, iddeudoracreedor, codfichagasto, idcotizacion, idpersonal,
+        codsubtipo, codestablecimiento, idletra, montotc, op_letra, idusuario)
+    VALUES (p_concepto, CASE p_tipo WHEN 'E' THEN 'INGRESO' WHEN 'S' THEN 'EGRESO' ELSE p_tipo END, p_monto, p_pagado,
+        p_vuelto, p_afectacaja, p_codigotipooperacion, p_documento, p_estado, p_fechaoperacion, p_fecharegistro,
+        p_fechamodificacion, p_responsable, p_idcajachica, nullif(p_codigoventa, ''), p_idformapago,
+        (SELECT f.nombreformapago FROM formapago f WHERE f.idformapago = p_idformapago), nullif(p_codnotacredito, ''),
+        p_idcajabanco, p_idcajabancodest, p_codopetrans, p_tipocambio, p_idmoneda, p_nrotarjeta, p_nrooperacion, p_idtipotarjeta,
+        p_idproveedor, (SELECT v.razonsocial FROM proveedor v WHERE v.idproveedor = p_idproveedor), p_idfacturacompra,
+        nullif(p_codproyecto, ''), p_iddeudoracreedor, nullif(p_codfichagasto, ''), p_idcotizacion, p_idpersonal, p_codsubtipo,
+        p_codestablecimiento, p_idletra, p_montotc, p_op_letra, p_idusuario)
+    RETURNING idoperacion INTO p_idoperacion;
+END $$;
+
+-- Customers' bills of exchange still to be collected (number or customer containing the text).
+CREATE OR REPLACE FUNCTION spFillLetrasPendientes(p_textobuscar varchar)
+RETURNS TABLE ("IdLetra" int, "NroLetra" varchar, "IdCliente" int, "Cliente" varchar, "FechaGiro" timestamp,
+    "Vencimiento" timestamp, "Monto" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT l.idletra, l.nroletra, l.idcliente, trim(concat_ws(' ', c.nombres, c.apellidop, c.apellidom))::varchar,
+        l.fechagiro, l.vencimiento, l.monto
+        FROM letra l LEFT JOIN cliente c ON c.idcliente = l.idcliente
+        WHERE l.tipo = 'V' AND l.estado = 'P'
+          AND (coalesce(l.nroletra, '') || ' ' || concat_ws(' ', c.nombres, c.apellidop, c.apellidom)) ILIKE '%' || coalesce(p_textobuscar, '') || '%'
+        ORDER BY l.vencimiento, l.idletra;
+END $$;
+
+-- Bills of exchange owed to suppliers still to be paid (number or supplier containing the text).
+CREATE OR REPLACE FUNCTION spFillLetrasPendientesPago(p_textobuscar varchar)
+RETURNS TABLE ("IdLetra" int, "NroLetra" varchar, "IdProveedor" int, "Proveedor" varchar, "IdTipoLetra" int, "TipoLetra" varchar,
+    "FechaGiro" timestamp, "Vencimiento" timestamp, "Monto" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT l.idletra, l.nroletra, l.idproveedor, p.razonsocial, l.id_tipo_letra, t.descripcion, l.fechagiro,
+        l.vencimiento, l.monto
+        FROM letra l LEFT JOIN proveedor p ON p.idproveedor = l.idproveedor LEFT JOIN tipoletra t ON t.id_tipo_letra = l.id_tipo_letra
+        WHERE l.tipo = 'C' AND l.estado = 'P'
+          AND (coalesce(l.nroletra, '') || ' ' || coalesce(p.razonsocial, '')) ILIKE '%' || coalesce(p_textobuscar, '') || '%'
+        ORDER BY l.vencimiento, l.idletra;
+END $$;
+
+-- Operations of a cash box (0 / empty = any box, payment form, operation type, type) between two dates
+-- (pPorFecha 'S' by operation date, otherwise by registration date).
+CREATE OR REPLACE FUNCTION spFillMovimientosCaja(p_idcajabanco int, p_concepto varchar, p_idformapago int,
+    p_codigotipooperacion varchar, p_desde timestamp, p_hasta timestamp, p_porfecha varchar, p_tipo varchar, p_idtipotarjeta int)
+RETURNS TABLE ("IdOperacion" int, "Fecha" timestamp, "Tipo" varchar, "Concepto" varchar, "Monto" numeric, "FormaPago" varchar,
+    "CodProyecto" varchar, "Personal" varchar, "Responsable" varchar, "Estado" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT o.idoperacion, o.fechaoperacion, o.tipo, o.concepto, o.monto, o.formapago, o.codproyecto,
+        trim(concat_ws(' ', e.nombres, e.apellidos))::varchar, o.responsable, o.estado
+        FROM operaciones o LEFT JOIN empleado e ON e.idempleado = o.idpersonal
+        WHERE (p_idcajabanco = 0 OR o.idcajabanco = p_idcajabanco) AND (p_idformapago = 0 OR o.idformapago = p_idformapago)
+          AND (coalesce(p_codigotipooperacion, '') = '' OR o.codigotipooperacion = p_codigotipooperacion)
+          AND (coalesce(p_tipo, '') = '' OR o.tipo = CASE p_tipo WHEN 'E' THEN 'INGRESO' WHEN 'S' THEN 'EGRESO' ELSE p_tipo END)
+          AND (p_idtipotarjeta = 0 OR o.idtipotarjeta = p_idtipotarjeta)
+          AND coalesce(o.concepto, '') ILIKE '%' || coalesce(p_concepto, '') || '%'
+          AND (CASE WHEN p_porfecha = 'S' THEN o.fechaoperacion ELSE o.fecharegistro END)::date BETWEEN p_desde::date AND p_hasta::date
+        ORDER BY o.fechaoperacion, o.idoperacion;
+END $$;
+
+-- Income, expense and balance of a cash box or bank account: its operations and the transfers in and out.
+CREATE OR REPLACE FUNCTION spDatosCajaBancoExtra(p_idcajabanco int)
+RETURNS TABLE ("Ingresos" numeric, "Egresos" numeric, "Saldo" numeric)
+LANGUAGE plpgsql AS $$
+DECLARE ing numeric; egr numeric;
+BEGIN
+    SELECT coalesce(sum(CASE WHEN o.tipo = 'INGRESO' THEN o.monto ELSE 0 END), 0), coalesce(sum(CASE WHEN o.tipo = 'EGRESO' THEN o.monto ELSE 0 END), 0)
+        INTO ing, egr FROM operaciones o WHERE o.idcajabanco = p_idcajabanco AND coalesce(o.estado, '') NOT IN ('D', 'ANULADO');
+    ing := ing + (SELECT coalesce(sum(m.monto), 0) FROM movimientocajabanco m WHERE m.idcajabancodestino = p_idcajabanco AND m.estado = 'H');
+    egr := egr + (SELECT coalesce(sum(m.monto), 0) FROM movimientocajabanco m WHERE m.idcajabanco = p_idcajabanco AND m.estado = 'H');
+    RETURN QUERY SELECT ing, egr, ing - egr;
+END $$;

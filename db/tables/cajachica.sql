@@ -7,5 +7,13 @@ CREATE TABLE cajachica (
     fechacierre timestamp,
     montoapertura numeric(18, 2),
     montoefectivo numeric(18, 2),
-    estadocierre varchar(1)
+    estadocierre varchar(1),
+    observacionabrir varchar(200),
+    observacioncierre varchar(200),
+    estado varchar(1),
+    tipocambio numeric(18, 4),
+    codestablecimiento varchar(10),
+    idusuario int,
+    fecharegistro timestamp,
+    fechamodificacion timestamp
 );

@@ -1,3 +1,4 @@
+CREATE SEQUENCE ordencompra_seq;
 CREATE TABLE ordencompra (
     codordencompra varchar(20) PRIMARY KEY,
     idproveedor int,

@@ -1,0 +1,10 @@
+CREATE TABLE cuotaventa (
+    idcuota serial PRIMARY KEY,
+    codigoventa varchar(20),
+    vencimiento timestamp,
+    monto numeric(18, 2),
+    registro timestamp,
+    usuario varchar(50),
+    fechamodifica timestamp,
+    usermodifica varchar(50)
+);
