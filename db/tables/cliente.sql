@@ -1,10 +1,10 @@
 CREATE TABLE cliente (
     idcliente serial PRIMARY KEY,
-    nombres varchar(150),
+    nombres varchar(200),
     apellidop varchar(100),
     apellidom varchar(100),
     direccion varchar(200),
-    nombrecomercial varchar(150),
+    nombrecomercial varchar(200),
     ruc varchar(11),
     dni varchar(15),
     estado varchar(1),
@@ -20,12 +20,13 @@ CREATE TABLE cliente (
     fecharegistro timestamp,
     responsable varchar(100),
     ocupacion varchar(100),
-    estadocivil varchar(30),
+    estadocivil varchar(1),
     hijos varchar(10),
-    nroextranjeria varchar(20),
-    codalmacen varchar(10),
+    nroextranjeria varchar(15),
+    codigoalmacen varchar(10),
     edad varchar(10),
-    tiposexo varchar(10),
-    mdsctoventa varchar(10),
-    fechamodificacion timestamp
+    tiposexo varchar(1),
+    mdsctoventa varchar(20),
+    fechamodificacion timestamp,
+    idvendedor int
 );
