@@ -1,0 +1,68 @@
+using System;
+using System.Data;
+using BusinessLayer;
+using Ralnevex.FormMaster;
+using Ralnevex.UtilForm;
+
+namespace Ralnevex.Finanzas
+{
+    /* Cobro de documentos: amortiza o cancela las ventas pendientes de pago de los clientes */
+    public partial class FormOpeAmortizarDocumentos : FormMasterForm
+    {
+        public FormOpeAmortizarDocumentos()
+        {
+            InitializeComponent();
+        }
+
+        private void FormOpeAmortizarDocumentos_Load(object sender, EventArgs e)
+        {
+            ClassOperaciones.CargarCombos(cbCaja, cbFormaPago);
+            Buscar();
+        }
+
+        private void Buscar()
+        {
+            var venta = new BlVenta { CodDocumento = "", SerieDoc = "", NroDoc = "" };
+            DataTable dt = venta.FillVentasPendientes(textBuscar.Text);
+            if (!MensajesBox.MensajeAdvertencia(dt == null, "Error al obtener los documentos pendientes: " + venta.MessageErrorConnection))
+                dataGrid.DataSource = dt;
+        }
+
+        private void btnBuscar_Click(object sender, EventArgs e)
+        {
+            Buscar();
+        }
+
+        private void dataGrid_SelectionChanged(object sender, EventArgs e)
+        {
+            if (dataGrid.CurrentRow == null)
+                return;
+            var cuotas = new BlCuotaVenta { CodigoVenta = dataGrid.CurrentRow.Cells["CodigoVenta"].Value + "" };
+            dataGridCuotas.DataSource = cuotas.GetCuotasPorVenta();
+        }
+
+        private void btnRegistrar_Click(object sender, EventArgs e)
+        {
+            if (MensajesBox.IsNullMensajeValidacion(dataGrid.CurrentRow, "Seleccione el documento a cobrar"))
+                return;
+            double monto = ClassOperaciones.Monto(textMonto);
+            if (MensajesBox.MensajeValidacion(monto <= 0, "Ingrese el monto a cobrar"))
+                return;
+
+            string documento = dataGrid.CurrentRow.Cells["Documento"].Value + "";
+            BlOperaciones ope = ClassOperaciones.Nueva("E", BlConfiguracion.RCodeTipoOpeVenta, "COBRO " + documento, monto, cbCaja, cbFormaPago);
+            ope.CodigoVenta = dataGrid.CurrentRow.Cells["CodigoVenta"].Value + "";
+            ope.Documento = documento;
+            bool cancela = monto >= Convert.ToDouble(dataGrid.CurrentRow.Cells["Saldo"].Value);
+
+            if (ope.RegistrarAmortizacion(cancela, "", 0, false) != 0)
+            {
+                MensajesBox.MensajeInformation(cancela ? "Documento cancelado" : "Amortización registrada");
+                textMonto.Text = "";
+                Buscar();
+            }
+            else
+                MensajesBox.MensajeError("No se pudo registrar el cobro: " + ope.MessageErrorConnection);
+        }
+    }
+}
