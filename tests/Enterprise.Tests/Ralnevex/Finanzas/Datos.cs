@@ -36,6 +36,21 @@ namespace Enterprise.Tests.Ralnevex.Finanzas
             return codigo;
         }
 
+        // A pending bill of exchange: tipo V a customer's to collect, C one owed to a supplier.
+        public static int Letra(string tipo, string nro, int idCliente, int idProveedor, double monto, int idTipoLetra = 1)
+        {
+            var letra = new BlLetra
+            {
+                NroLetra = nro, IdFactura = 0, FechaGiro = DateTime.Today, Vencimiento = DateTime.Today.AddDays(30), Monto = monto,
+                RefGirador = "", LugarGiro = "LIMA", IdCliente = idCliente, Registro = DateTime.Now, Usuario = "admin",
+                Modifica = DateTime.Now, UserModifica = "admin", Estado = FlagEstadoPago.Pendiente, Tipo = tipo,
+                IdProveedor = idProveedor, id_tipo_letra = idTipoLetra
+            };
+            int id = letra.AddLetra();
+            Assert.True(id != 0, letra.MessageErrorConnection);
+            return id;
+        }
+
         // Selects the row of the grid whose column holds the value.
         public static void Elegir(DataGridView grid, string columna, object valor)
         {
