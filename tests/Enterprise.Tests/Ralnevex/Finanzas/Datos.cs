@@ -51,6 +51,36 @@ namespace Enterprise.Tests.Ralnevex.Finanzas
             return id;
         }
 
+        // A valid purchase document of the supplier, pending payment (tipo N goods received, O orders, V sundry).
+        public static int FacturaCompra(int idProveedor, string nro, double total, string tipoCompra = "V")
+        {
+            var factura = new BlFacturaCompra
+            {
+                CodDocumento = "01", Serie = "F001", Nro = nro, IdProveedor = idProveedor, IdCondPago = 1, Vencimiento = DateTime.Today,
+                IdMoneda = 1, TipoCambio = 1, Fecha = DateTime.Today, FechaRegistro = DateTime.Now, IdUsuario = 1,
+                FechaModifica = DateTime.Now, EditPrecios = FlagLogico.NO, Observacion = "", TipoCompra = tipoCompra,
+                EstadoPago = FlagEstadoPago.Pendiente, Estado = FlagEstado.Habilitado, Total = total, TotalMonOrig = total
+            };
+            int id = factura.AddFacturaCompra();
+            Assert.True(id != 0, factura.MessageErrorConnection);
+            return id;
+        }
+
+        // A pending credit note of the customer not tied to a sale.
+        public static string NotaCredito(int idCliente, double monto)
+        {
+            var nota = new BlNotaCredito
+            {
+                CodNotaCredito = "", CodDocumento = "07", SerieDoc = "NC01", NroDoc = "1", CodigoMovimiento = "", IdCliente = idCliente,
+                Monto = monto, Estado = FlagEstado.Habilitado, EstadoNota = FlagEstadoPago.Pendiente, Reponsable = "admin",
+                FechaEmision = DateTime.Today, FechaRegistro = DateTime.Now, Periodo = BlConfiguracion.CPeriodo, IdTipoNotaCredito = 1,
+                Glosa = "", CodigoVenta = ""
+            };
+            string codigo = nota.addNotaCredito();
+            Assert.True(codigo != "", nota.MessageErrorConnection);
+            return codigo;
+        }
+
         // Selects the row of the grid whose column holds the value.
         public static void Elegir(DataGridView grid, string columna, object valor)
         {
