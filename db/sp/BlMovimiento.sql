@@ -1,4 +1,4 @@
--- Procedures called by BusinessLayer.BlMovimiento2 / BlMovimiento
+-- Procedures called by BusinessLayer.BlMovimiento / BlMovimiento2
 -- addMovimiento: registers a warehouse movement and gives back its new code (type + warehouse + 9 digits).
 CREATE OR REPLACE FUNCTION spAddMovimiento2(INOUT p_codigomovimiento varchar, p_tipomovimiento varchar, p_codigoalmacen varchar,
     p_fechaoperacion timestamp, p_fecharegistro timestamp, p_fechamodificacion timestamp, p_responsable varchar, p_estado varchar,
@@ -6,8 +6,8 @@ CREATE OR REPLACE FUNCTION spAddMovimiento2(INOUT p_codigomovimiento varchar, p_
     p_codalmacenoridest varchar, p_observacion varchar, p_idempleado int, p_codigoventa varchar, p_idcausamovimiento int,
     p_codigomovimientoorigen varchar, p_idcliente int, p_idpedidoalmacen int, p_codorden varchar, p_idlote int,
     p_seriedocref varchar, p_nrodocref varchar, p_serieguia varchar, p_nroguia varchar, p_idproveedor int, p_confactura varchar,
-    p_idfacturacompra int, p_idmoneda int, p_tipocambio numeric, p_incigv varchar, p_igv numeric, p_codproyecto varchar,
-    p_total numeric)
+    p_idfacturacompra int, p_idmoneda int, p_tipocambio double precision, p_incigv varchar, p_igv double precision,
+    p_codproyecto varchar, p_total double precision)
 LANGUAGE plpgsql AS $$
 DECLARE id int;
 BEGIN
