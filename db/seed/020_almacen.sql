@@ -2,4 +2,4 @@
 INSERT INTO almacen (codigoalmacen, nombrealmacen, direccion, iddistrito, estado) VALUES
     ('001', 'PRINCIPAL', 'AV. LARCO 101', 150122, 'H'),
     ('002', 'SUCURSAL AREQUIPA', 'CALLE MERCADERES 200', 40101, 'H')
-    ON CONFLICT (codigoalmacen) DO NOTHING;
+    ON CONFLICT (codigoalmacen) DO UPDATE SET iddistrito = EXCLUDED.iddistrito;
