@@ -81,6 +81,38 @@ namespace Enterprise.Tests.Ralnevex.Finanzas
             return codigo;
         }
 
+        // A purchase order of the supplier with its items (code, quantity, price).
+        public static string OrdenCompra(int idProveedor, string glosa, params (string Codigo, double Cantidad, double Precio)[] items)
+        {
+            var orden = new BlOrdenCompra
+            {
+                CodOrdenCompra = "", IdProveedor = idProveedor, CodigoVenta = "", Glosa = glosa, Fecha = DateTime.Today, Responsable = "admin",
+                IdUsuario = 1, FechaRegistro = DateTime.Now, Estado = FlagEstado.Habilitado, EstadoOrden = FlagEstadoPago.Pendiente, IdMoneda = 1,
+                TipoCambio = 1, Nota = "", Total = items.Sum(i => i.Cantidad * i.Precio), DetalleIncIgv = FlagLogico.SI, Serie = "", Nro = "",
+                Horizontal = "", Puente = "", Diagonal = "", Vertical = "", Bisel = "", Facelado = "", Alt = "",
+                DetalleOC = items.Select(i => new BlDetalleOrdenCompra { CodigoProducto = i.Codigo, DescripDetalle = "PRODUCTO " + i.Codigo, Cantidad = i.Cantidad, Precio = i.Precio }).ToList()
+            };
+            string codigo = orden.RegistrarOrdenCompra();
+            Assert.True(codigo != "", orden.MessageErrorConnection);
+            return codigo;
+        }
+
+        // A goods-received note of the supplier whose invoice is to come.
+        public static string NotaIngreso(int idProveedor, double total)
+        {
+            var nota = new BlMovimiento
+            {
+                CodigoMovimiento = "", TipoMovimiento = FlagTipoMovimiento.Entrada, CodigoAlmacen = "001", FechaOperacion = DateTime.Today,
+                FechaRegistro = DateTime.Now, FechaModificacion = DateTime.Now, Responsable = "admin", Estado = FlagEstado.Habilitado,
+                EstadoMovimiento = "L", CodDocumento = "09", NroDoc = "1", SerieDoc = "G001", EncargadoEntrega = "", CodAlmacenOriDest = "",
+                Observacion = "", CodigoVenta = "", CodigoMovimientoOrigen = "", CodOrden = "", SerieDocRef = "", NroDocRef = "", SerieGuia = "",
+                NroGuia = "", IdProveedor = idProveedor, ConFactura = FlagLogico.SI, CodProyecto = "", Total = total, ESTADOENTREGA = ""
+            };
+            string codigo = nota.addMovimiento();
+            Assert.True(codigo != "", nota.MessageErrorConnection);
+            return codigo;
+        }
+
         // Selects the row of the grid whose column holds the value.
         public static void Elegir(DataGridView grid, string columna, object valor)
         {
