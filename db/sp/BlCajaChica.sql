@@ -30,34 +30,56 @@ BEGIN
         GROUP BY o.formapago, c.nombrecaja ORDER BY o.formapago;
 END $$;
 
--- addCajaChica: opens the user's cash box (estadocierre A open, C closed) and gives back its id.
+-- addCajaChica: opens a cash box for the user (its name from the cash account, its cashier from the user); the new id is the
+-- OUTPUT value. An open box (EstadoCierre A) has no closing date yet.
 CREATE OR REPLACE FUNCTION spAddCajaChica(INOUT p_idcajachica int, p_observacionabrir varchar, p_observacioncierre varchar,
     p_fechaapertura timestamp, p_fechacierre timestamp, p_montoapertura numeric, p_estadocierre varchar, p_estado varchar,
     p_tipocambio numeric, p_codestablecimiento varchar, p_idusuario int, p_fecharegistro timestamp, p_fechamodificacion timestamp,
     p_idcajabanco int)
 LANGUAGE plpgsql AS $$
 BEGIN
-    INSERT INTO cajachica (idcajabanco, nombrecaja, idempleado, fechaapertura, fechacierre, montoapertura, estadocierre,
+    INSERT INTO cajachica (idcajabanco, nombrecaja, idempleado, fechaapertura, fechacierre, montoapertura, montoefectivo, estadocierre,
         observacionabrir, observacioncierre, estado, tipocambio, codestablecimiento, idusuario, fecharegistro, fechamodificacion)
-    VALUES (p_idcajabanco, (SELECT c.nombrecaja FROM cajabanco c WHERE c.idcajabanco = p_idcajabanco),
-        (SELECT u.idempleado FROM usuario u WHERE u.idusuario = p_idusuario), p_fechaapertura, p_fechacierre, p_montoapertura,
-        p_estadocierre, p_observacionabrir, p_observacioncierre, p_estado, p_tipocambio, p_codestablecimiento, p_idusuario,
-        p_fecharegistro, p_fechamodificacion)
+    VALUES (p_idcajabanco, (SELECT b.nombrecaja FROM cajabanco b WHERE b.idcajabanco = p_idcajabanco),
+        (SELECT u.idempleado FROM usuario u WHERE u.idusuario = p_idusuario), p_fechaapertura,
+        CASE WHEN p_estadocierre = 'A' THEN NULL ELSE p_fechacierre END, p_montoapertura, 0, p_estadocierre, p_observacionabrir,
+        p_observacioncierre, p_estado, p_tipocambio, p_codestablecimiento, p_idusuario, p_fecharegistro, p_fechamodificacion)
     RETURNING idcajachica INTO p_idcajachica;
 END $$;
 
+CREATE OR REPLACE FUNCTION spGetCajaChicaAbiertaPorUsuario(p_idusuario int, p_codestablecimiento varchar)
+RETURNS TABLE ("IdCajaChica" int, "IdCajaBanco" int, "FechaApertura" timestamp, "EstadoCierre" varchar, "NombreCaja" varchar,
+    "MontoApertura" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT c.idcajachica, c.idcajabanco, c.fechaapertura, c.estadocierre, c.nombrecaja, c.montoapertura
+        FROM cajachica c WHERE c.idusuario = p_idusuario AND c.codestablecimiento = p_codestablecimiento AND c.estadocierre = 'A'
+        ORDER BY c.idcajachica DESC LIMIT 1;
+END $$;
+
+-- Closes an open cash box with the cash counted in it.
 CREATE OR REPLACE FUNCTION spCerrarCajaChica(p_idcajachica int, p_observacioncierre varchar, p_fechacierre timestamp,
     p_montoefectivo numeric, p_fechamodificacion timestamp) RETURNS integer
 LANGUAGE plpgsql AS $$
-DECLARE n integer;
+DECLARE n int;
 BEGIN
     UPDATE cajachica SET estadocierre = 'C', observacioncierre = p_observacioncierre, fechacierre = p_fechacierre,
-        montoefectivo = p_montoefectivo, fechamodificacion = p_fechamodificacion WHERE idcajachica = p_idcajachica;
+        montoefectivo = p_montoefectivo, fechamodificacion = p_fechamodificacion
+        WHERE idcajachica = p_idcajachica AND estadocierre = 'A';
     GET DIAGNOSTICS n = ROW_COUNT;
     RETURN n;
 END $$;
 
--- Closed cash boxes of the establishment opened between the two dates (tipo 0 every user's, otherwise only the user's).
+-- Opens again a closed cash box.
+CREATE OR REPLACE FUNCTION spabrirCajaChica(p_idcajachica int) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n int;
+BEGIN
+    UPDATE cajachica SET estadocierre = 'A', fechacierre = NULL WHERE idcajachica = p_idcajachica AND estadocierre = 'C';
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
 CREATE OR REPLACE FUNCTION spFillCajaChica(p_desde timestamp, p_hasta timestamp, p_tipo int, p_idusuario int,
     p_codestablecimiento varchar)
 RETURNS TABLE ("IdCajaChica" int, "Caja" varchar, "Cajero" varchar, "FechaApertura" timestamp, "FechaCierre" timestamp,

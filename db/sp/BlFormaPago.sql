@@ -1,5 +1,5 @@
 -- Procedures called by BusinessLayer.BlFormaPago
--- The payment forms an operation may take.
+-- The payment forms an operation can take.
 CREATE OR REPLACE FUNCTION spGetAllFormaPagoOpe()
 RETURNS TABLE ("IdFormaPago" int, "NombreFormaPago" varchar, "AfectaCaja" varchar)
 LANGUAGE plpgsql AS $$

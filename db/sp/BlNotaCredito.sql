@@ -26,8 +26,39 @@ BEGIN
     p_idcliente := coalesce(resto, 0);
 END $$;
 
--- Credit notes of the establishment (code, customer or document containing the text; pFecha 'S' only those issued between
--- the two dates; an empty state or code takes any), with what is already paid out of them.
+-- The credit note; "cod" is its SUNAT note type (catalogue 09), the type id in two digits.
+CREATE OR REPLACE FUNCTION spGetNotaCredito(p_codnotacredito varchar)
+RETURNS TABLE ("CodNotaCredito" varchar, "cod" varchar, "SerieDoc" varchar, "NroDoc" varchar, "Monto" numeric, "Glosa" varchar,
+    "CodigoVenta" varchar, "IdFactura" int, "external_id" varchar, "link_pdf" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT n.codnotacredito, lpad(n.idtiponotacredito::text, 2, '0')::varchar, n.seriedoc, n.nrodoc, n.monto, n.glosa,
+        n.codigoventa, n.idfactura, n.external_id, n.link_pdf
+        FROM notacredito n WHERE n.codnotacredito = p_codnotacredito;
+END $$;
+
+-- The answer of the electronic invoicing service for a credit note.
+CREATE OR REPLACE FUNCTION spEnviadoSunatNotaCredito(p_codnotacredito varchar, p_external_id varchar, p_link_pdf varchar,
+    p_hash varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n int;
+BEGIN
+    UPDATE notacredito SET external_id = p_external_id, link_pdf = p_link_pdf, hash = p_hash, estadonota = 'ENVIADA'
+        WHERE codnotacredito = p_codnotacredito;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
+-- Marks the invoice as having a credit or debit note.
+CREATE OR REPLACE FUNCTION spUpdateFacturaNotaCreditoDebito(p_idfactura int) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n int;
+BEGIN
+    UPDATE facturaventa SET notacreditodebito = 'S' WHERE idfactura = p_idfactura;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
 CREATE OR REPLACE FUNCTION spFillNotaCredito(p_fecha varchar, p_desde timestamp, p_hasta timestamp, p_textobuscar varchar,
     p_estadonota varchar, p_codnotacredito varchar, p_codestablecimiento varchar)
 RETURNS TABLE ("CodNotaCredito" varchar, "Documento" varchar, "IdCliente" int, "Cliente" varchar, "FechaEmision" timestamp,
@@ -56,7 +87,6 @@ BEGIN
     RETURN n;
 END $$;
 
--- An amount paid out of the note: it adds to what is paid, and the note takes the state given once it is paid in full.
 CREATE OR REPLACE FUNCTION spUpdateEstadoNotaCreditoxRebaja(p_codnotacredito varchar, p_estadonota varchar, p_cobronota numeric)
 RETURNS integer
 LANGUAGE plpgsql AS $$

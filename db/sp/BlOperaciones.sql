@@ -46,35 +46,52 @@ BEGIN
         FROM operaciones o WHERE o.codfichagasto = p_codfichagasto AND coalesce(o.estado, '') <> 'ANULADO' ORDER BY o.idoperacion;
 END $$;
 
--- addOperaciones: registers a cash operation and gives back its id. The type comes as E (income) / S (expense) and is
--- kept as INGRESO / EGRESO, as the cash reports read it; the payment form and supplier names are kept beside their ids.
+-- addOperaciones: an income (Tipo I) or expense (E) of a cash box; stored with the words the closing shows (INGRESO / EGRESO,
+-- the operation type's and the payment form's names, ANULADO). A payment received for a sale is also kept in cobroventa.
+-- The new id is the OUTPUT value.
 CREATE OR REPLACE FUNCTION spAddOperaciones(INOUT p_idoperacion int, p_concepto varchar, p_tipo varchar, p_monto numeric,
-    p_pagado numeric, p_vuelto numeric, p_afectacaja varchar, p_codigotipooperacion varchar, p_documento varchar,
-    p_estado varchar, p_fechaoperacion timestamp, p_fecharegistro timestamp, p_fechamodificacion timestamp,
-    p_responsable varchar, p_idcajachica int, p_codigoventa varchar, p_idformapago int, p_codnotacredito varchar,
-    p_idcajabanco int, p_idcajabancodest int, p_codopetrans varchar, p_tipocambio numeric, p_idmoneda int,
-    p_nrotarjeta varchar, p_nrooperacion varchar, p_idtipotarjeta int, p_idproveedor int, p_idfacturacompra int,
-    p_codproyecto varchar, p_iddeudoracreedor int, p_codfichagasto varchar, p_idcotizacion int, p_idpersonal int,
-    p_codsubtipo varchar, p_codestablecimiento varchar, p_idletra int, p_montotc numeric, p_op_letra boolean, p_idusuario int)
+    p_pagado numeric, p_vuelto numeric, p_afectacaja varchar, p_codigotipooperacion varchar, p_documento varchar, p_estado varchar,
+    p_fechaoperacion timestamp, p_fecharegistro timestamp, p_fechamodificacion timestamp, p_responsable varchar, p_idcajachica int,
+    p_codigoventa varchar, p_idformapago int, p_codnotacredito varchar, p_idcajabanco int, p_idcajabancodest int,
+    p_codopetrans varchar, p_tipocambio numeric, p_idmoneda int, p_nrotarjeta varchar, p_nrooperacion varchar, p_idtipotarjeta int,
+    p_idproveedor int, p_idfacturacompra int, p_codproyecto varchar, p_iddeudoracreedor int, p_codfichagasto varchar,
+    p_idcotizacion int, p_idpersonal int, p_codsubtipo varchar, p_codestablecimiento varchar, p_idletra int, p_montotc numeric,
+    p_op_letra boolean, p_idusuario int)
 LANGUAGE plpgsql AS $$
+DECLARE v_tipo varchar := CASE upper(p_tipo) WHEN 'I' THEN 'INGRESO' WHEN 'E' THEN 'EGRESO' ELSE p_tipo END;
+    v_forma varchar := (SELECT f.nombreformapago FROM formapago f WHERE f.idformapago = p_idformapago);
 BEGIN
-    INSERT INTO operaciones (concepto, tipo, monto, pagado, vuelto, afectacaja, codigotipooperacion, documento, estado,
-        fechaoperacion, fecharegistro, fechamodificacion, responsable, idcajachica, codigoventa, idformapago, formapago,
-        codnotacredito, idcajabanco, idcajabancodest, codopetrans, tipocambio, idmoneda, nrotarjeta, nrooperacion, idtipotarjeta,
-        idproveedor, proveedor, idfacturacompra, codproyecto, iddeudoracreedor, codfichagasto, idcotizacion, idpersonal,
-        codsubtipo, codestablecimiento, idletra, montotc, op_letra, idusuario)
-    VALUES (p_concepto, CASE p_tipo WHEN 'E' THEN 'INGRESO' WHEN 'S' THEN 'EGRESO' ELSE p_tipo END, p_monto, p_pagado,
-        p_vuelto, p_afectacaja, p_codigotipooperacion, p_documento, p_estado, p_fechaoperacion, p_fecharegistro,
-        p_fechamodificacion, p_responsable, p_idcajachica, nullif(p_codigoventa, ''), p_idformapago,
-        (SELECT f.nombreformapago FROM formapago f WHERE f.idformapago = p_idformapago), nullif(p_codnotacredito, ''),
-        p_idcajabanco, p_idcajabancodest, p_codopetrans, p_tipocambio, p_idmoneda, p_nrotarjeta, p_nrooperacion, p_idtipotarjeta,
-        p_idproveedor, (SELECT v.razonsocial FROM proveedor v WHERE v.idproveedor = p_idproveedor), p_idfacturacompra,
-        nullif(p_codproyecto, ''), p_iddeudoracreedor, nullif(p_codfichagasto, ''), p_idcotizacion, p_idpersonal, p_codsubtipo,
-        p_codestablecimiento, p_idletra, p_montotc, p_op_letra, p_idusuario)
+    INSERT INTO operaciones (idcajachica, codfichagasto, tipo, codigotipooperacion, tipooperacion, concepto, monto, formapago,
+        fechaoperacion, fecharegistro, codproyecto, responsable, estado, pagado, vuelto, afectacaja, documento, fechamodificacion,
+        codigoventa, idformapago, codnotacredito, idcajabanco, idcajabancodest, codopetrans, tipocambio, idmoneda, nrotarjeta,
+        nrooperacion, idtipotarjeta, idproveedor, idfacturacompra, iddeudoracreedor, idcotizacion, idpersonal, codsubtipo,
+        codestablecimiento, idletra, montotc, op_letra, idusuario)
+    VALUES (p_idcajachica, nullif(p_codfichagasto, ''), v_tipo, p_codigotipooperacion,
+        coalesce((SELECT t.nombretipooperacion FROM tipooperacion t WHERE t.codigotipooperacion = p_codigotipooperacion), p_codigotipooperacion),
+        p_concepto, p_monto, v_forma, p_fechaoperacion, p_fecharegistro, nullif(p_codproyecto, ''), p_responsable,
+        CASE WHEN p_estado = 'D' THEN 'ANULADO' ELSE p_estado END, p_pagado, p_vuelto, p_afectacaja, p_documento, p_fechamodificacion,
+        nullif(p_codigoventa, ''), p_idformapago, p_codnotacredito, p_idcajabanco, p_idcajabancodest, p_codopetrans, p_tipocambio,
+        p_idmoneda, p_nrotarjeta, p_nrooperacion, p_idtipotarjeta, p_idproveedor, p_idfacturacompra, p_iddeudoracreedor, p_idcotizacion,
+        p_idpersonal, p_codsubtipo, p_codestablecimiento, p_idletra, p_montotc, coalesce(p_op_letra, false), p_idusuario)
     RETURNING idoperacion INTO p_idoperacion;
+    IF v_tipo = 'INGRESO' AND coalesce(p_codigoventa, '') <> '' THEN
+        INSERT INTO cobroventa (idventa, idcajachica, monto, mediopago, fecharegistro)
+            SELECT v.idventa, p_idcajachica, p_monto, v_forma, now() FROM venta v WHERE v.codigoventa = p_codigoventa;
+    END IF;
 END $$;
 
--- Customers' bills of exchange still to be collected (number or customer containing the text).
+-- Annuls the operations of a sale (p_estado D), and drops its payments from the cash box.
+CREATE OR REPLACE FUNCTION spAnularOperacionPorCodigoVenta(p_codigoventa varchar, p_estado varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n int;
+BEGIN
+    UPDATE operaciones SET estado = CASE WHEN p_estado = 'D' THEN 'ANULADO' ELSE p_estado END
+        WHERE codigoventa = p_codigoventa AND coalesce(estado, '') <> 'ANULADO';
+    GET DIAGNOSTICS n = ROW_COUNT;
+    DELETE FROM cobroventa WHERE idventa IN (SELECT v.idventa FROM venta v WHERE v.codigoventa = p_codigoventa);
+    RETURN n;
+END $$;
+
 CREATE OR REPLACE FUNCTION spFillLetrasPendientes(p_textobuscar varchar)
 RETURNS TABLE ("IdLetra" int, "NroLetra" varchar, "IdCliente" int, "Cliente" varchar, "FechaGiro" timestamp,
     "Vencimiento" timestamp, "Monto" numeric)
@@ -88,7 +105,6 @@ BEGIN
         ORDER BY l.vencimiento, l.idletra;
 END $$;
 
--- Bills of exchange owed to suppliers still to be paid (number or supplier containing the text).
 CREATE OR REPLACE FUNCTION spFillLetrasPendientesPago(p_textobuscar varchar)
 RETURNS TABLE ("IdLetra" int, "NroLetra" varchar, "IdProveedor" int, "Proveedor" varchar, "IdTipoLetra" int, "TipoLetra" varchar,
     "FechaGiro" timestamp, "Vencimiento" timestamp, "Monto" numeric)
@@ -102,8 +118,6 @@ BEGIN
         ORDER BY l.vencimiento, l.idletra;
 END $$;
 
--- Operations of a cash box (0 / empty = any box, payment form, operation type, type) between two dates
--- (pPorFecha 'S' by operation date, otherwise by registration date).
 CREATE OR REPLACE FUNCTION spFillMovimientosCaja(p_idcajabanco int, p_concepto varchar, p_idformapago int,
     p_codigotipooperacion varchar, p_desde timestamp, p_hasta timestamp, p_porfecha varchar, p_tipo varchar, p_idtipotarjeta int)
 RETURNS TABLE ("IdOperacion" int, "Fecha" timestamp, "Tipo" varchar, "Concepto" varchar, "Monto" numeric, "FormaPago" varchar,
@@ -115,14 +129,13 @@ BEGIN
         FROM operaciones o LEFT JOIN empleado e ON e.idempleado = o.idpersonal
         WHERE (p_idcajabanco = 0 OR o.idcajabanco = p_idcajabanco) AND (p_idformapago = 0 OR o.idformapago = p_idformapago)
           AND (coalesce(p_codigotipooperacion, '') = '' OR o.codigotipooperacion = p_codigotipooperacion)
-          AND (coalesce(p_tipo, '') = '' OR o.tipo = CASE p_tipo WHEN 'E' THEN 'INGRESO' WHEN 'S' THEN 'EGRESO' ELSE p_tipo END)
+          AND (coalesce(p_tipo, '') = '' OR o.tipo = CASE p_tipo WHEN 'I' THEN 'INGRESO' WHEN 'E' THEN 'EGRESO' ELSE p_tipo END)
           AND (p_idtipotarjeta = 0 OR o.idtipotarjeta = p_idtipotarjeta)
           AND coalesce(o.concepto, '') ILIKE '%' || coalesce(p_concepto, '') || '%'
           AND (CASE WHEN p_porfecha = 'S' THEN o.fechaoperacion ELSE o.fecharegistro END)::date BETWEEN p_desde::date AND p_hasta::date
         ORDER BY o.fechaoperacion, o.idoperacion;
 END $$;
 
--- Income, expense and balance of a cash box or bank account: its operations and the transfers in and out.
 CREATE OR REPLACE FUNCTION spDatosCajaBancoExtra(p_idcajabanco int)
 RETURNS TABLE ("Ingresos" numeric, "Egresos" numeric, "Saldo" numeric)
 LANGUAGE plpgsql AS $$

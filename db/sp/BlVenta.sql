@@ -5,8 +5,8 @@ RETURNS TABLE ("FechaVenta" timestamp, "Documento" varchar, "NroDoc" varchar, "D
     "Pagado" numeric, "TipoPago" varchar, "TipoVenta" varchar, "Entrega" varchar, "Total" numeric, "MontoNc" numeric)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT v.fechaventa, v.documento, v.nrodoc, v.docasociado, v.cliente, v.acuenta, v.tipopago, v.tipoventa,
-        v.entrega, v.total, coalesce(v.montonc, 0)
+    RETURN QUERY SELECT v.fechaventa, v.documento, concat_ws('-', v.seriedoc, v.nrodoc)::varchar, v.docasociado, v.cliente, v.acuenta,
+        v.tipopago, v.tipoventa, v.entrega, v.total, coalesce(v.montonc, 0)
         FROM venta v WHERE v.idcajachica = p_idcajachica ORDER BY v.fechaventa;
 END $$;
 
@@ -16,13 +16,14 @@ RETURNS TABLE ("FechaVenta" timestamp, "Documento" varchar, "NroDoc" varchar, "D
     "Pagado" numeric, "TipoPago" varchar, "TipoVenta" varchar, "Entrega" varchar, "Pendiente" numeric)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT v.fechaventa, v.documento, v.nrodoc, v.docasociado, v.cliente, c.monto, v.tipopago, v.tipoventa,
-        v.entrega, v.total - coalesce(v.acuenta, 0) - (SELECT coalesce(sum(x.monto), 0) FROM cobroventa x WHERE x.idventa = v.idventa)
+    RETURN QUERY SELECT v.fechaventa, v.documento, concat_ws('-', v.seriedoc, v.nrodoc)::varchar, v.docasociado, v.cliente, c.monto,
+        v.tipopago, v.tipoventa, v.entrega, v.total - coalesce(v.acuenta, 0) - (SELECT coalesce(sum(x.monto), 0) FROM cobroventa x WHERE x.idventa = v.idventa)
         FROM cobroventa c JOIN venta v ON v.idventa = c.idventa
         WHERE c.idcajachica = p_idcajachica AND v.idcajachica <> p_idcajachica ORDER BY c.fecharegistro;
 END $$;
 
--- addVenta: registers the sale and gives back its new code (VT + 8 digits) as the OUTPUT value.
+-- addVenta: registers the sale and gives back its new code (V + 9 digits); fills the columns the cash closing shows
+-- (document name, customer name, payment and delivery words) and moves the document's correlative on.
 CREATE OR REPLACE FUNCTION spAddVenta(INOUT p_codigoventa varchar, p_alcontado varchar, p_fecharegistro timestamp,
     p_fechaoperacion timestamp, p_regularizar varchar, p_observacion varchar, p_idcliente int, p_coddocumento varchar,
     p_seriedoc varchar, p_nrodoc varchar, p_estado varchar, p_estadopago varchar, p_codigoalmacen varchar, p_periodo varchar,
@@ -35,25 +36,134 @@ CREATE OR REPLACE FUNCTION spAddVenta(INOUT p_codigoventa varchar, p_alcontado v
 LANGUAGE plpgsql AS $$
 DECLARE id int;
 BEGIN
-    INSERT INTO venta (idcajachica, fechaventa, documento, nrodoc, cliente, total, acuenta, tipopago, tipoventa, alcontado,
-        fecharegistro, regularizar, observacion, idcliente, coddocumento, seriedoc, estado, estadopago, codigoalmacen, periodo,
-        pormodificar, despachoalmacen, idcotizacion, idcontactocliente, codestablecimiento, fechavencimiento, idusuario,
-        idvendedor, dscto, ventaluna, descripciondoc, fechaentrega, codestadoentrega, igv, codproyecto, observadscto, tipodscto,
-        idmoneda, idgraduacion, idproveedor, condicion_pago, cuotas, dias_cuotas, bonificacion)
-    VALUES (p_idcajachica, p_fechaoperacion, coalesce(nullif(p_descripciondoc, ''), p_coddocumento), p_nrodoc,
-        (SELECT trim(concat_ws(' ', c.nombres, c.apellidop, c.apellidom)) FROM cliente c WHERE c.idcliente = p_idcliente),
-        p_total, p_acuenta, CASE WHEN p_alcontado = 'S' THEN 'CONTADO' ELSE 'CREDITO' END, p_tipoventa, p_alcontado,
-        p_fecharegistro, p_regularizar, p_observacion, p_idcliente, p_coddocumento, p_seriedoc, p_estado, p_estadopago,
-        p_codigoalmacen, p_periodo, p_pormodificar, p_despachoalmacen, p_idcotizacion, p_idcontactocliente, p_codestablecimiento,
-        p_fechavencimiento, p_idusuario, p_idvendedor, p_dscto, p_ventaluna, p_descripciondoc, p_fechaentrega, p_codestadoentrega,
-        p_igv, p_codproyecto, p_observadscto, p_tipodscto, p_idmoneda, p_idgraduacion, p_idproveedor, p_condicion_pago, p_cuotas,
-        p_dias_cuotas, p_bonificacion)
+    INSERT INTO venta (idcajachica, fechaventa, documento, nrodoc, cliente, total, acuenta, tipopago, tipoventa, entrega,
+        alcontado, fecharegistro, fechaoperacion, regularizar, observacion, idcliente, coddocumento, seriedoc, estado, estadopago,
+        codigoalmacen, periodo, pormodificar, despachoalmacen, idcotizacion, idcontactocliente, codestablecimiento,
+        fechavencimiento, idusuario, idvendedor, dscto, ventaluna, descripciondoc, fechaentrega, codestadoentrega, igv,
+        codproyecto, observadscto, tipodscto, idmoneda, idgraduacion, idproveedor, condicion_pago, cuotas, dias_cuotas, bonificacion)
+    VALUES (p_idcajachica, p_fechaoperacion, (SELECT d.nombredocumento FROM documento d WHERE d.coddocumento = p_coddocumento),
+        p_nrodoc, (SELECT trim(concat_ws(' ', c.nombres, c.apellidop, c.apellidom)) FROM cliente c WHERE c.idcliente = p_idcliente),
+        p_total, p_acuenta, CASE WHEN p_alcontado = 'S' THEN 'CONTADO' ELSE 'CREDITO' END, p_tipoventa,
+        CASE WHEN p_codestadoentrega = '02' THEN 'ENTREGADO' ELSE 'PENDIENTE' END,
+        p_alcontado, p_fecharegistro, p_fechaoperacion, p_regularizar, p_observacion, p_idcliente, p_coddocumento, p_seriedoc,
+        p_estado, p_estadopago, p_codigoalmacen, p_periodo, p_pormodificar, p_despachoalmacen, p_idcotizacion, p_idcontactocliente,
+        p_codestablecimiento, p_fechavencimiento, p_idusuario, p_idvendedor, p_dscto, p_ventaluna, p_descripciondoc, p_fechaentrega,
+        p_codestadoentrega, p_igv, p_codproyecto, p_observadscto, p_tipodscto, p_idmoneda, p_idgraduacion, p_idproveedor,
+        p_condicion_pago, p_cuotas, p_dias_cuotas, coalesce(p_bonificacion, false))
     RETURNING idventa INTO id;
-    p_codigoventa := 'VT' || lpad(id::text, 8, '0');
+    p_codigoventa := 'V' || lpad(id::text, 9, '0');
     UPDATE venta SET codigoventa = p_codigoventa WHERE idventa = id;
+    IF p_nrodoc ~ '^[0-9]+$' THEN
+        UPDATE documentocorrelativo SET emitidos = greatest(emitidos, p_nrodoc::int)
+            WHERE coddocumento = p_coddocumento AND serieactual = p_seriedoc AND codestablecimiento = p_codestablecimiento;
+    END IF;
 END $$;
 
--- Sales of the warehouse not paid yet (document, series, number or customer containing the text), with what is paid and owed.
+-- The sales of the warehouse: by dates (p_porfecha 'S'), pending payment only (p_porestadopago 'S'), series, customer and
+-- document; p_anulados 'D' gives the annulled ones, 'H' the others; one page of p_registros rows with the totals of all.
+CREATE OR REPLACE FUNCTION spFillVentaDirecta(p_fechadesde timestamp, p_fechahasta timestamp, p_serie varchar, p_cliente varchar,
+    p_nrodoc varchar, p_estadoentrega varchar, p_estadopago boolean, p_porestadopago varchar, p_porfecha varchar,
+    p_codigoalmacen varchar, p_pagina int, p_registros int, p_anulados varchar)
+RETURNS TABLE ("SEL." boolean, "FECHA" timestamp, "DOCUMENTO" varchar, "CLIENTE" varchar, "VENDEDOR" varchar, "TOTAL" numeric,
+    "PAGADO" numeric, "SALDO" numeric, "ENTREGA" varchar, "ESTADO" varchar, "IDGRADUACION" int, "CANTIDAD_REGISTROS" bigint,
+    "CONDICION_PAGO" int, "DESPACHOALMACEN" varchar, "CODIGOVENTA" varchar, "ESTADOPAGO" varchar, "CODIGOALMACEN" varchar,
+    "TIPOPAGO" varchar, "OBSERVACION" varchar, "TIPOVENTA" varchar, "IDCAJACHICA" int, "IDCLIENTE" int, "POSICION" varchar,
+    "CODDOCUMENTO" varchar, "NRODOC" varchar, "BONIFICACION" boolean, "SERIEDOC" varchar, "MODO" varchar,
+    "TOTALES_TOTAL" numeric, "TOTALES_COBROS" numeric, "TOTALES_SALDO" numeric, "ESTADOVENTA" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY WITH v AS (
+        SELECT x.*, coalesce((SELECT sum(o.monto) FROM operaciones o WHERE o.codigoventa = x.codigoventa AND o.tipo = 'INGRESO'
+            AND coalesce(o.estado, '') <> 'ANULADO'), 0) AS pagado
+        FROM venta x
+        WHERE x.codigoalmacen = p_codigoalmacen AND x.estado = p_anulados
+          AND (p_porfecha <> 'S' OR x.fechaoperacion::date BETWEEN p_fechadesde::date AND p_fechahasta::date)
+          AND (p_porestadopago <> 'S' OR (x.estadopago = 'P') = p_estadopago)
+          AND (coalesce(p_serie, '') = '' OR x.seriedoc = p_serie)
+          AND (coalesce(p_cliente, '') = '' OR x.cliente ILIKE '%' || p_cliente || '%')
+          AND (coalesce(p_nrodoc, '') = '' OR concat_ws('-', x.seriedoc, x.nrodoc) ILIKE '%' || p_nrodoc || '%')
+          AND (coalesce(p_estadoentrega, '') = '' OR x.codestadoentrega = p_estadoentrega))
+    SELECT false, v.fechaoperacion, (v.documento || ' ' || concat_ws('-', v.seriedoc, v.nrodoc))::varchar, v.cliente,
+        trim(concat_ws(' ', e.nombres, e.apellidos))::varchar, v.total, v.pagado, v.total - v.pagado, v.entrega,
+        (CASE WHEN v.estado = 'D' THEN 'ANULADA' WHEN v.total - v.pagado <= 0 THEN 'PAGADA' ELSE 'PENDIENTE' END)::varchar,
+        v.idgraduacion, count(*) OVER (), v.condicion_pago, v.despachoalmacen, v.codigoventa, v.estadopago, v.codigoalmacen,
+        v.tipopago, v.observacion, v.tipoventa, v.idcajachica, v.idcliente,
+        (CASE WHEN v.facturacion = 'S' THEN 'F' ELSE 'N' END)::varchar, v.coddocumento, v.nrodoc, v.bonificacion, v.seriedoc,
+        v.tipopago, sum(v.total) OVER (), sum(v.pagado) OVER (), sum(v.total - v.pagado) OVER (), v.estado
+        FROM v LEFT JOIN empleado e ON e.idempleado = v.idvendedor
+        ORDER BY v.fechaoperacion DESC, v.idventa DESC
+        OFFSET p_pagina * p_registros LIMIT p_registros;
+END $$;
+
+CREATE OR REPLACE FUNCTION spAnularVenta(p_codigoventa varchar, p_idtipoanulacion int, p_usuarioanula varchar,
+    p_fechaanula timestamp, p_motivoanula varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n int;
+BEGIN
+    UPDATE venta SET estado = 'D', idtipoanulacion = p_idtipoanulacion, usuarioanula = p_usuarioanula, fechaanula = p_fechaanula,
+        motivoanula = p_motivoanula WHERE codigoventa = p_codigoventa AND estado <> 'D';
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
+CREATE OR REPLACE FUNCTION spGetDatosVenta(p_codigoventa varchar)
+RETURNS TABLE ("CodigoVenta" varchar, "CodDocumento" varchar, "SerieDoc" varchar, "NroDoc" varchar, "DOCUMENTO" varchar,
+    "IdCliente" int, "Cliente" varchar, "FechaOperacion" timestamp, "Total" numeric, "Acuenta" numeric, "condicion_pago" int,
+    "cuotas" int, "dias_cuotas" int, "bonificacion" boolean, "Estado" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT v.codigoventa, v.coddocumento, v.seriedoc, v.nrodoc, v.documento, v.idcliente, v.cliente, v.fechaoperacion,
+        v.total, v.acuenta, coalesce(v.condicion_pago, 1), coalesce(v.cuotas, 0), coalesce(v.dias_cuotas, 0), v.bonificacion, v.estado
+        FROM venta v WHERE v.codigoventa = p_codigoventa;
+END $$;
+
+-- Payments of a sale (its income operations not annulled).
+CREATE OR REPLACE FUNCTION spGetPagosPorVenta(p_codigoventa varchar)
+RETURNS TABLE ("IdOperacion" int, "FECHA" timestamp, "FORMA" varchar, "MONTO" numeric, "CONCEPTO" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT o.idoperacion, o.fechaoperacion, o.formapago, o.monto, o.concepto FROM operaciones o
+        WHERE o.codigoventa = p_codigoventa AND o.tipo = 'INGRESO' AND coalesce(o.estado, '') <> 'ANULADO' ORDER BY o.idoperacion;
+END $$;
+
+-- The sale document, one row per line (RlImpresion.PrintNotaVenta).
+CREATE OR REPLACE FUNCTION spPrintNotaVenta(p_codigoventa varchar)
+RETURNS TABLE ("CodigoVenta" varchar, "AlContado" varchar, "FechaOperacion" timestamp, "SerieDoc" varchar, "NroDoc" varchar,
+    "ACuenta" numeric, "Cliente" varchar, "NombreComercial" varchar, "Ruc" varchar, "Contacto" varchar, "Telefono" varchar,
+    "NombreLugar" varchar, "Cantidad" numeric, "NombreTipoUM" varchar, "Descripcion" varchar, "PVenta" numeric,
+    "Importe" numeric, "Observacion" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT v.codigoventa, v.tipopago, v.fechaoperacion, v.seriedoc, v.nrodoc, v.acuenta, v.cliente, c.nombrecomercial,
+        coalesce(nullif(c.ruc, ''), c.dni)::varchar, ''::varchar, c.telefono, c.direccion, d.cantidad, 'UND'::varchar,
+        coalesce(nullif(d.descripdetalle, ''), p.descripcion)::varchar, round(d.pventa, 2), round(d.cantidad * d.pventa, 2), v.observacion
+        FROM venta v JOIN detalleventa d ON d.codigoventa = v.codigoventa LEFT JOIN producto p ON p.codigoproducto = d.codigoproducto
+        LEFT JOIN cliente c ON c.idcliente = v.idcliente
+        WHERE v.codigoventa = p_codigoventa ORDER BY d.iddetalleventa;
+END $$;
+
+CREATE OR REPLACE FUNCTION spActualizarEstadoFacturado(p_codigoventa varchar, p_idfactura int) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n int;
+BEGIN
+    UPDATE venta SET facturacion = 'S', idfactura = p_idfactura WHERE codigoventa = p_codigoventa;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
+-- Sales of a customer not invoiced yet.
+CREATE OR REPLACE FUNCTION spFillVentPendFact(p_idcliente int, p_textobuscar varchar)
+RETURNS TABLE ("CodigoVenta" varchar, "Fecha" timestamp, "Documento" varchar, "Cliente" varchar, "Total" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT v.codigoventa, v.fechaoperacion, (v.documento || ' ' || concat_ws('-', v.seriedoc, v.nrodoc))::varchar,
+        v.cliente, v.total FROM venta v
+        WHERE v.idcliente = p_idcliente AND v.estado = 'H' AND coalesce(v.facturacion, 'N') <> 'S'
+          AND concat_ws('-', v.seriedoc, v.nrodoc) ILIKE '%' || coalesce(p_textobuscar, '') || '%'
+        ORDER BY v.fechaoperacion;
+END $$;
+
+-- Sales issued with an electronic document (invoice 01 / receipt 03) not sent yet.
 CREATE OR REPLACE FUNCTION spFillVentasPendientes(p_coddocumento varchar, p_seriedoc varchar, p_nrodoc varchar,
     p_textobuscar varchar, p_codalmacen varchar)
 RETURNS TABLE ("CodigoVenta" varchar, "Fecha" timestamp, "Documento" varchar, "Cliente" varchar, "IdCliente" int,
@@ -82,7 +192,6 @@ BEGIN
     RETURN n;
 END $$;
 
--- The sale is paid off: its payments are marked as those of a cancelled (fully paid) sale.
 CREATE OR REPLACE FUNCTION spUpdateOperacionesCanacelado(p_codigoventa varchar) RETURNS integer
 LANGUAGE plpgsql AS $$
 DECLARE n integer;

@@ -10,7 +10,7 @@ CREATE TABLE cajachica (
     estadocierre varchar(1),
     observacionabrir varchar(200),
     observacioncierre varchar(200),
-    estado varchar(1),
+    estado varchar(1) DEFAULT 'H',
     tipocambio numeric(18, 4),
     codestablecimiento varchar(10),
     idusuario int,

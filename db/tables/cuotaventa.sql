@@ -4,7 +4,7 @@ CREATE TABLE cuotaventa (
     vencimiento timestamp,
     monto numeric(18, 2),
     registro timestamp,
-    usuario varchar(50),
+    usuario varchar(100),
     fechamodifica timestamp,
-    usermodifica varchar(50)
+    usermodifica varchar(100)
 );

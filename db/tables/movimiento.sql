@@ -8,9 +8,9 @@ CREATE TABLE movimiento (
     fecharegistro timestamp,
     fechamodificacion timestamp,
     responsable varchar(100),
-    estado varchar(1),
+    estado varchar(1) DEFAULT 'H',
     estadomovimiento varchar(1),
-    coddocumento varchar(5),
+    coddocumento varchar(10),
     nrodoc varchar(20),
     seriedoc varchar(10),
     encargadoentrega varchar(100),
@@ -36,5 +36,5 @@ CREATE TABLE movimiento (
     igv numeric(18, 4),
     codproyecto varchar(20),
     total numeric(18, 2),
-    estadoentrega varchar(5)
+    estadoentrega varchar(2)
 );

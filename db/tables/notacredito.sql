@@ -19,5 +19,8 @@ CREATE TABLE notacredito (
     glosa varchar(500),
     codigoventa varchar(20),
     idfactura int,
-    cobronota numeric(18,2)
+    cobronota numeric(18,2),
+    external_id varchar(60),
+    link_pdf varchar(300),
+    hash varchar(100)
 );

@@ -43,7 +43,8 @@ CREATE TABLE operaciones (
     codestablecimiento varchar(10),
     idletra int,
     montotc numeric(18, 2),
-    op_letra boolean,
+    op_letra boolean DEFAULT false,
     idusuario int,
+    idfacturaventa int,
     estadopago varchar(1)
 );

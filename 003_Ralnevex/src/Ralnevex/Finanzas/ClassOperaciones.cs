@@ -31,7 +31,7 @@ namespace Ralnevex.Finanzas
         }
 
         /// <summary>
-        /// Operación de la sesión actual en la caja y forma de pago seleccionadas; tipo E ingreso, S egreso
+        /// Operación de la sesión actual en la caja y forma de pago seleccionadas; tipo I ingreso, E egreso
         /// </summary>
         public static BlOperaciones Nueva(string tipo, string codTipoOperacion, string concepto, double monto, ComboBox cbCaja, ComboBox cbFormaPago)
         {

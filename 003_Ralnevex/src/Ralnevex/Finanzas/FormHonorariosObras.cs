@@ -33,7 +33,7 @@ namespace Ralnevex.Finanzas
                 CodigoTipoOperacion = BlConfiguracion.RCodeTipoOpePagoHonor,
                 FechaRegistro = dtpDesde.Value,
                 FechaOperacion = dtpHasta.Value,
-                Tipo = "S"
+                Tipo = "E"
             };
             DataTable dt = ope.FillMovimientosCaja(FlagLogico.SI);
             if (!MensajesBox.MensajeAdvertencia(dt == null, "Error al obtener los pagos de honorarios: " + ope.MessageErrorConnection))
@@ -54,7 +54,7 @@ namespace Ralnevex.Finanzas
                 return;
 
             string concepto = textConcepto.Text != "" ? textConcepto.Text : "PAGO HONORARIOS " + cbEmpleado.Text;
-            BlOperaciones ope = ClassOperaciones.Nueva("S", BlConfiguracion.RCodeTipoOpePagoHonor, concepto, monto, cbCaja, cbFormaPago);
+            BlOperaciones ope = ClassOperaciones.Nueva("E", BlConfiguracion.RCodeTipoOpePagoHonor, concepto, monto, cbCaja, cbFormaPago);
             ope.IdPersonal = Convert.ToInt32(cbEmpleado.SelectedValue);
             ope.CodProyecto = textObra.Text;
             if (ope.addOperaciones() != 0)

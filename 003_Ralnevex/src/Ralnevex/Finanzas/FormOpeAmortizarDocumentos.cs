@@ -50,7 +50,7 @@ namespace Ralnevex.Finanzas
                 return;
 
             string documento = dataGrid.CurrentRow.Cells["Documento"].Value + "";
-            BlOperaciones ope = ClassOperaciones.Nueva("E", BlConfiguracion.RCodeTipoOpeVenta, "COBRO " + documento, monto, cbCaja, cbFormaPago);
+            BlOperaciones ope = ClassOperaciones.Nueva("I", BlConfiguracion.RCodeTipoOpeVenta, "COBRO " + documento, monto, cbCaja, cbFormaPago);
             ope.CodigoVenta = dataGrid.CurrentRow.Cells["CodigoVenta"].Value + "";
             ope.Documento = documento;
             bool cancela = monto >= Convert.ToDouble(dataGrid.CurrentRow.Cells["Saldo"].Value);

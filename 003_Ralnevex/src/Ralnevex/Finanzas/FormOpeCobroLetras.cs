@@ -9,7 +9,7 @@ namespace Ralnevex.Finanzas
     /* Cobro de las letras de cambio de los clientes */
     public partial class FormOpeCobroLetras : FormMasterForm
     {
-        private const string CodTipoOpeCobroLetra = "03"; // COBRO DE LETRAS
+        private const string CodTipoOpeCobroLetra = "11"; // COBRO DE LETRAS
 
         public FormOpeCobroLetras()
         {
@@ -43,7 +43,7 @@ namespace Ralnevex.Finanzas
             string nroLetra = dataGrid.CurrentRow.Cells["NroLetra"].Value + "";
             double monto = Convert.ToDouble(dataGrid.CurrentRow.Cells["Monto"].Value);
 
-            BlOperaciones ope = ClassOperaciones.Nueva("E", CodTipoOpeCobroLetra, "COBRO LETRA " + nroLetra, monto, cbCaja, cbFormaPago);
+            BlOperaciones ope = ClassOperaciones.Nueva("I", CodTipoOpeCobroLetra, "COBRO LETRA " + nroLetra, monto, cbCaja, cbFormaPago);
             ope.IdLetra = idLetra;
             ope.op_letra = true;
             ope.Documento = "LETRA " + nroLetra;

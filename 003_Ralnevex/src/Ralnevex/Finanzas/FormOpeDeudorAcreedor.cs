@@ -9,7 +9,7 @@ namespace Ralnevex.Finanzas
     /* Deudores y acreedores: sus operaciones (préstamos dados o recibidos y sus devoluciones) y su deuda */
     public partial class FormOpeDeudorAcreedor : FormMasterForm
     {
-        private const string CodTipoOpeDeudorAcreedor = "08"; // DEUDORES Y ACREEDORES
+        private const string CodTipoOpeDeudorAcreedor = "14"; // DEUDORES Y ACREEDORES
 
         public FormOpeDeudorAcreedor()
         {
@@ -69,7 +69,7 @@ namespace Ralnevex.Finanzas
             if (MensajesBox.MensajeValidacion(monto <= 0, "Ingrese el monto de la operación"))
                 return;
 
-            BlOperaciones ope = ClassOperaciones.Nueva(cbTipo.SelectedIndex == 0 ? "S" : "E", CodTipoOpeDeudorAcreedor, textConcepto.Text, monto, cbCaja, cbFormaPago);
+            BlOperaciones ope = ClassOperaciones.Nueva(cbTipo.SelectedIndex == 0 ? "E" : "I", CodTipoOpeDeudorAcreedor, textConcepto.Text, monto, cbCaja, cbFormaPago);
             ope.IdDeudorAcreedor = Convert.ToInt32(dataGrid.CurrentRow.Cells["IdDeudorAcreedor"].Value);
             if (ope.addOperaciones() != 0)
             {

@@ -53,7 +53,7 @@ namespace Ralnevex.Finanzas
                 return;
 
             string codNota = dataGrid.CurrentRow.Cells["CodNotaCredito"].Value + "";
-            BlOperaciones ope = ClassOperaciones.Nueva("S", BlConfiguracion.RCodTipoOpeNotaCredito, "PAGO NOTA DE CREDITO " + codNota, monto, cbCaja, cbFormaPago);
+            BlOperaciones ope = ClassOperaciones.Nueva("E", BlConfiguracion.RCodTipoOpeNotaCredito, "PAGO NOTA DE CREDITO " + codNota, monto, cbCaja, cbFormaPago);
             ope.CodNotaCredito = codNota;
             ope.CodigoVenta = dataGrid.CurrentRow.Cells["CodigoVenta"].Value + "";
             ope.Documento = "NC : " + codNota;
@@ -81,7 +81,7 @@ namespace Ralnevex.Finanzas
             string documento = dataGridVentas.CurrentRow.Cells["Documento"].Value + "";
             double monto = Math.Min(saldoNota, saldoVenta);
 
-            BlOperaciones ope = ClassOperaciones.Nueva("E", BlConfiguracion.RCodeTipoOpeVenta, "COBRO " + documento + " CON NC " + codNota, monto, cbCaja, cbFormaPago);
+            BlOperaciones ope = ClassOperaciones.Nueva("I", BlConfiguracion.RCodeTipoOpeVenta, "COBRO " + documento + " CON NC " + codNota, monto, cbCaja, cbFormaPago);
             ope.IdFormaPago = FlagFormaPago.NotaCredito;
             ope.CodigoVenta = dataGridVentas.CurrentRow.Cells["CodigoVenta"].Value + "";
             ope.CodNotaCredito = codNota;

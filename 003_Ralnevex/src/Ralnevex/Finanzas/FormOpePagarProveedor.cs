@@ -9,7 +9,7 @@ namespace Ralnevex.Finanzas
     /* Pago de los documentos de compra pendientes de los proveedores */
     public partial class FormOpePagarProveedor : FormMasterForm
     {
-        private const string CodTipoOpePagoProveedor = "02"; // PAGO A PROVEEDORES
+        private const string CodTipoOpePagoProveedor = "10"; // PAGO A PROVEEDORES
 
         public FormOpePagarProveedor()
         {
@@ -44,7 +44,7 @@ namespace Ralnevex.Finanzas
                 return;
 
             string documento = dataGrid.CurrentRow.Cells["Documento"].Value + "";
-            BlOperaciones ope = ClassOperaciones.Nueva("S", CodTipoOpePagoProveedor, "PAGO DOC. " + documento, monto, cbCaja, cbFormaPago);
+            BlOperaciones ope = ClassOperaciones.Nueva("E", CodTipoOpePagoProveedor, "PAGO DOC. " + documento, monto, cbCaja, cbFormaPago);
             ope.IdFacturaCompra = Convert.ToInt32(dataGrid.CurrentRow.Cells["IdFactura"].Value);
             ope.IdProveedor = Convert.ToInt32(dataGrid.CurrentRow.Cells["IdProveedor"].Value);
             ope.Documento = documento;

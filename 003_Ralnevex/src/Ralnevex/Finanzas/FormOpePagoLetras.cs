@@ -9,7 +9,7 @@ namespace Ralnevex.Finanzas
     /* Pago de las letras de cambio giradas por los proveedores */
     public partial class FormOpePagoLetras : FormMasterForm
     {
-        private const string CodTipoOpePagoLetra = "04"; // PAGO DE LETRAS
+        private const string CodTipoOpePagoLetra = "12"; // PAGO DE LETRAS
 
         public FormOpePagoLetras()
         {
@@ -69,7 +69,7 @@ namespace Ralnevex.Finanzas
             string nroLetra = dataGrid.CurrentRow.Cells["NroLetra"].Value + "";
             double monto = Convert.ToDouble(dataGrid.CurrentRow.Cells["Monto"].Value);
 
-            BlOperaciones ope = ClassOperaciones.Nueva("S", CodTipoOpePagoLetra, "PAGO LETRA " + nroLetra, monto, cbCaja, cbFormaPago);
+            BlOperaciones ope = ClassOperaciones.Nueva("E", CodTipoOpePagoLetra, "PAGO LETRA " + nroLetra, monto, cbCaja, cbFormaPago);
             ope.IdLetra = idLetra;
             ope.op_letra = true;
             ope.IdProveedor = Convert.ToInt32(dataGrid.CurrentRow.Cells["IdProveedor"].Value);

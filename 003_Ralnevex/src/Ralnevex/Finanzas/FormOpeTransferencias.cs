@@ -10,7 +10,7 @@ namespace Ralnevex.Finanzas
     /* Transferencias de dinero entre cajas y cuentas bancarias */
     public partial class FormOpeTransferencias : FormMasterForm
     {
-        private const string CodTipoOpeTransferencia = "06"; // TRANSFERENCIAS
+        private const string CodTipoOpeTransferencia = "13"; // TRANSFERENCIAS
 
         public FormOpeTransferencias()
         {
@@ -54,7 +54,7 @@ namespace Ralnevex.Finanzas
                 IdCajaBanco = Convert.ToInt32(cbCaja.SelectedValue),
                 IdCajaBancoDestino = Convert.ToInt32(cbDestino.SelectedValue),
                 Concepto = textConcepto.Text != "" ? textConcepto.Text : "TRANSFERENCIA A " + cbDestino.Text,
-                Tipo = "S",
+                Tipo = "E",
                 Monto = monto,
                 Documento = "",
                 FechaOperacion = DateTime.Now,

@@ -59,7 +59,7 @@ namespace Enterprise.Tests.Ralnevex.Finanzas
             new BlMovimientoCajaBanco { CodigoMovCB = "", IdCajaBanco = 1, IdCajaBancoDestino = idCuenta, Concepto = "DEPOSITO", Tipo = "S", Monto = 80,
                 Documento = "", FechaOperacion = DateTime.Now, FechaRegistro = DateTime.Now, FechaModificacion = DateTime.Now, Responsable = "",
                 Observacion = "", CodigoTipoOperacion = "06", IdFormaPago = 1, Estado = "H" }.addMovimientoCajaBanco();
-            new BlOperaciones { Concepto = "COMISION", Tipo = "S", Monto = 20, AfectaCaja = "S", CodigoTipoOperacion = "02", Documento = "", Estado = "H",
+            new BlOperaciones { Concepto = "COMISION", Tipo = "E", Monto = 20, AfectaCaja = "S", CodigoTipoOperacion = "02", Documento = "", Estado = "H",
                 FechaOperacion = DateTime.Now, FechaRegistro = DateTime.Now, FechaModificacion = DateTime.Now, Responsable = "", CodigoVenta = "",
                 CodNotaCredito = "", IdCajaBanco = idCuenta, IdFormaPago = 1 }.addOperaciones();
 

@@ -23,7 +23,7 @@ namespace Enterprise.Tests.Ralnevex.Finanzas
         {
             string cliente = Unico("CLIENTE HISTORIAL");
             string venta = Venta(Cliente(cliente), 90);
-            var pago = new BlOperaciones { Concepto = "COBRO NOTA DE VENTA", Tipo = "E", Monto = 90, AfectaCaja = "S", CodigoTipoOperacion = "01",
+            var pago = new BlOperaciones { Concepto = "COBRO NOTA DE VENTA", Tipo = "I", Monto = 90, AfectaCaja = "S", CodigoTipoOperacion = "01",
                 Documento = "", Estado = "H", FechaOperacion = DateTime.Now, FechaRegistro = DateTime.Now, FechaModificacion = DateTime.Now,
                 Responsable = "CAJERO", CodigoVenta = venta, CodNotaCredito = "", IdCajaBanco = 1, IdFormaPago = 1 };
             Assert.NotEqual(0, pago.addOperaciones());

@@ -56,7 +56,7 @@ namespace Enterprise.Tests.Ralnevex.Finanzas
 
             Assert.Equal(new[] { "Letra pagada" }, ui.Mensajes);
             Assert.Equal("C", Sql($"SELECT estado FROM letra WHERE idletra = {letra}").Rows[0][0]);
-            Assert.Equal("EGRESO 120.00 " + proveedor, Sql($"SELECT tipo || ' ' || monto || ' ' || proveedor FROM operaciones WHERE idletra = {letra}").Rows[0][0]);
+            Assert.Equal("EGRESO 120.00 " + idProveedor, Sql($"SELECT tipo || ' ' || monto || ' ' || idproveedor FROM operaciones WHERE idletra = {letra}").Rows[0][0]);
         }
 
         [Fact]
