@@ -1,11 +1,10 @@
-CREATE SEQUENCE movimientocajabanco_seq;
 CREATE TABLE movimientocajabanco (
     codigomovcb varchar(20) PRIMARY KEY,
     idcajabanco int,
     concepto varchar(200),
-    tipo varchar(1),
+    tipo varchar(10),
     monto numeric(18, 2),
-    documento varchar(100),
+    documento varchar(50),
     fechaoperacion timestamp,
     fecharegistro timestamp,
     fechamodificacion timestamp,
