@@ -3,6 +3,7 @@ using System.Data;
 using BusinessLayer;
 using Ralnevex.FormMaster;
 using Ralnevex.UtilForm;
+using Ralnevex.Ventas;
 
 namespace Ralnevex.Compras
 {

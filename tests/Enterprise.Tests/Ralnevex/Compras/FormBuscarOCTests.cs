@@ -2,6 +2,7 @@ using System;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Ralnevex.Compras;
+using Ralnevex.Ventas;
 using Xunit;
 using static Enterprise.Tests.Ralnevex.Finanzas.Datos;
 

@@ -3,7 +3,7 @@ using System.Data;
 using System.Linq;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Ralnevex.Compras;
+using Ralnevex.Ventas;
 using BusinessLayer;
 using Xunit;
 using static Enterprise.Tests.Ralnevex.Finanzas.Datos;

@@ -7,9 +7,10 @@ using Ralnevex.FormMaster;
 using Ralnevex.UtilForm;
 using ReportsLayer;
 
-namespace Ralnevex.Compras
+namespace Ralnevex.Ventas
 {
-    /* Orden de compra (también la orden de laboratorio de una venta): proveedor, productos, cantidades y precios */
+    /* Orden de compra (también la orden de laboratorio de una venta, que TelneVex abre desde su búsqueda de ventas):
+       proveedor, productos, cantidades y precios */
     public partial class FormOrdenCompra : FormMasterForm
     {
         private readonly DataTable detalle = new DataTable();

@@ -1,4 +1,4 @@
-namespace Ralnevex.Compras
+namespace Ralnevex.Ventas
 {
     partial class FormOrdenCompra
     {
