@@ -11,8 +11,6 @@ namespace Ralnevex.Finanzas
     /* Operaciones de un cliente: los pagos de sus ventas, con la reimpresión del recibo */
     public partial class FormHistorialPagosCliente : FormMasterForm
     {
-        private int idCliente;
-
         public FormHistorialPagosCliente()
         {
             InitializeComponent();
@@ -24,9 +22,8 @@ namespace Ralnevex.Finanzas
             form.ShowDialog();
             if (!form.Seleccionado)
                 return;
-            idCliente = int.Parse(form.SelIdCliente);
             textCliente.Text = form.SelNombres;
-            var cliente = new BlCliente { IdCliente = idCliente };
+            var cliente = new BlCliente { IdCliente = int.Parse(form.SelIdCliente) };
             DataTable dt = cliente.GetAllOperacionesCliente();
             if (!MensajesBox.MensajeAdvertencia(dt == null, "Error al obtener las operaciones del cliente: " + cliente.MessageErrorConnection))
                 dataGrid.DataSource = dt;

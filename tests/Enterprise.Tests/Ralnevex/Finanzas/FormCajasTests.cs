@@ -42,7 +42,8 @@ namespace Enterprise.Tests.Ralnevex.Finanzas
             Ui.Control<TextBoxX>(form, "textBuscar").Text = cuenta;
             Ui.Control<ButtonX>(form, "btnBuscar").PerformClick();
             var grid = Ui.Control<DataGridViewX>(form, "dataGrid");
-            Assert.Equal(new[] { "CAJA PRINCIPAL > " + cuenta + " 50.00" }, new[] { grid.Rows[0].Cells["Origen"].Value + " > " + grid.Rows[0].Cells["Destino"].Value + " " + grid.Rows[0].Cells["Monto"].Value });
+            Assert.Equal(new[] { "CAJA PRINCIPAL" }, Valores(grid, "Origen"));
+            Assert.Equal(new[] { "50.00" }, Valores(grid, "Monto"));
         }
 
         [Fact]

@@ -32,19 +32,21 @@ namespace Enterprise.Tests.Ralnevex.Finanzas
             Ui.Control<ButtonX>(form, "btnBuscar").PerformClick();
         }
 
+        private void Pagar(string monto)
+        {
+            Ui.Control<TextBoxX>(form, "textMonto").Text = monto;
+            Ui.Control<ButtonX>(form, "btnPagar").PerformClick();
+        }
+
         private string EstadoNota() => Sql($"SELECT estadonota || ' ' || coalesce(cobronota, 0) FROM notacredito WHERE codnotacredito = '{nota}'").Rows[0][0] + "";
 
         [Fact]
         public void PagaLaNotaEnDosPartes()
         {
             Abrir();
-            foreach (string monto in new[] { "10", "20" })
-            {
-                Ui.Control<TextBoxX>(form, "textMonto").Text = monto;
-                Ui.Control<ButtonX>(form, "btnPagar").PerformClick();
-                if (monto == "10")
-                    Assert.Equal(new[] { "20.00" }, Valores(Ui.Control<DataGridViewX>(form, "dataGrid"), "Saldo"));
-            }
+            Pagar("10");
+            Assert.Equal(new[] { "20.00" }, Valores(Ui.Control<DataGridViewX>(form, "dataGrid"), "Saldo"));
+            Pagar("20");
 
             Assert.Equal("C 30.00", EstadoNota());
             Assert.Empty(Valores(Ui.Control<DataGridViewX>(form, "dataGrid"), "CodNotaCredito"));
