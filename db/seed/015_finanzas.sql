@@ -4,5 +4,6 @@ INSERT INTO formapago (nombreformapago, afectacaja, alcontado)
     SELECT * FROM (VALUES ('EFECTIVO', 'S', 'S'), ('TARJETA', 'S', 'S'), ('CHEQUE', 'S', 'S'), ('DEPOSITO EN BANCO', 'N', 'S'),
         ('NOTA DE CREDITO', 'N', 'S')) f WHERE NOT EXISTS (SELECT 1 FROM formapago);
 INSERT INTO tipoletra (descripcion) VALUES ('LETRA ACEPTADA'), ('LETRA EN DESCUENTO'), ('LETRA EN COBRANZA');
-INSERT INTO tipooperacion (codigotipooperacion, nombretipooperacion, tipo) VALUES ('10', 'PAGO A PROVEEDORES', 'E'),
-    ('11', 'COBRO DE LETRAS', 'I'), ('12', 'PAGO DE LETRAS', 'E'), ('13', 'TRANSFERENCIAS', 'E'), ('14', 'DEUDORES Y ACREEDORES', 'E');
+INSERT INTO tipooperacion (codigotipooperacion, nombretipooperacion, tipo) VALUES ('10', 'PAGO A PROVEEDORES', 'EGRESO'),
+    ('11', 'COBRO DE LETRAS', 'INGRESO'), ('12', 'PAGO DE LETRAS', 'EGRESO'), ('13', 'TRANSFERENCIAS', 'EGRESO'),
+    ('14', 'DEUDORES Y ACREEDORES', 'EGRESO');

@@ -80,6 +80,14 @@ BEGIN
     RETURN n;
 END $$;
 
+-- The alternative company name an establishment prints on its cash closings ('' when it has none).
+CREATE OR REPLACE FUNCTION spdatoEmpresaAlterno(p_codigoalmacen varchar)
+RETURNS TABLE ("NombreEmpresaAlterno" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT coalesce(a.nombreempresaalterno, '')::varchar FROM almacen a WHERE a.codigoalmacen = p_codigoalmacen;
+END $$;
+
 CREATE OR REPLACE FUNCTION spFillCajaChica(p_desde timestamp, p_hasta timestamp, p_tipo int, p_idusuario int,
     p_codestablecimiento varchar)
 RETURNS TABLE ("IdCajaChica" int, "Caja" varchar, "Cajero" varchar, "FechaApertura" timestamp, "FechaCierre" timestamp,

@@ -91,7 +91,15 @@ BEGIN
         WHERE a.idcliente = p_idcliente ORDER BY a.idauditoria DESC;
 END $$;
 
--- The payments and other operations on the customer's sales.
+-- The customers with that DNI, RUC or foreigner's card number.
+CREATE OR REPLACE FUNCTION spIsExisteClienteDNIRUCEXTR(p_nro varchar)
+RETURNS TABLE ("IdCliente" int, "Nombres" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT c.idcliente, c.nombres FROM cliente c
+        WHERE p_nro <> '' AND (c.dni = p_nro OR c.ruc = p_nro OR c.nroextranjeria = p_nro);
+END $$;
+
 CREATE OR REPLACE FUNCTION spGetAllOperacionesCliente(p_idcliente int)
 RETURNS TABLE ("IdOperacion" int, "Fecha" timestamp, "Documento" varchar, "Concepto" varchar, "Tipo" varchar, "FormaPago" varchar,
     "Monto" numeric, "Estado" varchar)

@@ -1,5 +1,6 @@
 -- Procedures called by BusinessLayer.BlNotaCredito
--- addNotaCredito: registers a credit note and gives back its new code (NC + 8 digits) as the OUTPUT value.
+-- addNotaCredito: registers a credit note and gives back its new code (NC + 8 digits) as the OUTPUT value; moves the
+-- document's correlative on.
 CREATE OR REPLACE FUNCTION spAddNotaCredito(INOUT p_codnotacredito varchar, p_coddocumento varchar, p_seriedoc varchar,
     p_nrodoc varchar, p_codigomovimiento varchar, p_idcliente int, p_monto numeric, p_noafecto numeric, p_estado varchar,
     p_estadonota varchar, p_reponsable varchar, p_fechaemision timestamp, p_fecharegistro timestamp,
@@ -11,6 +12,10 @@ BEGIN
     INSERT INTO notacredito VALUES (p_codnotacredito, p_coddocumento, p_seriedoc, p_nrodoc, p_codigomovimiento, p_idcliente,
         p_monto, p_noafecto, p_estado, p_estadonota, p_reponsable, p_fechaemision, p_fecharegistro, p_codestablecimiento,
         p_periodo, p_idtiponotacredito, p_glosa, p_codigoventa, p_idfactura, p_cobronota);
+    IF p_nrodoc ~ '^[0-9]+$' THEN
+        UPDATE documentocorrelativo SET emitidos = greatest(emitidos, p_nrodoc::int)
+            WHERE coddocumento = p_coddocumento AND serieactual = p_seriedoc AND codestablecimiento = p_codestablecimiento;
+    END IF;
 END $$;
 
 -- A sale's payment taken from the not-applied amount of the client's credit note:
@@ -26,22 +31,20 @@ BEGIN
     p_idcliente := coalesce(resto, 0);
 END $$;
 
--- The credit note; "cod" is its SUNAT note type (catalogue 09), the type id in two digits.
+-- The note with its type's SUNAT code (cod: 01 annulment, 07 return, ...).
 CREATE OR REPLACE FUNCTION spGetNotaCredito(p_codnotacredito varchar)
-RETURNS TABLE ("CodNotaCredito" varchar, "cod" varchar, "SerieDoc" varchar, "NroDoc" varchar, "Monto" numeric, "Glosa" varchar,
-    "CodigoVenta" varchar, "IdFactura" int, "external_id" varchar, "link_pdf" varchar)
+RETURNS TABLE ("CodNotaCredito" varchar, cod varchar, "Monto" numeric, "Glosa" varchar, external_id varchar, link_pdf varchar)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT n.codnotacredito, lpad(n.idtiponotacredito::text, 2, '0')::varchar, n.seriedoc, n.nrodoc, n.monto, n.glosa,
-        n.codigoventa, n.idfactura, n.external_id, n.link_pdf
+    RETURN QUERY SELECT n.codnotacredito, lpad(n.idtiponotacredito::text, 2, '0')::varchar, n.monto, n.glosa, n.external_id, n.link_pdf
         FROM notacredito n WHERE n.codnotacredito = p_codnotacredito;
 END $$;
 
--- The answer of the electronic invoicing service for a credit note.
-CREATE OR REPLACE FUNCTION spEnviadoSunatNotaCredito(p_codnotacredito varchar, p_external_id varchar, p_link_pdf varchar,
-    p_hash varchar) RETURNS integer
+-- Stores the e-invoicing service's answer for the note.
+CREATE OR REPLACE FUNCTION spEnviadoSunatNotaCredito(p_codnotacredito varchar, p_external_id varchar, p_link_pdf varchar, p_hash varchar)
+RETURNS integer
 LANGUAGE plpgsql AS $$
-DECLARE n int;
+DECLARE n integer;
 BEGIN
     UPDATE notacredito SET external_id = p_external_id, link_pdf = p_link_pdf, hash = p_hash, estadonota = 'ENVIADA'
         WHERE codnotacredito = p_codnotacredito;

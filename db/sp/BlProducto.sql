@@ -1,5 +1,3 @@
--- Procedures called by BusinessLayer.BlProducto
--- Stock card of the warehouse's products (an empty code or a 0 filter takes every product), by product and date.
 CREATE OR REPLACE FUNCTION spKardex(p_codigoproducto varchar, p_codalmacen varchar, p_idcategoria int, p_idmodelo int)
 RETURNS TABLE ("Fecha" timestamp, "Detalle" varchar, "CantEntra" numeric, "PrecioEntra" numeric, "TotalEntra" numeric,
     "CantSal" numeric, "PrecioSal" numeric, "TotalSal" numeric, "Producto" varchar, "CodigoProducto" varchar)
@@ -17,7 +15,6 @@ BEGIN
         ORDER BY p.codigoproducto, m.fechaoperacion, m.idmovimiento;
 END $$;
 
--- Products sharing their description with another product.
 CREATE OR REPLACE FUNCTION spGetProductosRepetidos()
 RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "NombreMarca" varchar, "NombreModelo" varchar, "REP" bigint)
 LANGUAGE plpgsql AS $$
@@ -27,7 +24,6 @@ BEGIN
         ON r.descripcion = p.descripcion ORDER BY p.descripcion, p.codigoproducto;
 END $$;
 
--- The warehouse's products with their stock (0 = every family / brand).
 CREATE OR REPLACE FUNCTION spFillProductoCSV(p_codigoalmacen varchar, p_idfamilia int, p_idmarca int)
 RETURNS TABLE ("Codigo" varchar, "Descripcion" varchar, "Stock" numeric, "PVenta" numeric, "Marca" varchar, "Modelo" varchar,
     "Presentacion" varchar, "UPCOMPRA" numeric)
@@ -40,38 +36,131 @@ BEGIN
         ORDER BY p.codigoproducto;
 END $$;
 
--- A product with every id of its catalog (the brand and model names are kept beside the ids for the reports).
+CREATE OR REPLACE FUNCTION spFillProductosForDocuments(p_textobuscar varchar, p_tipobuscar int, p_codigoalmacen varchar,
+    p_pventaporalmacen varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Marca" varchar, "Stock" numeric, "PVenta" numeric,
+    "UltimoPCompra" numeric, "EnKardex" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, p.marca, coalesce(a.stock, 0),
+        CASE WHEN p_pventaporalmacen = 'S' THEN coalesce(a.pventa, p.pventa) ELSE p.pventa END,
+        coalesce(a.ultimopcompra, p.ultimopcompra), coalesce(p.enkardex, 'S')
+        FROM producto p LEFT JOIN productoalmacen a ON a.codigoproducto = p.codigoproducto AND a.codigoalmacen = p_codigoalmacen
+        WHERE coalesce(p.estado, 'H') = 'H'
+          AND CASE WHEN p_tipobuscar = 1 THEN p.codigoproducto ILIKE coalesce(p_textobuscar, '') || '%'
+                   ELSE p.descripcion ILIKE '%' || coalesce(p_textobuscar, '') || '%' END
+        ORDER BY p.descripcion LIMIT 200;
+END $$;
+
+CREATE OR REPLACE FUNCTION spConsultaStock(p_descripcion varchar, p_codigoalmacen varchar, p_pventaporalmacen varchar, p_tipo varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Marca" varchar, "Modelo" varchar, "PVenta" numeric, "Stock" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, p.marca, p.modelo,
+        CASE WHEN p_pventaporalmacen = 'S' THEN coalesce(a.pventa, p.pventa) ELSE p.pventa END, coalesce(a.stock, 0)
+        FROM producto p LEFT JOIN productoalmacen a ON a.codigoproducto = p.codigoproducto AND a.codigoalmacen = p_codigoalmacen
+        WHERE (p.descripcion ILIKE '%' || coalesce(p_descripcion, '') || '%' OR p.codigoproducto = p_descripcion)
+          AND (coalesce(p_tipo, '') <> 'S' OR coalesce(a.stock, 0) > 0)
+        ORDER BY p.descripcion LIMIT 200;
+END $$;
+
 CREATE OR REPLACE FUNCTION spAddProducto(p_codigoproducto varchar, p_subcodigo varchar, p_descripcion varchar, p_codigofabrica varchar,
-    p_seriefabrica varchar, p_reorden double precision, p_caracteristicas varchar, p_idcategoria int, p_idmodelo int,
-    p_idestadoproducto int, p_pventa double precision, p_pventaantes double precision, p_estado varchar, p_idtipounidadmedida int,
-    p_idubicacion int, p_idmaterial int, p_idtalla int, p_ultimopcompra double precision, p_enkardex varchar,
-    p_pventamedio double precision, p_pventaminimo double precision, p_esluna varchar, p_comision double precision)
-RETURNS integer
+    p_seriefabrica varchar, p_reorden numeric, p_caracteristicas varchar, p_idcategoria int, p_idmodelo int, p_idestadoproducto int,
+    p_pventa numeric, p_pventaantes numeric, p_estado varchar, p_idtipounidadmedida int, p_idubicacion int, p_idmaterial int,
+    p_idtalla int, p_ultimopcompra numeric, p_enkardex varchar, p_pventamedio numeric, p_pventaminimo numeric, p_esluna varchar,
+    p_comision numeric) RETURNS integer
 LANGUAGE plpgsql AS $$
 DECLARE n integer;
 BEGIN
-    INSERT INTO producto (codigoproducto, subcodigo, descripcion, caracteristicas, idcategoria, idmodelo, pventa, estado,
-        idtipounidadmedida, idubicacion, idmaterial, idtalla, ultimopcompra, enkardex, pventamedio, pventaminimo,
-        idmarca, marca, modelo, idfamilia)
-    SELECT p_codigoproducto, p_subcodigo, p_descripcion, p_caracteristicas, p_idcategoria, p_idmodelo, p_pventa, p_estado,
-        p_idtipounidadmedida, p_idubicacion, p_idmaterial, p_idtalla, p_ultimopcompra, p_enkardex, p_pventamedio, p_pventaminimo,
-        mo.idmarca, ma.nombremarca, mo.nombremodelo,
-        (SELECT l.idfamilia FROM categoria c JOIN linea l ON l.idlinea = c.idlinea WHERE c.idcategoria = p_idcategoria)
-    FROM (SELECT 1) uno LEFT JOIN modelo mo ON mo.idmodelo = p_idmodelo LEFT JOIN marca ma ON ma.idmarca = mo.idmarca;
+    INSERT INTO producto (codigoproducto, subcodigo, descripcion, codigofabrica, seriefabrica, reorden, caracteristicas, idcategoria,
+        idmodelo, idestadoproducto, pventa, pventaantes, estado, idtipounidadmedida, idubicacion, idmaterial, idtalla, ultimopcompra,
+        enkardex, pventamedio, pventaminimo, esluna, comision)
+        VALUES (p_codigoproducto, p_subcodigo, p_descripcion, p_codigofabrica, p_seriefabrica, p_reorden, p_caracteristicas,
+        p_idcategoria, p_idmodelo, p_idestadoproducto, p_pventa, p_pventaantes, p_estado, p_idtipounidadmedida, p_idubicacion,
+        p_idmaterial, p_idtalla, p_ultimopcompra, p_enkardex, p_pventamedio, p_pventaminimo, p_esluna, p_comision);
     GET DIAGNOSTICS n = ROW_COUNT;
+    PERFORM spSetClasificacionProducto(p_codigoproducto);
     RETURN n;
 END $$;
 
--- Highest numeric product code (Maximo), whether other codes exist (Existe) and how many products there are (Filas).
+CREATE OR REPLACE FUNCTION spUpdateProducto(p_codigoproducto varchar, p_subcodigo varchar, p_descripcion varchar,
+    p_codigofabrica varchar, p_seriefabrica varchar, p_reorden numeric, p_caracteristicas varchar, p_idcategoria int, p_idmodelo int,
+    p_idestadoproducto int, p_pventa numeric, p_pventaantes numeric, p_estado varchar, p_idtipounidadmedida int, p_idubicacion int,
+    p_codigoproductoantes varchar, p_idmaterial int, p_idtalla int, p_ultimopcompra numeric, p_enkardex varchar,
+    p_pventamedio numeric, p_pventaminimo numeric, p_esluna varchar, p_comision numeric) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    UPDATE producto SET codigoproducto = p_codigoproducto, subcodigo = p_subcodigo, descripcion = p_descripcion,
+        codigofabrica = p_codigofabrica, seriefabrica = p_seriefabrica, reorden = p_reorden, caracteristicas = p_caracteristicas,
+        idcategoria = p_idcategoria, idmodelo = p_idmodelo, idestadoproducto = p_idestadoproducto, pventa = p_pventa,
+        pventaantes = p_pventaantes, estado = p_estado, idtipounidadmedida = p_idtipounidadmedida, idubicacion = p_idubicacion,
+        idmaterial = p_idmaterial, idtalla = p_idtalla, ultimopcompra = p_ultimopcompra, enkardex = p_enkardex,
+        pventamedio = p_pventamedio, pventaminimo = p_pventaminimo, esluna = p_esluna, comision = p_comision
+        WHERE codigoproducto = p_codigoproductoantes;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    PERFORM spSetClasificacionProducto(p_codigoproducto);
+    RETURN n;
+END $$;
+
+CREATE OR REPLACE FUNCTION spSetClasificacionProducto(p_codigoproducto varchar) RETURNS void
+LANGUAGE plpgsql AS $$
+BEGIN
+    UPDATE producto p SET idmarca = m.idmarca, marca = k.nombremarca, modelo = m.nombremodelo
+        FROM modelo m LEFT JOIN marca k ON k.idmarca = m.idmarca
+        WHERE p.codigoproducto = p_codigoproducto AND m.idmodelo = p.idmodelo;
+    UPDATE producto p SET idfamilia = l.idfamilia
+        FROM categoria c JOIN linea l ON l.idlinea = c.idlinea
+        WHERE p.codigoproducto = p_codigoproducto AND c.idcategoria = p.idcategoria;
+END $$;
+
+CREATE OR REPLACE FUNCTION spFillProducto(p_textobuscar varchar, p_tipobuscar int, p_estado varchar, p_codigoalmacen varchar,
+    p_idmodelo int, p_seriefabrica varchar, p_idubicacion int)
+RETURNS TABLE ("CodigoProducto" varchar, "SubCodigo" varchar, "Descripcion" varchar, "NombreMarca" varchar, "NombreModelo" varchar,
+    "NombreFamilia" varchar, "NombreLinea" varchar, "NombreCategoria" varchar, "NombreUbicacion" varchar, "Unidad" varchar,
+    "PVenta" numeric, "PVentaMedio" numeric, "PVentaMinimo" numeric, "UltimoPCompra" numeric, "Stock" numeric, "Estado" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.subcodigo, p.descripcion, p.marca, p.modelo, f.nombrefamilia, l.nombrelinea,
+        c.nombrecategoria, u.nombreubicacion, t.nombretipoum, p.pventa, p.pventamedio, p.pventaminimo, p.ultimopcompra,
+        coalesce((SELECT sum(a.stock) FROM productoalmacen a WHERE a.codigoproducto = p.codigoproducto
+            AND a.codigoalmacen = p_codigoalmacen), 0), p.estado
+        FROM producto p LEFT JOIN categoria c ON c.idcategoria = p.idcategoria LEFT JOIN linea l ON l.idlinea = c.idlinea
+        LEFT JOIN familia f ON f.idfamilia = l.idfamilia LEFT JOIN ubicacion u ON u.idubicacion = p.idubicacion
+        LEFT JOIN tipounidadmedida t ON t.idtipounidadmedida = p.idtipounidadmedida
+        WHERE (CASE WHEN p_tipobuscar = 1 THEN p.codigoproducto || ' ' || coalesce(p.subcodigo, '') ELSE p.descripcion END)
+              ILIKE '%' || coalesce(p_textobuscar, '') || '%'
+          AND (coalesce(p_estado, '') = '' OR p.estado = p_estado) AND (coalesce(p_idmodelo, 0) = 0 OR p.idmodelo = p_idmodelo)
+          AND (coalesce(p_seriefabrica, '') = '' OR p.seriefabrica = p_seriefabrica)
+          AND (coalesce(p_idubicacion, 0) = 0 OR p.idubicacion = p_idubicacion)
+        ORDER BY p.descripcion, p.codigoproducto;
+END $$;
+
+CREATE OR REPLACE FUNCTION spGetProducto(p_codigoproducto varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "SubCodigo" varchar, "Descripcion" varchar, "CodigoFabrica" varchar, "SerieFabrica" varchar,
+    "Reorden" numeric, "Caracteristicas" varchar, "IdCategoria" int, "IdModelo" int, "IdEstadoProducto" int, "PVenta" numeric,
+    "PVentaAntes" numeric, "Estado" varchar, "IdTipoUnidadMedida" int, "IdUbicacion" int, "IdMaterial" int, "IdTalla" int,
+    "UltimoPCompra" numeric, "EnKardex" varchar, "PVentaMedio" numeric, "PVentaMinimo" numeric, "EsLuna" varchar, "Comision" numeric,
+    "IdLinea" int, "IdFamilia" int, "IdMarca" int, "NombreModelo" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.subcodigo, p.descripcion, p.codigofabrica, p.seriefabrica, p.reorden, p.caracteristicas,
+        p.idcategoria, p.idmodelo, p.idestadoproducto, p.pventa, p.pventaantes, p.estado, p.idtipounidadmedida, p.idubicacion,
+        p.idmaterial, p.idtalla, p.ultimopcompra, p.enkardex, p.pventamedio, p.pventaminimo, p.esluna, p.comision,
+        c.idlinea, p.idfamilia, p.idmarca, p.modelo
+        FROM producto p LEFT JOIN categoria c ON c.idcategoria = p.idcategoria WHERE p.codigoproducto = p_codigoproducto;
+END $$;
+
 CREATE OR REPLACE FUNCTION spGetMaxCodProducto()
 RETURNS TABLE ("Maximo" varchar, "Existe" varchar, "Filas" bigint)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT max(CASE WHEN p.codigoproducto ~ '^[0-9]+$' THEN p.codigoproducto::bigint END)::varchar,
-        (CASE WHEN count(*) > 0 THEN 'S' ELSE 'N' END)::varchar, count(*) FROM producto p;
+    RETURN QUERY SELECT (SELECT max(p.codigoproducto::bigint)::varchar FROM producto p WHERE p.codigoproducto ~ '^[0-9]{1,18}$'),
+        (CASE WHEN EXISTS (SELECT 1 FROM producto p WHERE p.codigoproducto = lpad(((SELECT count(*) FROM producto) + 1)::text, 8, '0'))
+            THEN 'S' ELSE 'N' END)::varchar,
+        (SELECT count(*) FROM producto);
 END $$;
 
--- The product that already has this sub-code.
 CREATE OR REPLACE FUNCTION spIsExisteProdPorSubCodigo(p_subcodigo varchar)
 RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar)
 LANGUAGE plpgsql AS $$

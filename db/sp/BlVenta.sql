@@ -40,7 +40,7 @@ BEGIN
         alcontado, fecharegistro, fechaoperacion, regularizar, observacion, idcliente, coddocumento, seriedoc, estado, estadopago,
         codigoalmacen, periodo, pormodificar, despachoalmacen, idcotizacion, idcontactocliente, codestablecimiento,
         fechavencimiento, idusuario, idvendedor, dscto, ventaluna, descripciondoc, fechaentrega, codestadoentrega, igv,
-        codproyecto, observadscto, tipodscto, idmoneda, idgraduacion, idproveedor, condicion_pago, cuotas, dias_cuotas, bonificacion)
+        codproyecto, observadscto, tipodscto, idmoneda, idgraduacion, idproveedor, condicionpago, cuotas, diascuotas, bonificacion)
     VALUES (p_idcajachica, p_fechaoperacion, (SELECT d.nombredocumento FROM documento d WHERE d.coddocumento = p_coddocumento),
         p_nrodoc, (SELECT trim(concat_ws(' ', c.nombres, c.apellidop, c.apellidom)) FROM cliente c WHERE c.idcliente = p_idcliente),
         p_total, p_acuenta, CASE WHEN p_alcontado = 'S' THEN 'CONTADO' ELSE 'CREDITO' END, p_tipoventa,
@@ -86,7 +86,7 @@ BEGIN
     SELECT false, v.fechaoperacion, (v.documento || ' ' || concat_ws('-', v.seriedoc, v.nrodoc))::varchar, v.cliente,
         trim(concat_ws(' ', e.nombres, e.apellidos))::varchar, v.total, v.pagado, v.total - v.pagado, v.entrega,
         (CASE WHEN v.estado = 'D' THEN 'ANULADA' WHEN v.total - v.pagado <= 0 THEN 'PAGADA' ELSE 'PENDIENTE' END)::varchar,
-        v.idgraduacion, count(*) OVER (), v.condicion_pago, v.despachoalmacen, v.codigoventa, v.estadopago, v.codigoalmacen,
+        v.idgraduacion, count(*) OVER (), v.condicionpago, v.despachoalmacen, v.codigoventa, v.estadopago, v.codigoalmacen,
         v.tipopago, v.observacion, v.tipoventa, v.idcajachica, v.idcliente,
         (CASE WHEN v.facturacion = 'S' THEN 'F' ELSE 'N' END)::varchar, v.coddocumento, v.nrodoc, v.bonificacion, v.seriedoc,
         v.tipopago, sum(v.total) OVER (), sum(v.pagado) OVER (), sum(v.total - v.pagado) OVER (), v.estado
@@ -112,18 +112,19 @@ RETURNS TABLE ("CodigoVenta" varchar, "CodDocumento" varchar, "SerieDoc" varchar
     "cuotas" int, "dias_cuotas" int, "bonificacion" boolean, "Estado" varchar)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT v.codigoventa, v.coddocumento, v.seriedoc, v.nrodoc, v.documento, v.idcliente, v.cliente, v.fechaoperacion,
-        v.total, v.acuenta, coalesce(v.condicion_pago, 1), coalesce(v.cuotas, 0), coalesce(v.dias_cuotas, 0), v.bonificacion, v.estado
+    RETURN QUERY SELECT v.codigoventa, v.coddocumento, v.seriedoc, v.nrodoc, v.documento, v.idcliente, v.cliente,
+        coalesce(v.fechaoperacion, v.fechaventa), v.total, v.acuenta, coalesce(v.condicionpago, 1), coalesce(v.cuotas, 0),
+        coalesce(v.diascuotas, 0), v.bonificacion, v.estado
         FROM venta v WHERE v.codigoventa = p_codigoventa;
 END $$;
 
--- Payments of a sale (its income operations not annulled).
+-- What was collected for the sale, by payment method.
 CREATE OR REPLACE FUNCTION spGetPagosPorVenta(p_codigoventa varchar)
-RETURNS TABLE ("IdOperacion" int, "FECHA" timestamp, "FORMA" varchar, "MONTO" numeric, "CONCEPTO" varchar)
+RETURNS TABLE ("FORMA" varchar, "MONTO" numeric)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT o.idoperacion, o.fechaoperacion, o.formapago, o.monto, o.concepto FROM operaciones o
-        WHERE o.codigoventa = p_codigoventa AND o.tipo = 'INGRESO' AND coalesce(o.estado, '') <> 'ANULADO' ORDER BY o.idoperacion;
+    RETURN QUERY SELECT c.mediopago, c.monto FROM cobroventa c JOIN venta v ON v.idventa = c.idventa
+        WHERE v.codigoventa = p_codigoventa ORDER BY c.fecharegistro;
 END $$;
 
 -- The sale document, one row per line (RlImpresion.PrintNotaVenta).
@@ -136,7 +137,7 @@ LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT v.codigoventa, v.tipopago, v.fechaoperacion, v.seriedoc, v.nrodoc, v.acuenta, v.cliente, c.nombrecomercial,
         coalesce(nullif(c.ruc, ''), c.dni)::varchar, ''::varchar, c.telefono, c.direccion, d.cantidad, 'UND'::varchar,
-        coalesce(nullif(d.descripdetalle, ''), p.descripcion)::varchar, round(d.pventa, 2), round(d.cantidad * d.pventa, 2), v.observacion
+        coalesce(nullif(d.descripcion, ''), p.descripcion)::varchar, round(d.pventa, 2), d.importe - d.descuento, v.observacion
         FROM venta v JOIN detalleventa d ON d.codigoventa = v.codigoventa LEFT JOIN producto p ON p.codigoproducto = d.codigoproducto
         LEFT JOIN cliente c ON c.idcliente = v.idcliente
         WHERE v.codigoventa = p_codigoventa ORDER BY d.iddetalleventa;
@@ -165,22 +166,18 @@ END $$;
 
 -- Sales issued with an electronic document (invoice 01 / receipt 03) not sent yet.
 CREATE OR REPLACE FUNCTION spFillVentasPendientes(p_coddocumento varchar, p_seriedoc varchar, p_nrodoc varchar,
-    p_textobuscar varchar, p_codalmacen varchar)
-RETURNS TABLE ("CodigoVenta" varchar, "Fecha" timestamp, "Documento" varchar, "Cliente" varchar, "IdCliente" int,
-    "Total" numeric, "Pagado" numeric, "Saldo" numeric)
+    p_textobuscar varchar, p_codigoalmacen varchar)
+RETURNS TABLE ("CodigoVenta" varchar, "Fecha" timestamp, "CodDocumento" varchar, "Documento" varchar, "SerieDoc" varchar,
+    "NroDoc" varchar, "IdCliente" int, "Cliente" varchar, "Total" numeric, "Estado" varchar)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT v.codigoventa, v.fechaventa,
-        trim(concat_ws(' ', v.documento, nullif(concat_ws('-', nullif(v.seriedoc, ''), nullif(v.nrodoc, '')), '')))::varchar,
-        v.cliente, v.idcliente, v.total, p.pagado, v.total - p.pagado
-        FROM venta v CROSS JOIN LATERAL (SELECT coalesce(sum(o.monto), 0) AS pagado FROM operaciones o
-            WHERE o.codigoventa = v.codigoventa AND o.tipo = 'INGRESO' AND coalesce(o.estado, '') NOT IN ('D', 'ANULADO')) p
-        WHERE v.estadopago = 'P' AND coalesce(v.codestablecimiento, p_codalmacen) = p_codalmacen
-          AND (coalesce(p_coddocumento, '') = '' OR v.coddocumento = p_coddocumento)
-          AND (coalesce(p_seriedoc, '') = '' OR v.seriedoc = p_seriedoc)
-          AND (coalesce(p_nrodoc, '') = '' OR v.nrodoc = p_nrodoc)
-          AND (coalesce(v.cliente, '') || ' ' || coalesce(v.documento, '') || ' ' || v.codigoventa) ILIKE '%' || coalesce(p_textobuscar, '') || '%'
-        ORDER BY v.fechaventa, v.codigoventa;
+    RETURN QUERY SELECT v.codigoventa, v.fechaoperacion, v.coddocumento, v.documento, v.seriedoc, v.nrodoc, v.idcliente, v.cliente,
+        v.total, 'PENDIENTE'::varchar FROM venta v
+        WHERE v.codigoalmacen = p_codigoalmacen AND v.estado = 'H' AND coalesce(v.facturacion, 'N') <> 'S'
+          AND v.coddocumento IN ('01', '03') AND (coalesce(p_coddocumento, '') = '' OR v.coddocumento = p_coddocumento)
+          AND (coalesce(p_seriedoc, '') = '' OR v.seriedoc = p_seriedoc) AND (coalesce(p_nrodoc, '') = '' OR v.nrodoc = p_nrodoc)
+          AND (coalesce(v.cliente, '') || ' ' || concat_ws('-', v.seriedoc, v.nrodoc)) ILIKE '%' || coalesce(p_textobuscar, '') || '%'
+        ORDER BY v.fechaoperacion;
 END $$;
 
 CREATE OR REPLACE FUNCTION spUpdateEstadoPagoVenta(p_codigoventa varchar, p_estadopago varchar) RETURNS integer

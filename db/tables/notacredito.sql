@@ -20,7 +20,7 @@ CREATE TABLE notacredito (
     codigoventa varchar(20),
     idfactura int,
     cobronota numeric(18,2),
-    external_id varchar(60),
-    link_pdf varchar(300),
-    hash varchar(100)
+    external_id varchar(100),
+    link_pdf varchar(500),
+    hash varchar(200)
 );

@@ -1,7 +1,9 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using BusinessLayer;
 using Ralnevex.ClassLib;
+using Ralnevex.UtilForm;
 
 namespace Ralnevex.Finanzas
 {
@@ -22,6 +24,18 @@ namespace Ralnevex.Finanzas
             cbFormaPago.DisplayMember = "NombreFormaPago";
             cbFormaPago.ValueMember = "IdFormaPago";
             cbFormaPago.DataSource = new BlFormaPago().GetAllFormaPagoOpe();
+        }
+
+        /// <summary>
+        /// Ventas válidas del almacén pendientes de pago, del cliente cuyo nombre contiene el texto (la primera página de 100)
+        /// </summary>
+        public static DataTable VentasPendientes(string cliente)
+        {
+            var venta = new BlVenta();
+            DataTable dt = venta.FillVentaDirecta(DateTime.Today, DateTime.Today, "", cliente, "", "", true, FlagLogico.SI, FlagLogico.NO,
+                BlConfiguracion.CCodigoAlmacen, 0, 100, FlagEstado.Habilitado);
+            MensajesBox.MensajeAdvertencia(dt == null, "Error al obtener las ventas pendientes: " + venta.MessageErrorConnection);
+            return dt;
         }
 
         public static double Monto(TextBox textMonto)

@@ -38,7 +38,7 @@ namespace Ralnevex.Finanzas
             this.lbBuscar.Location = new System.Drawing.Point(12, 12);
             this.lbBuscar.Name = "lbBuscar";
             this.lbBuscar.Size = new System.Drawing.Size(120, 20);
-            this.lbBuscar.Text = "Cliente / Documento";
+            this.lbBuscar.Text = "Cliente";
             // 
             // textBuscar
             // 

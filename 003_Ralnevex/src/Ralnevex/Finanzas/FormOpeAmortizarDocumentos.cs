@@ -22,10 +22,7 @@ namespace Ralnevex.Finanzas
 
         private void Buscar()
         {
-            var venta = new BlVenta { CodDocumento = "", SerieDoc = "", NroDoc = "" };
-            DataTable dt = venta.FillVentasPendientes(textBuscar.Text);
-            if (!MensajesBox.MensajeAdvertencia(dt == null, "Error al obtener los documentos pendientes: " + venta.MessageErrorConnection))
-                dataGrid.DataSource = dt;
+            dataGrid.DataSource = ClassOperaciones.VentasPendientes(textBuscar.Text);
         }
 
         private void btnBuscar_Click(object sender, EventArgs e)
@@ -37,7 +34,7 @@ namespace Ralnevex.Finanzas
         {
             if (dataGrid.CurrentRow == null)
                 return;
-            var cuotas = new BlCuotaVenta { CodigoVenta = dataGrid.CurrentRow.Cells["CodigoVenta"].Value + "" };
+            var cuotas = new BlCuotaVenta { CodigoVenta = dataGrid.CurrentRow.Cells["CODIGOVENTA"].Value + "" };
             dataGridCuotas.DataSource = cuotas.GetCuotasPorVenta();
         }
 
@@ -49,11 +46,11 @@ namespace Ralnevex.Finanzas
             if (MensajesBox.MensajeValidacion(monto <= 0, "Ingrese el monto a cobrar"))
                 return;
 
-            string documento = dataGrid.CurrentRow.Cells["Documento"].Value + "";
+            string documento = dataGrid.CurrentRow.Cells["DOCUMENTO"].Value + "";
             BlOperaciones ope = ClassOperaciones.Nueva("I", BlConfiguracion.RCodeTipoOpeVenta, "COBRO " + documento, monto, cbCaja, cbFormaPago);
-            ope.CodigoVenta = dataGrid.CurrentRow.Cells["CodigoVenta"].Value + "";
+            ope.CodigoVenta = dataGrid.CurrentRow.Cells["CODIGOVENTA"].Value + "";
             ope.Documento = documento;
-            bool cancela = monto >= Convert.ToDouble(dataGrid.CurrentRow.Cells["Saldo"].Value);
+            bool cancela = monto >= Convert.ToDouble(dataGrid.CurrentRow.Cells["SALDO"].Value);
 
             if (ope.RegistrarAmortizacion(cancela, "", 0, false) != 0)
             {

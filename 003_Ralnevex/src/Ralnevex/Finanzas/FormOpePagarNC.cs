@@ -37,10 +37,9 @@ namespace Ralnevex.Finanzas
         {
             if (dataGrid.CurrentRow == null)
                 return;
-            var venta = new BlVenta { CodDocumento = "", SerieDoc = "", NroDoc = "" };
-            DataTable dt = venta.FillVentasPendientes(dataGrid.CurrentRow.Cells["Cliente"].Value + "");
+            DataTable dt = ClassOperaciones.VentasPendientes(dataGrid.CurrentRow.Cells["Cliente"].Value + "");
             if (dt != null)
-                dt.DefaultView.RowFilter = "IdCliente = " + dataGrid.CurrentRow.Cells["IdCliente"].Value;
+                dt.DefaultView.RowFilter = "IDCLIENTE = " + dataGrid.CurrentRow.Cells["IdCliente"].Value;
             dataGridVentas.DataSource = dt;
         }
 
@@ -77,13 +76,13 @@ namespace Ralnevex.Finanzas
 
             string codNota = dataGrid.CurrentRow.Cells["CodNotaCredito"].Value + "";
             double saldoNota = Convert.ToDouble(dataGrid.CurrentRow.Cells["Saldo"].Value);
-            double saldoVenta = Convert.ToDouble(dataGridVentas.CurrentRow.Cells["Saldo"].Value);
-            string documento = dataGridVentas.CurrentRow.Cells["Documento"].Value + "";
+            double saldoVenta = Convert.ToDouble(dataGridVentas.CurrentRow.Cells["SALDO"].Value);
+            string documento = dataGridVentas.CurrentRow.Cells["DOCUMENTO"].Value + "";
             double monto = Math.Min(saldoNota, saldoVenta);
 
             BlOperaciones ope = ClassOperaciones.Nueva("I", BlConfiguracion.RCodeTipoOpeVenta, "COBRO " + documento + " CON NC " + codNota, monto, cbCaja, cbFormaPago);
             ope.IdFormaPago = FlagFormaPago.NotaCredito;
-            ope.CodigoVenta = dataGridVentas.CurrentRow.Cells["CodigoVenta"].Value + "";
+            ope.CodigoVenta = dataGridVentas.CurrentRow.Cells["CODIGOVENTA"].Value + "";
             ope.CodNotaCredito = codNota;
             ope.Documento = documento;
 

@@ -40,14 +40,14 @@ namespace Enterprise.Tests.Ralnevex.Finanzas
         public void AmortizaLaVentaYLaCancelaConElSaldo()
         {
             var grid = Ui.Control<DataGridViewX>(form, "dataGrid");
-            Assert.Equal(new[] { venta }, Valores(grid, "CodigoVenta"));
+            Assert.Equal(new[] { venta }, Valores(grid, "CODIGOVENTA"));
             Assert.Equal(2, Ui.Control<DataGridViewX>(form, "dataGridCuotas").Rows.Count);
 
             Cobrar("40");
-            Assert.Equal(new[] { "60.00" }, Valores(grid, "Saldo"));
+            Assert.Equal(new[] { "60.00" }, Valores(grid, "SALDO"));
             Cobrar("60");
 
-            Assert.Empty(Valores(grid, "CodigoVenta"));
+            Assert.Empty(Valores(grid, "CODIGOVENTA"));
             Assert.Equal(new[] { "Amortización registrada", "Documento cancelado" }, ui.Mensajes);
             Assert.Equal("C", Sql($"SELECT estadopago FROM venta WHERE codigoventa = '{venta}'").Rows[0][0]);
             Assert.Equal(100m, Sql($"SELECT sum(monto) FROM operaciones WHERE codigoventa = '{venta}' AND tipo = 'INGRESO' AND idcajabanco = 1").Rows[0][0]);

@@ -59,7 +59,7 @@ namespace Enterprise.Tests.Ralnevex.Finanzas
             string venta = Venta(idCliente, 100);
             Abrir();
             var ventas = Ui.Control<DataGridViewX>(form, "dataGridVentas");
-            Assert.Equal(new[] { venta }, Valores(ventas, "CodigoVenta"));
+            Assert.Equal(new[] { venta }, Valores(ventas, "CODIGOVENTA"));
 
             Ui.Control<ButtonX>(form, "btnAplicar").PerformClick();
 
