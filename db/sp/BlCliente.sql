@@ -99,3 +99,13 @@ BEGIN
     RETURN QUERY SELECT c.idcliente, c.nombres FROM cliente c
         WHERE p_nro <> '' AND (c.dni = p_nro OR c.ruc = p_nro OR c.nroextranjeria = p_nro);
 END $$;
+
+CREATE OR REPLACE FUNCTION spGetAllOperacionesCliente(p_idcliente int)
+RETURNS TABLE ("IdOperacion" int, "Fecha" timestamp, "Documento" varchar, "Concepto" varchar, "Tipo" varchar, "FormaPago" varchar,
+    "Monto" numeric, "Estado" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT o.idoperacion, o.fechaoperacion, v.documento, o.concepto, o.tipo, o.formapago, o.monto, o.estado
+        FROM operaciones o JOIN venta v ON v.codigoventa = o.codigoventa
+        WHERE v.idcliente = p_idcliente ORDER BY o.fechaoperacion, o.idoperacion;
+END $$;

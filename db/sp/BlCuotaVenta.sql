@@ -8,3 +8,11 @@ BEGIN
     VALUES (p_codigoventa, p_vencimiento, p_monto, p_registro, p_usuario, p_fechamodifica, p_usermodifica)
     RETURNING idcuota INTO p_idcuota;
 END $$;
+
+CREATE OR REPLACE FUNCTION spGetCuotasPorVenta(p_codigoventa varchar)
+RETURNS TABLE ("IdCuota" int, "Vencimiento" timestamp, "Monto" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT c.idcuota, c.vencimiento, c.monto FROM cuotaventa c WHERE c.codigoventa = p_codigoventa
+        ORDER BY c.vencimiento, c.idcuota;
+END $$;

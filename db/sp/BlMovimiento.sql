@@ -43,3 +43,12 @@ BEGIN
     RETURN QUERY SELECT s.codigoproducto, sum(s.cantidad) FROM detallemovimiento s JOIN movimiento m ON m.idmovimiento = s.idmovimiento
         WHERE m.codigoventa = p_codigoventa AND m.estado <> 'D' GROUP BY s.codigoproducto ORDER BY s.codigoproducto;
 END $$;
+
+CREATE OR REPLACE FUNCTION spSetFacturaCompra(p_codigomovimiento varchar, p_idfacturacompra int) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    UPDATE movimiento SET idfacturacompra = p_idfacturacompra WHERE codigomovimiento = p_codigomovimiento;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;

@@ -179,3 +179,21 @@ BEGIN
           AND (coalesce(v.cliente, '') || ' ' || concat_ws('-', v.seriedoc, v.nrodoc)) ILIKE '%' || coalesce(p_textobuscar, '') || '%'
         ORDER BY v.fechaoperacion;
 END $$;
+
+CREATE OR REPLACE FUNCTION spUpdateEstadoPagoVenta(p_codigoventa varchar, p_estadopago varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    UPDATE venta SET estadopago = p_estadopago WHERE codigoventa = p_codigoventa;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
+CREATE OR REPLACE FUNCTION spUpdateOperacionesCanacelado(p_codigoventa varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    UPDATE operaciones SET estadopago = 'C' WHERE codigoventa = p_codigoventa;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
