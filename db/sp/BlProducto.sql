@@ -1,20 +1,24 @@
 -- Procedures called by BusinessLayer.BlProducto
--- Stock card of the warehouse's products (an empty code or a 0 filter takes every product), by product and date.
+-- Stock card of the warehouse's products (an empty code or a 0 filter takes every product), by product and date:
+-- receipt lines at their cost, issue lines at the cost of the receipt they took their units from.
 CREATE OR REPLACE FUNCTION spKardex(p_codigoproducto varchar, p_codalmacen varchar, p_idcategoria int, p_idmodelo int)
 RETURNS TABLE ("Fecha" timestamp, "Detalle" varchar, "CantEntra" numeric, "PrecioEntra" numeric, "TotalEntra" numeric,
     "CantSal" numeric, "PrecioSal" numeric, "TotalSal" numeric, "Producto" varchar, "CodigoProducto" varchar)
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT m.fechaoperacion, (m.codigomovimiento || ' ' || coalesce(m.observacion, ''))::varchar,
-        CASE WHEN m.tipomovimiento = 'E' THEN d.cantidad ELSE 0 END, CASE WHEN m.tipomovimiento = 'E' THEN d.precio ELSE 0 END,
-        CASE WHEN m.tipomovimiento = 'E' THEN d.cantidad * d.precio ELSE 0 END,
-        CASE WHEN m.tipomovimiento = 'S' THEN d.cantidad ELSE 0 END, CASE WHEN m.tipomovimiento = 'S' THEN d.precio ELSE 0 END,
-        CASE WHEN m.tipomovimiento = 'S' THEN d.cantidad * d.precio ELSE 0 END, p.descripcion, p.codigoproducto
-        FROM detallemovimiento d JOIN movimiento m ON m.idmovimiento = d.idmovimiento
-        JOIN producto p ON p.codigoproducto = d.codigoproducto
+        CASE WHEN l.entra THEN l.cantidad ELSE 0 END, CASE WHEN l.entra THEN l.precio ELSE 0 END,
+        CASE WHEN l.entra THEN l.cantidad * l.precio ELSE 0 END,
+        CASE WHEN l.entra THEN 0 ELSE l.cantidad END, CASE WHEN l.entra THEN 0 ELSE l.precio END,
+        CASE WHEN l.entra THEN 0 ELSE l.cantidad * l.precio END, p.descripcion, p.codigoproducto
+        FROM (SELECT e.codigomovimiento, e.codigoproducto, e.cantidad, e.pcompra AS precio, true AS entra, e.identrada AS id FROM entrada e
+              UNION ALL
+              SELECT s.codigomovimiento, s.codigoproducto, s.cantidad, coalesce(s.pcompra, 0), false, s.idsalida FROM salida s) l
+        JOIN movimiento m ON m.codigomovimiento = l.codigomovimiento
+        JOIN producto p ON p.codigoproducto = l.codigoproducto
         WHERE m.codigoalmacen = p_codalmacen AND (coalesce(p_codigoproducto, '') = '' OR p.codigoproducto = p_codigoproducto)
           AND (p_idcategoria = 0 OR p.idcategoria = p_idcategoria) AND (p_idmodelo = 0 OR p.idmodelo = p_idmodelo)
-        ORDER BY p.codigoproducto, m.fechaoperacion, m.idmovimiento;
+        ORDER BY p.codigoproducto, m.fechaoperacion, m.idmovimiento, l.entra DESC, l.id;
 END $$;
 
 -- Products sharing their description with another product.

@@ -51,14 +51,15 @@ namespace Enterprise.Tests.ReportsLayer
         [Fact]
         public void KardexMuestraSaldosQueEmpiezanDeNuevoEnCadaProducto()
         {
-            Sql("DELETE FROM detallemovimiento WHERE codigoproducto IN ('KAR001', 'KAR002'); DELETE FROM movimiento WHERE codigoalmacen = 'KALM';" +
+            Sql("DELETE FROM entrada WHERE codigoproducto IN ('KAR001', 'KAR002'); DELETE FROM salida WHERE codigoproducto IN ('KAR001', 'KAR002');" +
+                " DELETE FROM movimiento WHERE codigoalmacen = 'KALM';" +
                 " DELETE FROM producto WHERE codigoproducto IN ('KAR001', 'KAR002'); SELECT 1");
             Sql("INSERT INTO producto (codigoproducto, descripcion, idcategoria, idmodelo) VALUES ('KAR001', 'LUNA AR', 1, 1), ('KAR002', 'ESTUCHE', 1, 1) RETURNING 1");
             foreach (var (cod, tipo, fecha, producto, cant, precio) in new[] {
                 ("NE01", "E", "2024-01-02", "KAR001", 10, 5), ("NS01", "S", "2024-01-05", "KAR001", 4, 5), ("NE02", "E", "2024-01-03", "KAR002", 3, 2) })
             {
-                string id = Sql($"INSERT INTO movimiento (codigomovimiento, codigoalmacen, tipomovimiento, fechaoperacion, observacion) VALUES ('{cod}', 'KALM', '{tipo}', '{fecha}', 'MOV') RETURNING idmovimiento").Rows[0][0] + "";
-                Sql($"INSERT INTO detallemovimiento (idmovimiento, codigoproducto, cantidad, precio) VALUES ({id}, '{producto}', {cant}, {precio}) RETURNING 1");
+                Sql($"INSERT INTO movimiento (codigomovimiento, codigoalmacen, tipomovimiento, fechaoperacion, observacion) VALUES ('{cod}', 'KALM', '{tipo}', '{fecha}', 'MOV') RETURNING 1");
+                Sql($"INSERT INTO {(tipo == "E" ? "entrada" : "salida")} (codigomovimiento, codigoproducto, cantidad, pcompra) VALUES ('{cod}', '{producto}', {cant}, {precio}) RETURNING 1");
             }
             DataTable kardex = new BlProducto { CodigoProducto = "", IdCategoria = 0, IdModelo = 0 }.Kardex("KALM");
 

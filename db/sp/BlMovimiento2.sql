@@ -1,0 +1,93 @@
+-- Procedures called by BusinessLayer.BlMovimiento2 (and BlMovimiento, which derives from it)
+-- addMovimiento: registers a warehouse movement; its code (type + warehouse + number, 14 characters) is the OUTPUT value.
+-- Only the first 36 values: the transactional addMovimiento sends no ESTADOENTREGA, the other one sends it last.
+CREATE OR REPLACE FUNCTION spAddMovimiento2(INOUT p_codigomovimiento varchar, p_tipomovimiento varchar, p_codigoalmacen varchar,
+    p_fechaoperacion timestamp, p_fecharegistro timestamp, p_fechamodificacion timestamp, p_responsable varchar, p_estado varchar,
+    p_estadomovimiento varchar, p_coddocumento varchar, p_nrodoc varchar, p_seriedoc varchar, p_encargadoentrega varchar,
+    p_codalmacenoridest varchar, p_observacion varchar, p_idempleado int, p_codigoventa varchar, p_idcausamovimiento int,
+    p_codigomovimientoorigen varchar, p_idcliente int, p_idpedidoalmacen int, p_codorden varchar, p_idlote int,
+    p_seriedocref varchar, p_nrodocref varchar, p_serieguia varchar, p_nroguia varchar, p_idproveedor int, p_confactura varchar,
+    p_idfacturacompra int, p_idmoneda int, p_tipocambio numeric, p_incigv varchar, p_igv numeric, p_codproyecto varchar,
+    p_total numeric)
+LANGUAGE plpgsql AS $$
+DECLARE id int;
+BEGIN
+    INSERT INTO movimiento (tipomovimiento, codigoalmacen, fechaoperacion, fecharegistro, fechamodificacion, responsable, estado,
+        estadomovimiento, coddocumento, nrodoc, seriedoc, encargadoentrega, codalmacenoridest, observacion, idempleado, codigoventa,
+        idcausamovimiento, codigomovimientoorigen, idcliente, idpedidoalmacen, codorden, idlote, seriedocref, nrodocref, serieguia,
+        nroguia, idproveedor, confactura, idfacturacompra, idmoneda, tipocambio, incigv, igv, codproyecto, total)
+    VALUES (p_tipomovimiento, p_codigoalmacen, p_fechaoperacion, p_fecharegistro, p_fechamodificacion, p_responsable, p_estado,
+        p_estadomovimiento, p_coddocumento, p_nrodoc, p_seriedoc, p_encargadoentrega, p_codalmacenoridest, p_observacion,
+        p_idempleado, p_codigoventa, p_idcausamovimiento, p_codigomovimientoorigen, p_idcliente, p_idpedidoalmacen, p_codorden,
+        p_idlote, p_seriedocref, p_nrodocref, p_serieguia, p_nroguia, p_idproveedor, p_confactura, p_idfacturacompra, p_idmoneda,
+        p_tipocambio, p_incigv, p_igv, p_codproyecto, p_total)
+    RETURNING idmovimiento INTO id;
+    p_codigomovimiento := p_tipomovimiento || lpad(p_codigoalmacen, 4, '0') || lpad(id::text, 9, '0');
+    UPDATE movimiento SET codigomovimiento = p_codigomovimiento WHERE idmovimiento = id;
+END $$;
+
+-- The transfer's arrival: every exit line of the origin movement enters the destination movement's warehouse.
+CREATE OR REPLACE FUNCTION spAddEntradasPorTraslado(p_codigomovimiento varchar, p_codigomovimientoorigen varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE m movimiento; s salida; n integer := 0;
+BEGIN
+    SELECT * INTO m FROM movimiento WHERE codigomovimiento = p_codigomovimiento;
+    FOR s IN SELECT * FROM salida WHERE codigomovimiento = p_codigomovimientoorigen ORDER BY idsalida LOOP
+        INSERT INTO entrada (codigomovimiento, cantidad, pcompra, stock, codigoproducto, tipocambio, fechaentrada, codigoalmacen,
+            actualizastock, pventa, idlote, pcompramonori)
+        VALUES (p_codigomovimiento, s.cantidad, s.pcompra, s.cantidad, s.codigoproducto, 1, m.fechaoperacion, m.codigoalmacen,
+            'S', s.pventa, s.idlote, s.pcompra);
+        PERFORM spAddProductoAlmacen(s.codigoproducto, m.codigoalmacen, s.cantidad, 0);
+        n := n + 1;
+    END LOOP;
+    RETURN n;
+END $$;
+
+-- The warehouse's movements of one type between two dates (causa 0: every cause).
+CREATE OR REPLACE FUNCTION spFillMovimientosAlmacen2(p_codigoalmacen varchar, p_desde timestamp, p_hasta timestamp,
+    p_tipomovimiento varchar, p_causa int)
+RETURNS TABLE ("CodigoMovimiento" varchar, "FechaOperacion" timestamp, "Documento" varchar, "DestOri" varchar, "Guia" varchar,
+    "Observacion" varchar, "Responsable" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT m.codigomovimiento, m.fechaoperacion, (coalesce(m.seriedoc, '') || '-' || coalesce(m.nrodoc, ''))::varchar,
+        m.codalmacenoridest, (coalesce(m.serieguia, '') || '-' || coalesce(m.nroguia, ''))::varchar, m.observacion, m.responsable
+        FROM movimiento m
+        WHERE m.codigoalmacen = p_codigoalmacen AND m.tipomovimiento = p_tipomovimiento
+          AND m.fechaoperacion::date BETWEEN p_desde::date AND p_hasta::date AND (p_causa = 0 OR m.idcausamovimiento = p_causa)
+        ORDER BY m.fechaoperacion, m.idmovimiento;
+END $$;
+
+-- Every product's kardex in the warehouse between two dates (the rows RlImpresion.PrintKardex prints).
+CREATE OR REPLACE FUNCTION spKardexDetallado(p_desde timestamp, p_hasta timestamp, p_codigoalmacen varchar)
+RETURNS TABLE ("Fecha" timestamp, "Detalle" varchar, "CantEntra" numeric, "PrecioEntra" numeric, "TotalEntra" numeric,
+    "CantSal" numeric, "PrecioSal" numeric, "TotalSal" numeric, "Producto" varchar, "CodigoProducto" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT * FROM spKardex('', p_codigoalmacen, 0, 0) k WHERE k."Fecha"::date BETWEEN p_desde::date AND p_hasta::date;
+END $$;
+
+-- The kardex grouped by product: stock before the range, what entered and left in it, and the stock at its end.
+CREATE OR REPLACE FUNCTION spKardexAgrupado(p_desde timestamp, p_hasta timestamp, p_codigoalmacen varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "StockInicial" numeric, "Entradas" numeric, "Salidas" numeric,
+    "StockFinal" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT k."CodigoProducto", max(k."Producto")::varchar,
+        sum(CASE WHEN k."Fecha"::date < p_desde::date THEN k."CantEntra" - k."CantSal" ELSE 0 END),
+        sum(CASE WHEN k."Fecha"::date >= p_desde::date THEN k."CantEntra" ELSE 0 END),
+        sum(CASE WHEN k."Fecha"::date >= p_desde::date THEN k."CantSal" ELSE 0 END),
+        sum(k."CantEntra" - k."CantSal")
+        FROM spKardex('', p_codigoalmacen, 0, 0) k WHERE k."Fecha"::date <= p_hasta::date
+        GROUP BY k."CodigoProducto" ORDER BY k."CodigoProducto";
+END $$;
+
+-- Puts the remission guide's series and number on the movement.
+CREATE OR REPLACE FUNCTION spUpdateGuiaMovimiento(p_codigomovimiento varchar, p_serieguia varchar, p_nroguia varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    UPDATE movimiento SET serieguia = p_serieguia, nroguia = p_nroguia WHERE codigomovimiento = p_codigomovimiento;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
