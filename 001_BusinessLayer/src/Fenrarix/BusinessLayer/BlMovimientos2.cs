@@ -210,7 +210,7 @@ namespace BusinessLayer
 
                     for (int z = 0; z < lista.Count; z++)
                     {
-                        lista[z].CodigoMovimiento2 = CodigoMovimiento2;
+                        lista[z].CodigoMovimiento = CodigoMovimiento2;
                         if (IsSalidaLote)
                         {
                             i = lista[z].AddSalidaLote(ad, CodigoAlmacen);

@@ -119,7 +119,7 @@ namespace BusinessLayer
                 objAd.ConfirmTransaction();
             else
                 objAd.AbortTransaction();
-            return this.IdGuia;
+            return Result != 0 ? this.IdGuia : 0;
         }
 
         public int UpdateEstadoGuiaRemision()
