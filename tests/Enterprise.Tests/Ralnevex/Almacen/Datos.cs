@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using BusinessLayer;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using static Enterprise.Tests.ReportsLayer.Visor;
+
+namespace Enterprise.Tests.Ralnevex.Almacen
+{
+    // Products and stock for the warehouse screens' tests.
+    public static class Datos
+    {
+        /// <summary>A new product (a code of its own) with no stock.</summary>
+        public static string Producto(string descripcion)
+        {
+            string codigo = "T" + Guid.NewGuid().ToString("N").Substring(0, 9).ToUpper();
+            Sql($"INSERT INTO producto (codigoproducto, descripcion, marca, modelo) VALUES ('{codigo}', '{descripcion}', 'MARCA', 'MODELO') RETURNING 1");
+            return codigo;
+        }
+
+        /// <summary>Receives units of the product in the warehouse through a goods receipt.</summary>
+        public static void Ingreso(string codigo, double cantidad, double precio, string almacen = "001")
+        {
+            var mov = new BlMovimiento { CodigoAlmacen = almacen, TipoMovimiento = "E", CodAlmacenOriDest = "", FechaOperacion = DateTime.Today,
+                FechaRegistro = DateTime.Now, FechaModificacion = DateTime.Now, Observacion = "STOCK INICIAL" };
+            var linea = new BlEntrada { CodigoProducto = codigo, Cantidad = cantidad, Stock = cantidad, PCompra = precio, FechaEntrada = DateTime.Today };
+            if (linea.RegistrarEntradaAlmacen(new List<BlEntrada> { linea }, mov) == 0) throw new Exception(linea.MessageErrorConnection);
+        }
+
+        public static decimal Stock(string codigo, string almacen = "001") =>
+            Convert.ToDecimal(Sql($"SELECT coalesce(sum(stock), 0) FROM productoalmacen WHERE codigoproducto = '{codigo}' AND codigoalmacen = '{almacen}'").Rows[0][0]);
+
+        /// <summary>Types a product line on a note (code, quantity, and price when the note has one) and adds it.</summary>
+        public static void Linea(Form form, string codigo, string cantidad, string precio = null)
+        {
+            Ui.Control<TextBoxX>(form, "textCodigo").Text = codigo;
+            Ui.Control<TextBoxX>(form, "textCantidad").Text = cantidad;
+            if (precio != null) Ui.Control<TextBoxX>(form, "textPrecio").Text = precio;
+            Ui.Control<ButtonX>(form, "btnAgregar").PerformClick();
+        }
+
+        public static void Clic(Form form, string boton) => Ui.Control<ButtonX>(form, boton).PerformClick();
+
+        public static DataGridViewX Grid(Form form, string nombre = "dataGrid") => Ui.Control<DataGridViewX>(form, nombre);
+    }
+}
