@@ -20,13 +20,23 @@ namespace Enterprise.Tests.Ralnevex.Almacen
         }
 
         /// <summary>Receives units of the product in the warehouse through a goods receipt.</summary>
-        public static void Ingreso(string codigo, double cantidad, double precio, string almacen = "001")
+        public static void Ingreso(string codigo, double cantidad, double precio, string almacen = "001", string observacion = "STOCK INICIAL")
         {
-            var mov = new BlMovimiento { CodigoAlmacen = almacen, TipoMovimiento = "E", CodAlmacenOriDest = "", FechaOperacion = DateTime.Today,
-                FechaRegistro = DateTime.Now, FechaModificacion = DateTime.Now, Observacion = "STOCK INICIAL" };
             var linea = new BlEntrada { CodigoProducto = codigo, Cantidad = cantidad, Stock = cantidad, PCompra = precio, FechaEntrada = DateTime.Today };
-            if (linea.RegistrarEntradaAlmacen(new List<BlEntrada> { linea }, mov) == 0) throw new Exception(linea.MessageErrorConnection);
+            if (linea.RegistrarEntradaAlmacen(new List<BlEntrada> { linea }, Movimiento("E", almacen, observacion)) == 0) throw new Exception(linea.MessageErrorConnection);
         }
+
+        /// <summary>Takes units of the product out of the warehouse through a goods issue.</summary>
+        public static void Salida(string codigo, double cantidad, string observacion, string almacen = "001")
+        {
+            var mov = Movimiento("S", almacen, observacion);
+            var linea = new BlSalida { CodigoProducto = codigo, Cantidad = cantidad, FechaSalida = DateTime.Today };
+            if (mov.RegistrarNotaSalida(new List<BlSalida> { linea }, false) == 0) throw new Exception(mov.MessageErrorConnection);
+        }
+
+        private static BlMovimiento Movimiento(string tipo, string almacen, string observacion) =>
+            new BlMovimiento { CodigoAlmacen = almacen, TipoMovimiento = tipo, CodAlmacenOriDest = "", FechaOperacion = DateTime.Today,
+                FechaRegistro = DateTime.Now, FechaModificacion = DateTime.Now, Observacion = observacion };
 
         public static decimal Stock(string codigo, string almacen = "001") =>
             Convert.ToDecimal(Sql($"SELECT coalesce(sum(stock), 0) FROM productoalmacen WHERE codigoproducto = '{codigo}' AND codigoalmacen = '{almacen}'").Rows[0][0]);

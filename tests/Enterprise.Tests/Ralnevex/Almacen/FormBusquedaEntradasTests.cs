@@ -1,0 +1,41 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Ralnevex.Almacen;
+using Xunit;
+using static Enterprise.Tests.Ralnevex.Almacen.Datos;
+
+namespace Enterprise.Tests.Ralnevex.Almacen
+{
+    public class FormBusquedaEntradasTests : IDisposable
+    {
+        private readonly Ui ui = new Ui();
+
+        public void Dispose() => ui.Dispose();
+
+        /// <summary>Searches the form's movements, picks the one with the observation and gives back its lines as "code x quantity".</summary>
+        public static string[] Buscar(Form form, string observacion)
+        {
+            Clic(form, "btnBuscar");
+            DataGridViewRow fila = Grid(form).Rows.Cast<DataGridViewRow>().SingleOrDefault(r => r.Cells["Observacion"].Value + "" == observacion);
+            if (fila == null) return null;
+            Grid(form).CurrentCell = fila.Cells["Observacion"];
+            return Grid(form, "dataGridDetalle").Rows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells["CodigoProducto"].Value + " x " + Convert.ToDecimal(r.Cells["Cantidad"].Value).ToString("0")).ToArray();
+        }
+
+        [Fact]
+        public void MuestraLosIngresosYLosProductosDelElegido()
+        {
+            string luna = Producto("LUNA"), obs = "INGRESO " + Guid.NewGuid();
+            Ingreso(luna, 5, 3, observacion: obs);
+            Ingreso(luna, 2, 3, observacion: obs + " OTRO");
+            Salida(luna, 1, "SALIDA " + obs);
+            var form = ui.Abrir(new FormBusquedaEntradas());
+
+            Assert.Null(Buscar(form, "SALIDA " + obs));
+            Assert.Equal(new[] { luna + " x 5" }, Buscar(form, obs));
+            Assert.Empty(ui.Mensajes);
+        }
+    }
+}
