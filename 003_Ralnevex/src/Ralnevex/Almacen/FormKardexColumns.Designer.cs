@@ -1,0 +1,83 @@
+namespace Ralnevex.Almacen
+{
+    partial class FormKardexColumns
+    {
+        private void InitializeComponent()
+        {
+            this.labelDesde = new DevComponents.DotNetBar.LabelX();
+            this.dtpDesde = new System.Windows.Forms.DateTimePicker();
+            this.labelHasta = new DevComponents.DotNetBar.LabelX();
+            this.dtpHasta = new System.Windows.Forms.DateTimePicker();
+            this.btnMostrar = new DevComponents.DotNetBar.ButtonX();
+            this.btnImprimir = new DevComponents.DotNetBar.ButtonX();
+            this.dataGrid = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGrid)).BeginInit();
+            this.SuspendLayout();
+            // labelDesde
+            this.labelDesde.Location = new System.Drawing.Point(12, 12);
+            this.labelDesde.Name = "labelDesde";
+            this.labelDesde.Size = new System.Drawing.Size(45, 20);
+            this.labelDesde.Text = "Desde";
+            // dtpDesde
+            this.dtpDesde.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpDesde.Location = new System.Drawing.Point(60, 12);
+            this.dtpDesde.Name = "dtpDesde";
+            this.dtpDesde.Size = new System.Drawing.Size(110, 20);
+            // labelHasta
+            this.labelHasta.Location = new System.Drawing.Point(185, 12);
+            this.labelHasta.Name = "labelHasta";
+            this.labelHasta.Size = new System.Drawing.Size(45, 20);
+            this.labelHasta.Text = "Hasta";
+            // dtpHasta
+            this.dtpHasta.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpHasta.Location = new System.Drawing.Point(235, 12);
+            this.dtpHasta.Name = "dtpHasta";
+            this.dtpHasta.Size = new System.Drawing.Size(110, 20);
+            // btnMostrar
+            this.btnMostrar.Location = new System.Drawing.Point(360, 10);
+            this.btnMostrar.Name = "btnMostrar";
+            this.btnMostrar.Size = new System.Drawing.Size(80, 24);
+            this.btnMostrar.Text = "Mostrar";
+            this.btnMostrar.Click += new System.EventHandler(this.btnMostrar_Click);
+            // btnImprimir
+            this.btnImprimir.Location = new System.Drawing.Point(445, 10);
+            this.btnImprimir.Name = "btnImprimir";
+            this.btnImprimir.Size = new System.Drawing.Size(80, 24);
+            this.btnImprimir.Text = "Imprimir";
+            this.btnImprimir.Click += new System.EventHandler(this.btnImprimir_Click);
+            // dataGrid
+            this.dataGrid.AllowUserToAddRows = false;
+            this.dataGrid.ReadOnly = true;
+            this.dataGrid.AllowUserToDeleteRows = false;
+            this.dataGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGrid.MultiSelect = false;
+            this.dataGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dataGrid.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
+            this.dataGrid.Location = new System.Drawing.Point(12, 42);
+            this.dataGrid.Name = "dataGrid";
+            this.dataGrid.Size = new System.Drawing.Size(736, 406);
+            // FormKardexColumns
+            this.ClientSize = new System.Drawing.Size(760, 460);
+            this.Controls.Add(this.labelDesde);
+            this.Controls.Add(this.dtpDesde);
+            this.Controls.Add(this.labelHasta);
+            this.Controls.Add(this.dtpHasta);
+            this.Controls.Add(this.btnMostrar);
+            this.Controls.Add(this.btnImprimir);
+            this.Controls.Add(this.dataGrid);
+            this.Name = "FormKardexColumns";
+            this.Text = "Kardex Agrupado";
+            ((System.ComponentModel.ISupportInitialize)(this.dataGrid)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private DevComponents.DotNetBar.LabelX labelDesde;
+        private System.Windows.Forms.DateTimePicker dtpDesde;
+        private DevComponents.DotNetBar.LabelX labelHasta;
+        private System.Windows.Forms.DateTimePicker dtpHasta;
+        private DevComponents.DotNetBar.ButtonX btnMostrar;
+        private DevComponents.DotNetBar.ButtonX btnImprimir;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dataGrid;
+    }
+}
