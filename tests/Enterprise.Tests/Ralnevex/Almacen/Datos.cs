@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using BusinessLayer;
 using DevComponents.DotNetBar;
@@ -48,6 +49,24 @@ namespace Enterprise.Tests.Ralnevex.Almacen
             Ui.Control<TextBoxX>(form, "textCantidad").Text = cantidad;
             if (precio != null) Ui.Control<TextBoxX>(form, "textPrecio").Text = precio;
             Ui.Control<ButtonX>(form, "btnAgregar").PerformClick();
+        }
+
+        /// <summary>Registers a request for goods from one warehouse to another; gives back its id.</summary>
+        public static int Pedido(string pide, string atiende, string observacion, string codigo, double cantidad)
+        {
+            var pedido = new BlPedidoAlmacen { CodAlmacenPide = pide, CodAlmacenAtiende = atiende, Periodo = DateTime.Today.Year + "", Nro = "",
+                Responsable = "ADMIN", FechaOperacion = DateTime.Today, FechaRegistro = DateTime.Now, Observacion = observacion, Estado = "P" };
+            var linea = new BlDetallePedidoAlmacen { CodigoProducto = codigo, Cantidad = cantidad };
+            if (pedido.RegistrarNotaPedido(new List<BlDetallePedidoAlmacen> { linea }) == 0) throw new Exception(pedido.MessageErrorConnection);
+            return pedido.IdPedidoAlmacen;
+        }
+
+        /// <summary>Makes the grid's row whose column holds the value the current one; false when there is none.</summary>
+        public static bool Elegir(Form form, string columna, string valor)
+        {
+            DataGridViewRow fila = Grid(form).Rows.Cast<DataGridViewRow>().SingleOrDefault(r => r.Cells[columna].Value + "" == valor);
+            if (fila != null) Grid(form).CurrentCell = fila.Cells[columna];
+            return fila != null;
         }
 
         public static void Clic(Form form, string boton) => Ui.Control<ButtonX>(form, boton).PerformClick();

@@ -17,9 +17,7 @@ namespace Enterprise.Tests.Ralnevex.Almacen
         public static string[] Buscar(Form form, string observacion)
         {
             Clic(form, "btnBuscar");
-            DataGridViewRow fila = Grid(form).Rows.Cast<DataGridViewRow>().SingleOrDefault(r => r.Cells["Observacion"].Value + "" == observacion);
-            if (fila == null) return null;
-            Grid(form).CurrentCell = fila.Cells["Observacion"];
+            if (!Elegir(form, "Observacion", observacion)) return null;
             return Grid(form, "dataGridDetalle").Rows.Cast<DataGridViewRow>()
                 .Select(r => r.Cells["CodigoProducto"].Value + " x " + Convert.ToDecimal(r.Cells["Cantidad"].Value).ToString("0")).ToArray();
         }
