@@ -1,4 +1,4 @@
--- Procedures called by BusinessLayer.BlMovimiento2 (and BlMovimiento, which derives from it)
+-- Procedures called by BusinessLayer.BlMovimiento / BlMovimiento2 (BlMovimiento derives from BlMovimiento2)
 -- addMovimiento: registers a warehouse movement; its code (type + warehouse + number, 14 characters) is the OUTPUT value.
 -- Only the first 36 values: the transactional addMovimiento sends no ESTADOENTREGA, the other one sends it last.
 CREATE OR REPLACE FUNCTION spAddMovimiento2(INOUT p_codigomovimiento varchar, p_tipomovimiento varchar, p_codigoalmacen varchar,
