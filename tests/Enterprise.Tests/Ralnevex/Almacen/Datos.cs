@@ -9,16 +9,27 @@ using static Enterprise.Tests.ReportsLayer.Visor;
 
 namespace Enterprise.Tests.Ralnevex.Almacen
 {
+    // A warehouse screen's test: the session of the administrator in the main warehouse (another test may have moved it).
+    public abstract class PantallaAlmacen : IDisposable
+    {
+        protected readonly Ui ui = new Ui();
+
+        protected PantallaAlmacen()
+        {
+            BlConfiguracion.CCodigoAlmacen = "001";
+            BlConfiguracion.CNombreAlmacen = "PRINCIPAL";
+        }
+
+        public void Dispose() => ui.Dispose();
+    }
+
     // Products and stock for the warehouse screens' tests.
     public static class Datos
     {
-        /// <summary>A new product (a code of its own) with no stock.</summary>
-        public static string Producto(string descripcion)
-        {
-            string codigo = "T" + Guid.NewGuid().ToString("N").Substring(0, 9).ToUpper();
-            Sql($"INSERT INTO producto (codigoproducto, descripcion, marca, modelo) VALUES ('{codigo}', '{descripcion}', 'MARCA', 'MODELO') RETURNING 1");
-            return codigo;
-        }
+        /// <summary>A new product with no stock, numbered after the highest numeric code as the program numbers them.</summary>
+        public static string Producto(string descripcion) =>
+            Sql("INSERT INTO producto (codigoproducto, descripcion, marca, modelo) SELECT lpad((coalesce(max(codigoproducto::bigint), 0) + 1)::text, 8, '0'), " +
+                $"'{descripcion}', 'MARCA', 'MODELO' FROM producto WHERE codigoproducto ~ '^[0-9]+$' RETURNING codigoproducto").Rows[0][0] + "";
 
         /// <summary>Receives units of the product in the warehouse through a goods receipt.</summary>
         public static void Ingreso(string codigo, double cantidad, double precio, string almacen = "001", string observacion = "STOCK INICIAL")

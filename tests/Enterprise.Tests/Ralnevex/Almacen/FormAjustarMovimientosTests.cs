@@ -7,12 +7,8 @@ using static Enterprise.Tests.Ralnevex.Almacen.Datos;
 
 namespace Enterprise.Tests.Ralnevex.Almacen
 {
-    public class FormAjustarMovimientosTests : IDisposable
+    public class FormAjustarMovimientosTests : PantallaAlmacen
     {
-        private readonly Ui ui = new Ui();
-
-        public void Dispose() => ui.Dispose();
-
         private static void CambiarStock(string codigo, double cantidad) =>
             Assert.Equal(1, new BlProductoAlmacen { CodigoProducto = codigo, CodigoAlmacen = "001", Stock = cantidad }.addProductoAlmacen());
 

@@ -9,12 +9,8 @@ using static Enterprise.Tests.Ralnevex.Almacen.Datos;
 
 namespace Enterprise.Tests.Ralnevex.Almacen
 {
-    public class FormAtencionPedidosTests : IDisposable
+    public class FormAtencionPedidosTests : PantallaAlmacen
     {
-        private readonly Ui ui = new Ui();
-
-        public void Dispose() => ui.Dispose();
-
         private FormAtencionPedidos Atender(string observacion)
         {
             var form = ui.Abrir(new FormAtencionPedidos(new Form()));

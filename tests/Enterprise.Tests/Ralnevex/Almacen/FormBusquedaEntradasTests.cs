@@ -7,12 +7,8 @@ using static Enterprise.Tests.Ralnevex.Almacen.Datos;
 
 namespace Enterprise.Tests.Ralnevex.Almacen
 {
-    public class FormBusquedaEntradasTests : IDisposable
+    public class FormBusquedaEntradasTests : PantallaAlmacen
     {
-        private readonly Ui ui = new Ui();
-
-        public void Dispose() => ui.Dispose();
-
         /// <summary>Searches the form's movements, picks the one with the observation and gives back its lines as "code x quantity".</summary>
         public static string[] Buscar(Form form, string observacion)
         {

@@ -6,12 +6,8 @@ using static Enterprise.Tests.Ralnevex.Almacen.FormBusquedaEntradasTests;
 
 namespace Enterprise.Tests.Ralnevex.Almacen
 {
-    public class FormBusquedaSalidasTests : IDisposable
+    public class FormBusquedaSalidasTests : PantallaAlmacen
     {
-        private readonly Ui ui = new Ui();
-
-        public void Dispose() => ui.Dispose();
-
         [Fact]
         public void MuestraLasSalidasYLosProductosDeLaElegida()
         {

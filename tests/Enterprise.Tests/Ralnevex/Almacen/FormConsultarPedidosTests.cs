@@ -8,12 +8,8 @@ using static Enterprise.Tests.ReportsLayer.Visor;
 
 namespace Enterprise.Tests.Ralnevex.Almacen
 {
-    public class FormConsultarPedidosTests : IDisposable
+    public class FormConsultarPedidosTests : PantallaAlmacen
     {
-        private readonly Ui ui = new Ui();
-
-        public void Dispose() => ui.Dispose();
-
         [Fact]
         public void MuestraLosPedidosConSuEstadoYImprimeElElegido()
         {

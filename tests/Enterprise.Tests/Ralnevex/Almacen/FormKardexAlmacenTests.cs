@@ -9,12 +9,8 @@ using static Enterprise.Tests.ReportsLayer.Visor;
 
 namespace Enterprise.Tests.Ralnevex.Almacen
 {
-    public class FormKardexAlmacenTests : IDisposable
+    public class FormKardexAlmacenTests : PantallaAlmacen
     {
-        private readonly Ui ui = new Ui();
-
-        public void Dispose() => ui.Dispose();
-
         [Fact]
         public void MuestraLosMovimientosDelProductoEnElAlmacenConSuSaldoYLosImprime()
         {

@@ -8,12 +8,8 @@ using static Enterprise.Tests.ReportsLayer.Visor;
 
 namespace Enterprise.Tests.Ralnevex.Almacen
 {
-    public class FormKardexColumnsTests : IDisposable
+    public class FormKardexColumnsTests : PantallaAlmacen
     {
-        private readonly Ui ui = new Ui();
-
-        public void Dispose() => ui.Dispose();
-
         [Fact]
         public void AgrupaLosMovimientosPorProductoYLosImprime()
         {

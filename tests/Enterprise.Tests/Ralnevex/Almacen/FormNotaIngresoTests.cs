@@ -8,12 +8,8 @@ using static Enterprise.Tests.ReportsLayer.Visor;
 
 namespace Enterprise.Tests.Ralnevex.Almacen
 {
-    public class FormNotaIngresoTests : IDisposable
+    public class FormNotaIngresoTests : PantallaAlmacen
     {
-        private readonly Ui ui = new Ui();
-
-        public void Dispose() => ui.Dispose();
-
         [Fact]
         public void IngresoSubeElStockYQuedaEnElKardexConSuCosto()
         {

@@ -10,12 +10,8 @@ using static Enterprise.Tests.ReportsLayer.Visor;
 
 namespace Enterprise.Tests.Ralnevex.Almacen
 {
-    public class FormNotaPedidoTests : IDisposable
+    public class FormNotaPedidoTests : PantallaAlmacen
     {
-        private readonly Ui ui = new Ui();
-
-        public void Dispose() => ui.Dispose();
-
         [Fact]
         public void PideProductosAOtroAlmacen()
         {

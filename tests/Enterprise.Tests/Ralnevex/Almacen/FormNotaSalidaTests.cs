@@ -8,12 +8,8 @@ using static Enterprise.Tests.Ralnevex.Almacen.Datos;
 
 namespace Enterprise.Tests.Ralnevex.Almacen
 {
-    public class FormNotaSalidaTests : IDisposable
+    public class FormNotaSalidaTests : PantallaAlmacen
     {
-        private readonly Ui ui = new Ui();
-
-        public void Dispose() => ui.Dispose();
-
         [Fact]
         public void SalidaBajaElStockTomandoPrimeroLoQuePrimeroIngreso()
         {

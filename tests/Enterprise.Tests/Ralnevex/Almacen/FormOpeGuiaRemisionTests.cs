@@ -7,12 +7,8 @@ using static Enterprise.Tests.ReportsLayer.Visor;
 
 namespace Enterprise.Tests.Ralnevex.Almacen
 {
-    public class FormOpeGuiaRemisionTests : IDisposable
+    public class FormOpeGuiaRemisionTests : PantallaAlmacen
     {
-        private readonly Ui ui = new Ui();
-
-        public void Dispose() => ui.Dispose();
-
         [Fact]
         public void RegistraLaGuiaDeUnaSalidaYLaImprime()
         {

@@ -9,12 +9,8 @@ using static Enterprise.Tests.ReportsLayer.Visor;
 
 namespace Enterprise.Tests.Ralnevex.Almacen
 {
-    public class FormOpeLotesTests : IDisposable
+    public class FormOpeLotesTests : PantallaAlmacen
     {
-        private readonly Ui ui = new Ui();
-
-        public void Dispose() => ui.Dispose();
-
         private static void Barra(Form form, string boton) => Ui.Control<ToolStripButton>(form, boton).PerformClick();
 
         private static void Guardar(Form form, string nombre, string descripcion)
