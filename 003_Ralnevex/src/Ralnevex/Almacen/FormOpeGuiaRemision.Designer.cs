@@ -99,7 +99,7 @@ namespace Ralnevex.Almacen
             this.labelEmpresa.Location = new System.Drawing.Point(385, 68);
             this.labelEmpresa.Name = "labelEmpresa";
             this.labelEmpresa.Size = new System.Drawing.Size(55, 20);
-            this.labelEmpresa.Text = "Transporte";
+            this.labelEmpresa.Text = "Empresa";
             // textEmpresa
             this.textEmpresa.Location = new System.Drawing.Point(445, 68);
             this.textEmpresa.Name = "textEmpresa";
