@@ -12,3 +12,10 @@ LANGUAGE plpgsql AS $$
 BEGIN
     INSERT INTO familia (nombrefamilia, estado, idubicacion) VALUES (p_nombrefamilia, p_estado, p_idubicacion) RETURNING idfamilia INTO p_idfamilia;
 END $$;
+
+CREATE OR REPLACE FUNCTION spGetAllFamilia()
+RETURNS TABLE ("IdFamilia" int, "NombreFamilia" varchar, "Estado" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT f.idfamilia, f.nombrefamilia, f.estado FROM familia f ORDER BY f.nombrefamilia;
+END $$;

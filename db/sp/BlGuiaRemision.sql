@@ -38,12 +38,12 @@ LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT m.codigomovimiento, m.tipomovimiento, m.codigoalmacen, m.fechaoperacion, m.fecharegistro, m.estadomovimiento,
         (g.serie || '-' || g.nro)::varchar, g.motivotraslado, a.nombrealmacen,
-        (coalesce(m.seriedoc, '') || '-' || coalesce(m.nrodoc, ''))::varchar, s.cantidad, 0::numeric, s.pventa, s.codigoproducto,
+        (coalesce(m.seriedoc, '') || '-' || coalesce(m.nrodoc, ''))::varchar, s.cantidad, 0::numeric, 0::numeric, s.codigoproducto,
         p.descripcion, p.modelo, p.marca, m.responsable, ''::varchar, g.llegada, ''::varchar, p.presentacion,
         g.empresatransporte, ''::varchar
         FROM guiaremision g JOIN movimiento m ON m.codigomovimiento = g.codmovimiento
-        JOIN LATERAL (SELECT x.codigoproducto, sum(x.cantidad) AS cantidad, max(x.pventa) AS pventa FROM salida x
-              WHERE x.codigomovimiento = m.codigomovimiento GROUP BY x.codigoproducto) s ON true
+        JOIN LATERAL (SELECT x.codigoproducto, sum(x.cantidad) AS cantidad FROM detallemovimiento x
+              WHERE x.idmovimiento = m.idmovimiento GROUP BY x.codigoproducto) s ON true
         LEFT JOIN producto p ON p.codigoproducto = s.codigoproducto LEFT JOIN almacen a ON a.codigoalmacen = m.codigoalmacen
         WHERE g.idguia = p_idguia ORDER BY s.codigoproducto;
 END $$;

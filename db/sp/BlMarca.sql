@@ -12,3 +12,10 @@ LANGUAGE plpgsql AS $$
 BEGIN
     INSERT INTO marca (nombremarca, estado) VALUES (p_nombremarca, p_estado) RETURNING idmarca INTO p_idmarca;
 END $$;
+
+CREATE OR REPLACE FUNCTION spGetAllMarca()
+RETURNS TABLE ("IdMarca" int, "NombreMarca" varchar, "Estado" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT m.idmarca, m.nombremarca, m.estado FROM marca m ORDER BY m.nombremarca;
+END $$;

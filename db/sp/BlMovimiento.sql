@@ -1,45 +1,63 @@
--- Procedures called by BusinessLayer.BlMovimiento / BlMovimiento2 (BlMovimiento derives from BlMovimiento2)
--- addMovimiento: registers a warehouse movement; its code (type + warehouse + number, 14 characters) is the OUTPUT value.
--- Only the first 36 values: the transactional addMovimiento sends no ESTADOENTREGA, the other one sends it last.
+-- Procedures called by BusinessLayer.BlMovimiento / BlMovimiento2
+-- Registers a warehouse movement; its code (type + warehouse + number, the 14 characters the warehouse notes print) comes back
+-- as the OUTPUT value. Only the first 36 values: the transactional addMovimiento sends no ESTADOENTREGA, the other one sends it last.
 CREATE OR REPLACE FUNCTION spAddMovimiento2(INOUT p_codigomovimiento varchar, p_tipomovimiento varchar, p_codigoalmacen varchar,
     p_fechaoperacion timestamp, p_fecharegistro timestamp, p_fechamodificacion timestamp, p_responsable varchar, p_estado varchar,
     p_estadomovimiento varchar, p_coddocumento varchar, p_nrodoc varchar, p_seriedoc varchar, p_encargadoentrega varchar,
     p_codalmacenoridest varchar, p_observacion varchar, p_idempleado int, p_codigoventa varchar, p_idcausamovimiento int,
     p_codigomovimientoorigen varchar, p_idcliente int, p_idpedidoalmacen int, p_codorden varchar, p_idlote int,
     p_seriedocref varchar, p_nrodocref varchar, p_serieguia varchar, p_nroguia varchar, p_idproveedor int, p_confactura varchar,
-    p_idfacturacompra int, p_idmoneda int, p_tipocambio numeric, p_incigv varchar, p_igv numeric, p_codproyecto varchar,
-    p_total numeric)
+    p_idfacturacompra int, p_idmoneda int, p_tipocambio double precision, p_incigv varchar, p_igv double precision,
+    p_codproyecto varchar, p_total double precision)
 LANGUAGE plpgsql AS $$
-DECLARE id int;
+DECLARE v_id int;
 BEGIN
-    INSERT INTO movimiento (tipomovimiento, codigoalmacen, fechaoperacion, fecharegistro, fechamodificacion, responsable, estado,
-        estadomovimiento, coddocumento, nrodoc, seriedoc, encargadoentrega, codalmacenoridest, observacion, idempleado, codigoventa,
+    INSERT INTO movimiento (codigoalmacen, tipomovimiento, fechaoperacion, observacion, fecharegistro, fechamodificacion, responsable,
+        estado, estadomovimiento, coddocumento, nrodoc, seriedoc, encargadoentrega, codalmacenoridest, idempleado, codigoventa,
         idcausamovimiento, codigomovimientoorigen, idcliente, idpedidoalmacen, codorden, idlote, seriedocref, nrodocref, serieguia,
         nroguia, idproveedor, confactura, idfacturacompra, idmoneda, tipocambio, incigv, igv, codproyecto, total)
-    VALUES (p_tipomovimiento, p_codigoalmacen, p_fechaoperacion, p_fecharegistro, p_fechamodificacion, p_responsable, p_estado,
-        p_estadomovimiento, p_coddocumento, p_nrodoc, p_seriedoc, p_encargadoentrega, p_codalmacenoridest, p_observacion,
+    VALUES (p_codigoalmacen, p_tipomovimiento, p_fechaoperacion, p_observacion, p_fecharegistro, p_fechamodificacion, p_responsable,
+        coalesce(p_estado, 'H'), p_estadomovimiento, p_coddocumento, p_nrodoc, p_seriedoc, p_encargadoentrega, p_codalmacenoridest,
         p_idempleado, p_codigoventa, p_idcausamovimiento, p_codigomovimientoorigen, p_idcliente, p_idpedidoalmacen, p_codorden,
         p_idlote, p_seriedocref, p_nrodocref, p_serieguia, p_nroguia, p_idproveedor, p_confactura, p_idfacturacompra, p_idmoneda,
         p_tipocambio, p_incigv, p_igv, p_codproyecto, p_total)
-    RETURNING idmovimiento INTO id;
-    p_codigomovimiento := p_tipomovimiento || lpad(p_codigoalmacen, 4, '0') || lpad(id::text, 9, '0');
-    UPDATE movimiento SET codigomovimiento = p_codigomovimiento WHERE idmovimiento = id;
+    RETURNING idmovimiento INTO v_id;
+    p_codigomovimiento := p_tipomovimiento || lpad(p_codigoalmacen, 4, '0') || lpad(v_id::text, 9, '0');
+    UPDATE movimiento SET codigomovimiento = p_codigomovimiento WHERE idmovimiento = v_id;
 END $$;
 
--- The transfer's arrival: every exit line of the origin movement enters the destination movement's warehouse.
+-- Annuls the movements of a sale: the OUTPUT value is how many, or -1 when the sale had none.
+CREATE OR REPLACE FUNCTION spAnularMovimientoPorCodigoVenta(INOUT p_flagsalida int, p_codigoventa varchar)
+LANGUAGE plpgsql AS $$
+DECLARE n int;
+BEGIN
+    UPDATE movimiento SET estado = 'D' WHERE codigoventa = p_codigoventa AND estado <> 'D';
+    GET DIAGNOSTICS n = ROW_COUNT;
+    p_flagsalida := CASE WHEN n = 0 THEN -1 ELSE n END;
+END $$;
+
+-- What left the warehouse for a sale, per product.
+CREATE OR REPLACE FUNCTION spGetSalidasPorVenta(p_codigoventa varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "Cantidad" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT s.codigoproducto, sum(s.cantidad) FROM detallemovimiento s JOIN movimiento m ON m.idmovimiento = s.idmovimiento
+        WHERE m.codigoventa = p_codigoventa AND m.estado <> 'D' GROUP BY s.codigoproducto ORDER BY s.codigoproducto;
+END $$;
+
+-- The transfer's arrival: every exit line of the origin movement enters the destination movement's warehouse at its cost.
 CREATE OR REPLACE FUNCTION spAddEntradasPorTraslado(p_codigomovimiento varchar, p_codigomovimientoorigen varchar) RETURNS integer
 LANGUAGE plpgsql AS $$
-DECLARE m movimiento; s salida; n integer := 0;
+DECLARE m movimiento; n integer;
 BEGIN
     SELECT * INTO m FROM movimiento WHERE codigomovimiento = p_codigomovimiento;
-    FOR s IN SELECT * FROM salida WHERE codigomovimiento = p_codigomovimientoorigen ORDER BY idsalida LOOP
-        INSERT INTO entrada (codigomovimiento, cantidad, pcompra, stock, codigoproducto, tipocambio, fechaentrada, codigoalmacen,
-            actualizastock, pventa, idlote, pcompramonori)
-        VALUES (p_codigomovimiento, s.cantidad, s.pcompra, s.cantidad, s.codigoproducto, 1, m.fechaoperacion, m.codigoalmacen,
-            'S', s.pventa, s.idlote, s.pcompra);
-        PERFORM spAddProductoAlmacen(s.codigoproducto, m.codigoalmacen, s.cantidad, 0);
-        n := n + 1;
-    END LOOP;
+    INSERT INTO detallemovimiento (idmovimiento, codigoproducto, cantidad, precio, stock)
+    SELECT m.idmovimiento, d.codigoproducto, d.cantidad, d.precio, d.cantidad
+        FROM detallemovimiento d JOIN movimiento o ON o.idmovimiento = d.idmovimiento
+        WHERE o.codigomovimiento = p_codigomovimientoorigen ORDER BY d.iddetalle;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    PERFORM spAddProductoAlmacen(d.codigoproducto, m.codigoalmacen, d.cantidad, 0)
+        FROM detallemovimiento d JOIN movimiento o ON o.idmovimiento = d.idmovimiento WHERE o.codigomovimiento = p_codigomovimientoorigen;
     RETURN n;
 END $$;
 

@@ -1,14 +1,25 @@
 -- Procedures called by BusinessLayer.BlProductoAlmacen
--- addProductoAlmacen: adds the quantity (negative to take away) to the product's stock in the warehouse.
+-- addProductoAlmacen: adds p_stock (negative takes away) to the product's stock in the warehouse.
 CREATE OR REPLACE FUNCTION spAddProductoAlmacen(p_codigoproducto varchar, p_codigoalmacen varchar, p_stock numeric,
     p_ultimopcompra numeric) RETURNS integer
 LANGUAGE plpgsql AS $$
 BEGIN
-    UPDATE productoalmacen SET stock = stock + p_stock WHERE codigoproducto = p_codigoproducto AND codigoalmacen = p_codigoalmacen;
-    IF NOT FOUND THEN
-        INSERT INTO productoalmacen (codigoproducto, codigoalmacen, stock) VALUES (p_codigoproducto, p_codigoalmacen, p_stock);
-    END IF;
+    INSERT INTO productoalmacen (codigoproducto, codigoalmacen, stock, ultimopcompra)
+    VALUES (p_codigoproducto, p_codigoalmacen, p_stock, nullif(p_ultimopcompra, 0))
+    ON CONFLICT (codigoproducto, codigoalmacen) DO UPDATE SET stock = productoalmacen.stock + p_stock,
+        ultimopcompra = coalesce(nullif(p_ultimopcompra, 0), productoalmacen.ultimopcompra);
     RETURN 1;
+END $$;
+
+-- The product's stock in every warehouse.
+CREATE OR REPLACE FUNCTION spGetStockAlmacenPorProducto(p_codigoproducto varchar)
+RETURNS TABLE ("CodigoAlmacen" varchar, "Almacen" varchar, "Stock" numeric, "PVenta" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT a.codigoalmacen, l.nombrealmacen, a.stock, coalesce(a.pventa, p.pventa)
+        FROM productoalmacen a JOIN producto p ON p.codigoproducto = a.codigoproducto
+        LEFT JOIN almacen l ON l.codigoalmacen = a.codigoalmacen
+        WHERE a.codigoproducto = p_codigoproducto ORDER BY a.codigoalmacen;
 END $$;
 
 -- The product with its stock in the warehouse (0 when it has none there); no row for an unknown product.
@@ -21,13 +32,14 @@ BEGIN
         WHERE p.codigoproducto = p_codigoproducto;
 END $$;
 
--- The product's stock in the warehouse next to the stock its movements give (receipts less issues).
+-- The product's stock in the warehouse next to the stock its movements give (entries less exits).
 CREATE OR REPLACE FUNCTION spComparaStockMovimientos(p_codigoproducto varchar, p_codigoalmacen varchar)
 RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Stock" numeric, "StockMovimientos" numeric)
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT s."CodigoProducto", s."Descripcion", s."Stock",
-        coalesce((SELECT sum(e.cantidad) FROM entrada e WHERE e.codigoproducto = p_codigoproducto AND e.codigoalmacen = p_codigoalmacen), 0)
-        - coalesce((SELECT sum(x.cantidad) FROM salida x WHERE x.codigoproducto = p_codigoproducto AND x.codigoalmacen = p_codigoalmacen), 0)
+        coalesce((SELECT sum(CASE WHEN m.tipomovimiento = 'E' THEN d.cantidad ELSE -d.cantidad END)
+            FROM detallemovimiento d JOIN movimiento m ON m.idmovimiento = d.idmovimiento
+            WHERE d.codigoproducto = p_codigoproducto AND m.codigoalmacen = p_codigoalmacen AND coalesce(m.estado, 'H') <> 'D'), 0)
         FROM spGetStockProductoAlmacen(p_codigoproducto, p_codigoalmacen) s;
 END $$;

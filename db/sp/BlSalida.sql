@@ -1,37 +1,45 @@
 -- Procedures called by BusinessLayer.BlSalida
--- addSalidaPeps: an issue line taken first in, first out from the product's receipt lines that still have units, one row
--- per receipt line (what no receipt line covers is kept without one); with actualizaStock 'S' the warehouse's stock goes down.
+-- AddSalidaPeps: a product's exit from a movement, first in, first out: one exit line per entry line of the warehouse that
+-- still has units (oldest first), at that line's cost; what no entry line covers goes on one line valued at the warehouse's
+-- last purchase price. With p_actualizastock 'S' the warehouse stock goes down. The last line's id is the OUTPUT value.
 CREATE OR REPLACE FUNCTION spAddSalidaPeps(INOUT p_idsalida int, p_codigomovimiento varchar, p_cantidad numeric, p_pventa numeric,
     p_codigoproducto varchar, p_fechasalida timestamp, p_codalmacen varchar, p_actualizastock varchar)
 LANGUAGE plpgsql AS $$
-DECLARE e entrada; resto numeric := p_cantidad; toma numeric;
+DECLARE salida int; e record; resto numeric := p_cantidad; toma numeric;
 BEGIN
-    FOR e IN SELECT * FROM entrada WHERE codigoproducto = p_codigoproducto AND codigoalmacen = p_codalmacen AND stock > 0
-             ORDER BY fechaentrada, identrada FOR UPDATE LOOP
+    SELECT idmovimiento INTO salida FROM movimiento WHERE codigomovimiento = p_codigomovimiento;
+    IF salida IS NULL THEN RETURN; END IF;
+    FOR e IN SELECT d.iddetalle, d.stock, d.precio FROM detallemovimiento d JOIN movimiento m ON m.idmovimiento = d.idmovimiento
+             WHERE d.codigoproducto = p_codigoproducto AND m.codigoalmacen = p_codalmacen AND m.tipomovimiento = 'E'
+               AND coalesce(m.estado, 'H') <> 'D' AND d.stock > 0
+             ORDER BY m.fechaoperacion, d.iddetalle FOR UPDATE OF d LOOP
         EXIT WHEN resto <= 0;
         toma := least(resto, e.stock);
-        UPDATE entrada SET stock = stock - toma WHERE identrada = e.identrada;
-        INSERT INTO salida (codigomovimiento, cantidad, pventa, identrada, pcompra, codigoproducto, fechasalida, idlote, codigoalmacen)
-        VALUES (p_codigomovimiento, toma, p_pventa, e.identrada, e.pcompra, p_codigoproducto, p_fechasalida, e.idlote, p_codalmacen)
-        RETURNING idsalida INTO p_idsalida;
+        UPDATE detallemovimiento SET stock = stock - toma WHERE iddetalle = e.iddetalle;
+        INSERT INTO detallemovimiento (idmovimiento, codigoproducto, cantidad, precio, iddetalleentrada)
+        VALUES (salida, p_codigoproducto, toma, e.precio, e.iddetalle) RETURNING iddetalle INTO p_idsalida;
         resto := resto - toma;
     END LOOP;
     IF resto > 0 THEN
-        INSERT INTO salida (codigomovimiento, cantidad, pventa, pcompra, codigoproducto, fechasalida, codigoalmacen)
-        VALUES (p_codigomovimiento, resto, p_pventa, 0, p_codigoproducto, p_fechasalida, p_codalmacen)
-        RETURNING idsalida INTO p_idsalida;
+        INSERT INTO detallemovimiento (idmovimiento, codigoproducto, cantidad, precio)
+        VALUES (salida, p_codigoproducto, resto,
+            coalesce((SELECT a.ultimopcompra FROM productoalmacen a WHERE a.codigoproducto = p_codigoproducto AND a.codigoalmacen = p_codalmacen),
+                     (SELECT p.ultimopcompra FROM producto p WHERE p.codigoproducto = p_codigoproducto), 0))
+        RETURNING iddetalle INTO p_idsalida;
     END IF;
     IF p_actualizastock = 'S' THEN
-        PERFORM spAddProductoAlmacen(p_codigoproducto, p_codalmacen, -p_cantidad, 0);
+        INSERT INTO productoalmacen (codigoproducto, codigoalmacen, stock) VALUES (p_codigoproducto, p_codalmacen, -p_cantidad)
+            ON CONFLICT (codigoproducto, codigoalmacen) DO UPDATE SET stock = productoalmacen.stock - p_cantidad;
     END IF;
 END $$;
 
--- An issue's lines, one per product.
+-- An exit movement's lines, one per product.
 CREATE OR REPLACE FUNCTION spGetSalidasPorMovimiento(p_codigomovimiento varchar)
-RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Cantidad" numeric, "PVenta" numeric)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Cantidad" numeric)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT s.codigoproducto, max(p.descripcion)::varchar, sum(s.cantidad), max(s.pventa)
-        FROM salida s LEFT JOIN producto p ON p.codigoproducto = s.codigoproducto
-        WHERE s.codigomovimiento = p_codigomovimiento GROUP BY s.codigoproducto ORDER BY s.codigoproducto;
+    RETURN QUERY SELECT d.codigoproducto, max(p.descripcion)::varchar, sum(d.cantidad)
+        FROM detallemovimiento d JOIN movimiento m ON m.idmovimiento = d.idmovimiento
+        LEFT JOIN producto p ON p.codigoproducto = d.codigoproducto
+        WHERE m.codigomovimiento = p_codigomovimiento GROUP BY d.codigoproducto ORDER BY d.codigoproducto;
 END $$;

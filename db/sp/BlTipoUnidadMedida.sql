@@ -12,3 +12,10 @@ LANGUAGE plpgsql AS $$
 BEGIN
     INSERT INTO tipounidadmedida (nombretipoum, estado) VALUES (p_nombretipoum, p_estado) RETURNING idtipounidadmedida INTO p_idtipounidadmedida;
 END $$;
+
+CREATE OR REPLACE FUNCTION spGetAllTipoUnidadMedida()
+RETURNS TABLE ("IdTipoUnidadMedida" int, "NombreTipoUM" varchar, "Estado" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT t.idtipounidadmedida, t.nombretipoum, t.estado FROM tipounidadmedida t ORDER BY t.idtipounidadmedida;
+END $$;

@@ -12,3 +12,10 @@ LANGUAGE plpgsql AS $$
 BEGIN
     INSERT INTO ubicacion (nombreubicacion) VALUES (p_nombreubicacion) RETURNING idubicacion INTO p_idubicacion;
 END $$;
+
+CREATE OR REPLACE FUNCTION spGetAllUbicacion()
+RETURNS TABLE ("IdUbicacion" int, "NombreUbicacion" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT u.idubicacion, u.nombreubicacion FROM ubicacion u ORDER BY u.nombreubicacion;
+END $$;

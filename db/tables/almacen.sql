@@ -5,5 +5,6 @@ CREATE TABLE almacen (
     telefono varchar(30),
     permiteventa varchar(1) DEFAULT 'S',
     iddistrito int,
+    nombreempresaalterno varchar(150),
     estado varchar(1) DEFAULT 'H'
 );

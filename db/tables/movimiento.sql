@@ -8,7 +8,7 @@ CREATE TABLE movimiento (
     fecharegistro timestamp,
     fechamodificacion timestamp,
     responsable varchar(100),
-    estado varchar(1),
+    estado varchar(1) DEFAULT 'H',
     estadomovimiento varchar(1),
     coddocumento varchar(10),
     nrodoc varchar(20),
@@ -35,5 +35,6 @@ CREATE TABLE movimiento (
     incigv varchar(1),
     igv numeric(18, 4),
     codproyecto varchar(20),
-    total numeric(18, 2)
+    total numeric(18, 2),
+    estadoentrega varchar(2)
 );
