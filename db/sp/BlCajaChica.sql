@@ -87,3 +87,17 @@ LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT coalesce(a.nombreempresaalterno, '')::varchar FROM almacen a WHERE a.codigoalmacen = p_codigoalmacen;
 END $$;
+
+CREATE OR REPLACE FUNCTION spFillCajaChica(p_desde timestamp, p_hasta timestamp, p_tipo int, p_idusuario int,
+    p_codestablecimiento varchar)
+RETURNS TABLE ("IdCajaChica" int, "Caja" varchar, "Cajero" varchar, "FechaApertura" timestamp, "FechaCierre" timestamp,
+    "MontoApertura" numeric, "MontoEfectivo" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT c.idcajachica, c.nombrecaja, trim(concat_ws(' ', e.nombres, e.apellidos))::varchar, c.fechaapertura,
+        c.fechacierre, c.montoapertura, c.montoefectivo
+        FROM cajachica c LEFT JOIN empleado e ON e.idempleado = c.idempleado
+        WHERE c.estadocierre = 'C' AND coalesce(c.codestablecimiento, p_codestablecimiento) = p_codestablecimiento
+          AND (p_tipo = 0 OR c.idusuario = p_idusuario) AND c.fechaapertura::date BETWEEN p_desde::date AND p_hasta::date
+        ORDER BY c.fechaapertura DESC, c.idcajachica DESC;
+END $$;

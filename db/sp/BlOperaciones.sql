@@ -154,3 +154,59 @@ BEGIN
           AND (coalesce(p_codestablecimiento, '') = '' OR c.codestablecimiento = p_codestablecimiento)
         ORDER BY a.nombrealmacen;
 END $$;
+
+CREATE OR REPLACE FUNCTION spFillLetrasPendientes(p_textobuscar varchar)
+RETURNS TABLE ("IdLetra" int, "NroLetra" varchar, "IdCliente" int, "Cliente" varchar, "FechaGiro" timestamp,
+    "Vencimiento" timestamp, "Monto" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT l.idletra, l.nroletra, l.idcliente, trim(concat_ws(' ', c.nombres, c.apellidop, c.apellidom))::varchar,
+        l.fechagiro, l.vencimiento, l.monto
+        FROM letra l LEFT JOIN cliente c ON c.idcliente = l.idcliente
+        WHERE l.tipo = 'V' AND l.estado = 'P'
+          AND (coalesce(l.nroletra, '') || ' ' || concat_ws(' ', c.nombres, c.apellidop, c.apellidom)) ILIKE '%' || coalesce(p_textobuscar, '') || '%'
+        ORDER BY l.vencimiento, l.idletra;
+END $$;
+
+CREATE OR REPLACE FUNCTION spFillLetrasPendientesPago(p_textobuscar varchar)
+RETURNS TABLE ("IdLetra" int, "NroLetra" varchar, "IdProveedor" int, "Proveedor" varchar, "IdTipoLetra" int, "TipoLetra" varchar,
+    "FechaGiro" timestamp, "Vencimiento" timestamp, "Monto" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT l.idletra, l.nroletra, l.idproveedor, p.razonsocial, l.id_tipo_letra, t.descripcion, l.fechagiro,
+        l.vencimiento, l.monto
+        FROM letra l LEFT JOIN proveedor p ON p.idproveedor = l.idproveedor LEFT JOIN tipoletra t ON t.id_tipo_letra = l.id_tipo_letra
+        WHERE l.tipo = 'C' AND l.estado = 'P'
+          AND (coalesce(l.nroletra, '') || ' ' || coalesce(p.razonsocial, '')) ILIKE '%' || coalesce(p_textobuscar, '') || '%'
+        ORDER BY l.vencimiento, l.idletra;
+END $$;
+
+CREATE OR REPLACE FUNCTION spFillMovimientosCaja(p_idcajabanco int, p_concepto varchar, p_idformapago int,
+    p_codigotipooperacion varchar, p_desde timestamp, p_hasta timestamp, p_porfecha varchar, p_tipo varchar, p_idtipotarjeta int)
+RETURNS TABLE ("IdOperacion" int, "Fecha" timestamp, "Tipo" varchar, "Concepto" varchar, "Monto" numeric, "FormaPago" varchar,
+    "CodProyecto" varchar, "Personal" varchar, "Responsable" varchar, "Estado" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT o.idoperacion, o.fechaoperacion, o.tipo, o.concepto, o.monto, o.formapago, o.codproyecto,
+        trim(concat_ws(' ', e.nombres, e.apellidos))::varchar, o.responsable, o.estado
+        FROM operaciones o LEFT JOIN empleado e ON e.idempleado = o.idpersonal
+        WHERE (p_idcajabanco = 0 OR o.idcajabanco = p_idcajabanco) AND (p_idformapago = 0 OR o.idformapago = p_idformapago)
+          AND (coalesce(p_codigotipooperacion, '') = '' OR o.codigotipooperacion = p_codigotipooperacion)
+          AND (coalesce(p_tipo, '') = '' OR o.tipo = CASE p_tipo WHEN 'I' THEN 'INGRESO' WHEN 'E' THEN 'EGRESO' ELSE p_tipo END)
+          AND (p_idtipotarjeta = 0 OR o.idtipotarjeta = p_idtipotarjeta)
+          AND coalesce(o.concepto, '') ILIKE '%' || coalesce(p_concepto, '') || '%'
+          AND (CASE WHEN p_porfecha = 'S' THEN o.fechaoperacion ELSE o.fecharegistro END)::date BETWEEN p_desde::date AND p_hasta::date
+        ORDER BY o.fechaoperacion, o.idoperacion;
+END $$;
+
+CREATE OR REPLACE FUNCTION spDatosCajaBancoExtra(p_idcajabanco int)
+RETURNS TABLE ("Ingresos" numeric, "Egresos" numeric, "Saldo" numeric)
+LANGUAGE plpgsql AS $$
+DECLARE ing numeric; egr numeric;
+BEGIN
+    SELECT coalesce(sum(CASE WHEN o.tipo = 'INGRESO' THEN o.monto ELSE 0 END), 0), coalesce(sum(CASE WHEN o.tipo = 'EGRESO' THEN o.monto ELSE 0 END), 0)
+        INTO ing, egr FROM operaciones o WHERE o.idcajabanco = p_idcajabanco AND coalesce(o.estado, '') NOT IN ('D', 'ANULADO');
+    ing := ing + (SELECT coalesce(sum(m.monto), 0) FROM movimientocajabanco m WHERE m.idcajabancodestino = p_idcajabanco AND m.estado = 'H');
+    egr := egr + (SELECT coalesce(sum(m.monto), 0) FROM movimientocajabanco m WHERE m.idcajabanco = p_idcajabanco AND m.estado = 'H');
+    RETURN QUERY SELECT ing, egr, ing - egr;
+END $$;

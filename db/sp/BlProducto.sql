@@ -12,7 +12,8 @@ BEGIN
         JOIN producto p ON p.codigoproducto = d.codigoproducto
         WHERE m.codigoalmacen = p_codalmacen AND (coalesce(p_codigoproducto, '') = '' OR p.codigoproducto = p_codigoproducto)
           AND (p_idcategoria = 0 OR p.idcategoria = p_idcategoria) AND (p_idmodelo = 0 OR p.idmodelo = p_idmodelo)
-        ORDER BY p.codigoproducto, m.fechaoperacion, m.idmovimiento;
+          AND coalesce(m.estado, 'H') <> 'D'
+        ORDER BY p.codigoproducto, m.fechaoperacion, m.idmovimiento, d.iddetalle;
 END $$;
 
 CREATE OR REPLACE FUNCTION spGetProductosRepetidos()

@@ -21,3 +21,25 @@ BEGIN
         LEFT JOIN almacen l ON l.codigoalmacen = a.codigoalmacen
         WHERE a.codigoproducto = p_codigoproducto ORDER BY a.codigoalmacen;
 END $$;
+
+-- The product with its stock in the warehouse (0 when it has none there); no row for an unknown product.
+CREATE OR REPLACE FUNCTION spGetStockProductoAlmacen(p_codigoproducto varchar, p_codigoalmacen varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Stock" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, coalesce(a.stock, 0)
+        FROM producto p LEFT JOIN productoalmacen a ON a.codigoproducto = p.codigoproducto AND a.codigoalmacen = p_codigoalmacen
+        WHERE p.codigoproducto = p_codigoproducto;
+END $$;
+
+-- The product's stock in the warehouse next to the stock its movements give (entries less exits).
+CREATE OR REPLACE FUNCTION spComparaStockMovimientos(p_codigoproducto varchar, p_codigoalmacen varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Stock" numeric, "StockMovimientos" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT s."CodigoProducto", s."Descripcion", s."Stock",
+        coalesce((SELECT sum(CASE WHEN m.tipomovimiento = 'E' THEN d.cantidad ELSE -d.cantidad END)
+            FROM detallemovimiento d JOIN movimiento m ON m.idmovimiento = d.idmovimiento
+            WHERE d.codigoproducto = p_codigoproducto AND m.codigoalmacen = p_codigoalmacen AND coalesce(m.estado, 'H') <> 'D'), 0)
+        FROM spGetStockProductoAlmacen(p_codigoproducto, p_codigoalmacen) s;
+END $$;

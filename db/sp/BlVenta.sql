@@ -241,3 +241,21 @@ BEGIN
     ORDER BY x.fecha DESC, x.cliente
     OFFSET p_pagina * p_registros LIMIT p_registros;
 END $$;
+
+CREATE OR REPLACE FUNCTION spUpdateEstadoPagoVenta(p_codigoventa varchar, p_estadopago varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    UPDATE venta SET estadopago = p_estadopago WHERE codigoventa = p_codigoventa;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
+CREATE OR REPLACE FUNCTION spUpdateOperacionesCanacelado(p_codigoventa varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    UPDATE operaciones SET estadopago = 'C' WHERE codigoventa = p_codigoventa;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;

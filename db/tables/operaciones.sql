@@ -45,5 +45,6 @@ CREATE TABLE operaciones (
     montotc numeric(18, 2),
     op_letra boolean DEFAULT false,
     idusuario int,
-    idfacturaventa int
+    idfacturaventa int,
+    estadopago varchar(1)
 );
