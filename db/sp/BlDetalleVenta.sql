@@ -50,3 +50,13 @@ BEGIN
         FROM detalleventa d LEFT JOIN producto p ON p.codigoproducto = d.codigoproducto
         WHERE d.codigoventa = p_codigoventa ORDER BY d.iddetalleventa;
 END $$;
+
+-- The opening date of the establishment's open cash box (today when none is open) and whether it is today's.
+CREATE OR REPLACE FUNCTION spGetFechaApertura(p_codigoalmacen varchar)
+RETURNS TABLE ("FECHACAJA" timestamp, "ESIGUAL" varchar)
+LANGUAGE plpgsql AS $$
+DECLARE f timestamp;
+BEGIN
+    SELECT coalesce(max(c.fechaapertura), now()) INTO f FROM cajachica c WHERE c.codestablecimiento = p_codigoalmacen AND c.estadocierre = 'A';
+    RETURN QUERY SELECT f, (CASE WHEN f::date = current_date THEN 'ES IGUAL' ELSE 'NO ES IGUAL' END)::varchar;
+END $$;

@@ -39,10 +39,10 @@ END $$;
 -- The documents with their current series and how many were issued, in the establishment: those of sales
 -- (spGetDocumentosVenta), the credit notes (spGetDocumentosNC) and the electronic invoices and receipts (spGetDocumentosFacturaVenta).
 CREATE OR REPLACE FUNCTION spGetDocumentosVenta(p_codestable varchar, p_codalmacen varchar)
-RETURNS TABLE ("CodDocumento" varchar, "NombreDocumento" varchar, "SerieActual" varchar, "Emitidos" int)
+RETURNS TABLE ("CodDocumento" varchar, "NombreDocumento" varchar, "SerieActual" varchar, "Emitidos" int, "Automatico" varchar)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT d.coddocumento, d.nombredocumento, c.serieactual, c.emitidos
+    RETURN QUERY SELECT d.coddocumento, d.nombredocumento, c.serieactual, c.emitidos, c.automatico
         FROM documentocorrelativo c JOIN documento d ON d.coddocumento = c.coddocumento
         WHERE c.codestablecimiento = p_codestable AND c.soloventas = 'S' AND d.estado = 'H' ORDER BY d.coddocumento, c.serieactual;
 END $$;
@@ -63,4 +63,13 @@ BEGIN
     RETURN QUERY SELECT d.coddocumento, d.nombredocumento, c.serieactual, c.emitidos
         FROM documentocorrelativo c JOIN documento d ON d.coddocumento = c.coddocumento
         WHERE c.codestablecimiento = p_codestable AND c.coddocumento IN ('01', '03') ORDER BY d.coddocumento;
+END $$;
+
+-- The series of a document in the establishment and how many were issued (the next number is Emitidos + 1).
+CREATE OR REPLACE FUNCTION spGetCorrelativoDoc(p_codestable varchar, p_coddocumento varchar, p_serieactual varchar)
+RETURNS TABLE ("SerieActual" varchar, "Emitidos" int)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT c.serieactual, c.emitidos FROM documentocorrelativo c
+        WHERE c.codestablecimiento = p_codestable AND c.coddocumento = p_coddocumento AND c.serieactual = p_serieactual;
 END $$;

@@ -41,3 +41,12 @@ BEGIN
     RETURN QUERY SELECT e.idempleado, e.nombres, e.apellidos, trim(concat_ws(' ', e.nombres, e.apellidos))::varchar
         FROM empleado e ORDER BY e.nombres, e.apellidos;
 END $$;
+
+-- The enabled employees who sell.
+CREATE OR REPLACE FUNCTION spGetAllVendedores()
+RETURNS TABLE ("IdEmpleado" int, "Nombres" varchar, "Apellidos" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT e.idempleado, e.nombres, e.apellidos FROM empleado e WHERE e.estado = 'H' AND e.isvendedor = 'S'
+        ORDER BY e.nombres, e.apellidos;
+END $$;

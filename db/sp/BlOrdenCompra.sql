@@ -127,3 +127,10 @@ BEGIN
         JOIN detalleordencompra d ON d.codordencompra = o.codordencompra
         WHERE o.codordencompra = p_codordencompra ORDER BY d.iddetalle;
 END $$;
+
+-- The laboratory of the lab order a sale generated; the sale's code comes back as the OUTPUT value.
+CREATE OR REPLACE FUNCTION sp_editar_laboratorio_orden_compra(INOUT p_codigoventa varchar, p_idlaboratorio int)
+LANGUAGE plpgsql AS $$
+BEGIN
+    UPDATE ordencompra SET idproveedor = p_idlaboratorio WHERE codigoventa = p_codigoventa;
+END $$;

@@ -168,3 +168,20 @@ LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT p.codigoproducto, p.descripcion FROM producto p WHERE p.subcodigo = p_subcodigo;
 END $$;
+
+-- The product of a code (code given) or of a bar code (subcodigo, or its code) with its stock, price (the warehouse's when prices go by
+-- warehouse) and its promotion in force ('' when none), for the sale screen.
+CREATE OR REPLACE FUNCTION spGetProductoCodeBar(p_codigoproducto varchar, p_subcodigo varchar, p_codigoalmacen varchar,
+    p_pventaporalmacen boolean)
+RETURNS TABLE ("CODIGO" varchar, "DESCRIPCION" varchar, "STOCK" numeric, "PVENTA" numeric, "EnKardex" varchar, "UPCompra" numeric,
+    "Promo" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, coalesce(a.stock, 0),
+        CASE WHEN p_pventaporalmacen AND a.pventa IS NOT NULL THEN a.pventa ELSE p.pventa END, coalesce(p.enkardex, 'S'),
+        coalesce(a.ultimopcompra, p.ultimopcompra, 0),
+        coalesce((SELECT x."Promo" FROM spGetPromocionesProducto(p.codigoproducto, p_codigoalmacen, '') x LIMIT 1), '')::varchar
+        FROM producto p LEFT JOIN productoalmacen a ON a.codigoproducto = p.codigoproducto AND a.codigoalmacen = p_codigoalmacen
+        WHERE p.estado = 'H' AND CASE WHEN coalesce(p_codigoproducto, '') <> '' THEN p.codigoproducto = p_codigoproducto
+            ELSE p_subcodigo IN (p.subcodigo, p.codigoproducto) END;
+END $$;

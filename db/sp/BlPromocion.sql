@@ -29,3 +29,17 @@ BEGIN
         m.fechafin, m.afectotodo, m.codigoalmacen, m.estadopromo
         FROM promocion m LEFT JOIN producto p ON p.codigoproducto = m.codigoproducto ORDER BY m.idpromocion DESC;
 END $$;
+
+-- The product's promotions in force in the warehouse, for the sale: TipoDescuento '%' (percentage) or 'S/' (amount);
+-- DSCTO '%10.00' or '10.00'; Promo '%10.00' or '(10.00)'.
+CREATE OR REPLACE FUNCTION spGetPromocionesProducto(p_codigoproducto varchar, p_codigoalmacen varchar, p_pventaporalmacen varchar)
+RETURNS TABLE ("IdPromocion" int, "Descripcion" varchar, "TipoDescuento" varchar, "DSCTO" varchar, "Promo" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT m.idpromocion, m.descripcion, (CASE WHEN m.tipodescuento = 'P' THEN '%' ELSE 'S/' END)::varchar,
+        (CASE WHEN m.tipodescuento = 'P' THEN '%' ELSE '' END || m.descuento)::varchar,
+        (CASE WHEN m.tipodescuento = 'P' THEN '%' || m.descuento ELSE '(' || m.descuento || ')' END)::varchar
+        FROM promocion m WHERE m.codigoproducto = p_codigoproducto AND m.estadopromo = 'H'
+          AND coalesce(m.codigoalmacen, p_codigoalmacen) = p_codigoalmacen AND now() BETWEEN m.fechainicio AND m.fechafin + interval '1 day'
+        ORDER BY m.idpromocion DESC;
+END $$;

@@ -10,7 +10,6 @@ namespace Ralnevex.UtilForms { internal static class EspacioNombres { } }
 namespace Ralnevex.ws { internal static class EspacioNombres { } }
 namespace TelneVex.Clientes.Comandos { internal static class EspacioNombres { } }
 namespace TelneVex.Dialogos { internal static class EspacioNombres { } }
-namespace TelneVex.FormMaster { internal static class EspacioNombres { } }
 namespace TelneVex.Gestion.Clientes { internal static class EspacioNombres { } }
 namespace TelneVex.Inventario { internal static class EspacioNombres { } }
 namespace TelneVex.Inventario.Productos { internal static class EspacioNombres { } }

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -23,6 +24,7 @@ namespace TelneVex.Gestion.Venta.Lunas {
         public string descripcionSeleccionado = "";
         public double precioSeleccionado = 0;
         public bool seleccionado = false;
+        public int idSeleccionado = 0;
 
         private double EsferaOd = 0;
         private double EsferaOi = 0;
@@ -51,6 +53,24 @@ namespace TelneVex.Gestion.Venta.Lunas {
         }
         private void FormBuscarLunas_Load(object sender, EventArgs e) {
             buscarLunas();
+            LeerGraduacion();
+        }
+
+        // Medidas de la graduación que se vende (de lejos, o de cerca si vMedidas es 2) para los recargos por esfera y cilindro
+        private void LeerGraduacion()
+        {
+            if (dtGraduacion == null || dtGraduacion.Rows.Count == 0) return;
+            string medida = vMedidas == 2 ? "Cerca" : "Lejos";
+            EsferaOd = EsferaOdMonoStock = Medida("EsfericoOd" + medida);
+            EsferaOi = EsferaOiMonoStock = Medida("EsfericoOi" + medida);
+            CilindroOd = CilindroOdMonoStock = Medida("CilindroOd" + medida);
+            CilindroOi = CilindroOiMonoStock = Medida("CilindroOi" + medida);
+        }
+
+        private double Medida(string columna)
+        {
+            double valor;
+            return double.TryParse(dtGraduacion.Rows[0][columna] + "", NumberStyles.Float, CultureInfo.InvariantCulture, out valor) ? valor : 0;
         }
 
         public void buscarLunas()
@@ -58,7 +78,7 @@ namespace TelneVex.Gestion.Venta.Lunas {
             try
             {
                 //version 5.0.0.1
-                string path = File.ReadAllText(BlConfiguracion.RRutaLunas + "\\lunas.json");
+                string path = File.ReadAllText(Path.Combine(BlConfiguracion.RRutaLunas, "lunas.json"));
                 dgvLunas.DataSource = JsonConvert.DeserializeObject<DataTable>(path);
                 //fin version 5.0.0.1
 
@@ -300,6 +320,7 @@ namespace TelneVex.Gestion.Venta.Lunas {
 
 
                     //OJO: Buscar descripcion
+                    idSeleccionado = Convert.ToInt32(dgvLunas.Rows[e.RowIndex].Cells["ID"].Value);
                     descripcionSeleccionado = vSuplemento.Equals("") ? dgvLunas.Rows[e.RowIndex].Cells["DESCRIPCION"].Value.ToString() : dgvLunas.Rows[e.RowIndex].Cells["DESCRIPCION"].Value.ToString() + " (" + vSuplemento + ")";
                 }
                 else { MensajesBox.MensajeInformation("Error al seleccionar"); }

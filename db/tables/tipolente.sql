@@ -1,0 +1,4 @@
+CREATE TABLE tipolente (
+    codtipolente varchar(10) PRIMARY KEY,
+    descripcion varchar(100)
+);
