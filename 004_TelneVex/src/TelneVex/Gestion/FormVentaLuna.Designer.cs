@@ -101,7 +101,7 @@ namespace TelneVex.Gestion
             this.SuspendLayout();
             // comprobante, cliente y graduación
             this.cbComprobante.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cbComprobante.Bounds = new Rectangle(90, 9, 150, 21);
+            this.cbComprobante.Bounds = new Rectangle(95, 9, 145, 21);
             this.cbComprobante.Name = "cbComprobante";
             this.cbComprobante.SelectedIndexChanged += new System.EventHandler(this.cbComprobante_SelectedIndexChanged);
             this.textSerie.Bounds = new Rectangle(245, 9, 50, 20);
@@ -354,11 +354,11 @@ namespace TelneVex.Gestion
             this.textDescVenta.Bounds = new Rectangle(560, 606, 210, 20);
             this.textDescVenta.Name = "textDescVenta";
             this.dtFechaEntrega.Format = DateTimePickerFormat.Short;
-            this.dtFechaEntrega.Bounds = new Rectangle(830, 606, 95, 20);
+            this.dtFechaEntrega.Bounds = new Rectangle(828, 606, 90, 20);
             this.dtFechaEntrega.Name = "dtFechaEntrega";
             this.dtHora.Format = DateTimePickerFormat.Time;
             this.dtHora.ShowUpDown = true;
-            this.dtHora.Bounds = new Rectangle(928, 606, 60, 20);
+            this.dtHora.Bounds = new Rectangle(920, 606, 68, 20);
             this.dtHora.Name = "dtHora";
             this.textObserva.Bounds = new Rectangle(560, 634, 210, 20);
             this.textObserva.Name = "textObserva";
