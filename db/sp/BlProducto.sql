@@ -169,8 +169,8 @@ BEGIN
     RETURN QUERY SELECT p.codigoproducto, p.descripcion FROM producto p WHERE p.subcodigo = p_subcodigo;
 END $$;
 
--- The product of a code (code given) or of a bar code (subcodigo, or its code) with its stock, price (the warehouse's when prices go by
--- warehouse) and its promotion in force ('' when none), for the sale screen.
+-- The product of a code (code given) or of a bar code (subcodigo, or its code) with its stock, price (the warehouse's
+-- when prices go by warehouse) and its promotion in force ('' when none), for the sale screen.
 CREATE OR REPLACE FUNCTION spGetProductoCodeBar(p_codigoproducto varchar, p_subcodigo varchar, p_codigoalmacen varchar,
     p_pventaporalmacen boolean)
 RETURNS TABLE ("CODIGO" varchar, "DESCRIPCION" varchar, "STOCK" numeric, "PVENTA" numeric, "EnKardex" varchar, "UPCompra" numeric,
