@@ -29,3 +29,69 @@ BEGIN
         WHERE o.idcajachica = p_idcajachica AND coalesce(o.estado, '') <> 'ANULADO'
         GROUP BY o.formapago, c.nombrecaja ORDER BY o.formapago;
 END $$;
+
+-- Monthly summary (month and year as text): sales registered per day, not annulled.
+CREATE OR REPLACE FUNCTION spGetResumenVentasPorMesPeriodo(p_mes varchar, p_periodo varchar)
+RETURNS TABLE ("Fecha" date, "Ventas" bigint, "Total" numeric, "Pagado" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT v.fechaventa::date, count(*), sum(v.total), sum(coalesce(v.acuenta, 0))
+        FROM venta v WHERE date_part('month', v.fechaventa) = p_mes::int AND date_part('year', v.fechaventa) = p_periodo::int
+          AND coalesce(v.estado, 'H') <> 'D'
+        GROUP BY 1 ORDER BY 1;
+END $$;
+
+-- Payments received in the month per day, of sales of earlier months.
+CREATE OR REPLACE FUNCTION spGetResuCobrosVentPasadasPorMesPerio(p_mes varchar, p_periodo varchar)
+RETURNS TABLE ("Fecha" date, "Monto" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT c.fecharegistro::date, sum(c.monto)
+        FROM cobroventa c JOIN venta v ON v.idventa = c.idventa
+        WHERE date_part('month', c.fecharegistro) = p_mes::int AND date_part('year', c.fecharegistro) = p_periodo::int
+          AND v.fechaventa < make_date(p_periodo::int, p_mes::int, 1)
+        GROUP BY 1 ORDER BY 1;
+END $$;
+
+-- Payments of sales received in the month per day.
+CREATE OR REPLACE FUNCTION spGetResuCobrosVentasPorPeriodoMes(p_mes varchar, p_periodo varchar)
+RETURNS TABLE ("Fecha" date, "Monto" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT c.fecharegistro::date, sum(c.monto) FROM cobroventa c
+        WHERE date_part('month', c.fecharegistro) = p_mes::int AND date_part('year', c.fecharegistro) = p_periodo::int
+        GROUP BY 1 ORDER BY 1;
+END $$;
+
+-- Income and expense operations of the month per day.
+CREATE OR REPLACE FUNCTION spGetResuOperaPorPeriodo(p_mes varchar, p_periodo varchar)
+RETURNS TABLE ("Fecha" date, "Tipo" varchar, "Monto" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT o.fechaoperacion::date, o.tipo, sum(o.monto) FROM operaciones o
+        WHERE date_part('month', o.fechaoperacion) = p_mes::int AND date_part('year', o.fechaoperacion) = p_periodo::int
+          AND coalesce(o.estado, '') <> 'ANULADO'
+        GROUP BY 1, 2 ORDER BY 1, 2 DESC;
+END $$;
+
+-- The month's operations added up per operation type: income adds, expense subtracts.
+CREATE OR REPLACE FUNCTION spGetResuPorTipoOperaPerMes(p_mes varchar, p_periodo varchar)
+RETURNS TABLE ("TipoOperacion" varchar, "Monto" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT o.tipooperacion, sum(CASE WHEN o.tipo = 'INGRESO' THEN o.monto ELSE -o.monto END) FROM operaciones o
+        WHERE date_part('month', o.fechaoperacion) = p_mes::int AND date_part('year', o.fechaoperacion) = p_periodo::int
+          AND coalesce(o.estado, '') <> 'ANULADO'
+        GROUP BY 1 ORDER BY 1;
+END $$;
+
+-- The month's operations added up per payment method: income adds, expense subtracts.
+CREATE OR REPLACE FUNCTION spGetResuPorFormaPagoPerMes(p_mes varchar, p_periodo varchar)
+RETURNS TABLE ("FormaPago" varchar, "Monto" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT o.formapago, sum(CASE WHEN o.tipo = 'INGRESO' THEN o.monto ELSE -o.monto END) FROM operaciones o
+        WHERE date_part('month', o.fechaoperacion) = p_mes::int AND date_part('year', o.fechaoperacion) = p_periodo::int
+          AND coalesce(o.estado, '') <> 'ANULADO'
+        GROUP BY 1 ORDER BY 1;
+END $$;

@@ -39,3 +39,129 @@ BEGIN
           AND (p_idmarca = 0 OR p.idmarca = p_idmarca)
         ORDER BY p.codigoproducto;
 END $$;
+
+-- Products sold in the period, added up per product (0 / '' = every model, category, line, family, warehouse, seller).
+-- p_tipo is not used here.
+CREATE OR REPLACE FUNCTION spReportProductosVendidosConsol(p_idmodelo int, p_desde timestamp, p_hasta timestamp, p_tipo int,
+    p_idcategoria int, p_idlinea int, p_idfamilia int, p_codigoalmacen varchar, p_idvendedor int)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "NombreMarca" varchar, "NombreModelo" varchar,
+    "NombreCategoria" varchar, "Cant" numeric, "Familia" varchar, "Linea" varchar, "Categoria" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, p.marca, p.modelo, p.nombrecategoria, sum(d.cantidad),
+        p.nombrefamilia, p.nombrelinea, p.nombrecategoria
+        FROM detalleventa d JOIN vventa v ON v.codigoventa = d.codigoventa JOIN vproducto p ON p.codigoproducto = d.codigoproducto
+        WHERE v.fechaventa::date BETWEEN p_desde::date AND p_hasta::date AND coalesce(v.estado, 'H') <> 'D'
+          AND (p_idmodelo = 0 OR p.idmodelo = p_idmodelo) AND (p_idcategoria = 0 OR p.idcategoria = p_idcategoria)
+          AND (p_idlinea = 0 OR p.idlinea = p_idlinea) AND (p_idfamilia = 0 OR p.idfamilia = p_idfamilia)
+          AND (coalesce(p_codigoalmacen, '') = '' OR v.codigoalmacen = p_codigoalmacen)
+          AND (p_idvendedor = 0 OR v.idvendedor = p_idvendedor)
+        GROUP BY p.codigoproducto, p.descripcion, p.marca, p.modelo, p.nombrecategoria, p.nombrefamilia, p.nombrelinea
+        ORDER BY p.codigoproducto;
+END $$;
+
+-- Stock of the products in all the warehouses together (p_constock 'S' = only those with stock; '' / 0 = no filter).
+CREATE OR REPLACE FUNCTION spReportProductosStock(p_codigoproducto varchar, p_idmodelo int, p_idcategoria int, p_estado varchar,
+    p_subcodigo varchar, p_idlinea int, p_idfamilia int, p_constock varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "SubCodigo" varchar, "Descripcion" varchar, "Marca" varchar, "Modelo" varchar,
+    "Familia" varchar, "Linea" varchar, "Categoria" varchar, "Presentacion" varchar, "NombreMaterial" varchar, "PVenta" numeric,
+    "Stock" numeric, "Estado" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT * FROM (SELECT p.codigoproducto, p.subcodigo, p.descripcion, p.marca, p.modelo, p.nombrefamilia,
+        p.nombrelinea, p.nombrecategoria, p.presentacion, p.nombrematerial, p.pventa,
+        (SELECT coalesce(sum(a.stock), 0) FROM productoalmacen a WHERE a.codigoproducto = p.codigoproducto) AS stock, p.estado
+        FROM vproducto p
+        WHERE (coalesce(p_codigoproducto, '') = '' OR p.codigoproducto = p_codigoproducto)
+          AND (coalesce(p_subcodigo, '') = '' OR p.subcodigo = p_subcodigo) AND (coalesce(p_estado, '') = '' OR p.estado = p_estado)
+          AND (p_idmodelo = 0 OR p.idmodelo = p_idmodelo) AND (p_idcategoria = 0 OR p.idcategoria = p_idcategoria)
+          AND (p_idlinea = 0 OR p.idlinea = p_idlinea) AND (p_idfamilia = 0 OR p.idfamilia = p_idfamilia)) s
+        WHERE coalesce(p_constock, '') <> 'S' OR s.stock > 0
+        ORDER BY 1;
+END $$;
+
+-- Stock of the products in each warehouse (one row per product and warehouse).
+CREATE OR REPLACE FUNCTION spReportStockAllAlmacenes(p_idmodelo int, p_idcategoria int, p_estado varchar, p_idlinea int,
+    p_idfamilia int, p_constock varchar)
+RETURNS TABLE ("Codigo" varchar, "Descripcion" varchar, "Marca" varchar, "Modelo" varchar, "Familia" varchar, "Linea" varchar,
+    "Categoria" varchar, "Presentacion" varchar, "Almacen" varchar, "PCompra" numeric, "PVenta" numeric, "Stock" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, p.marca, p.modelo, p.nombrefamilia, p.nombrelinea, p.nombrecategoria,
+        p.presentacion, al.nombrealmacen, p.ultimopcompra, p.pventa, a.stock
+        FROM vproducto p JOIN productoalmacen a ON a.codigoproducto = p.codigoproducto
+        LEFT JOIN almacen al ON al.codigoalmacen = a.codigoalmacen
+        WHERE (coalesce(p_estado, '') = '' OR p.estado = p_estado) AND (coalesce(p_constock, '') <> 'S' OR a.stock > 0)
+          AND (p_idmodelo = 0 OR p.idmodelo = p_idmodelo) AND (p_idcategoria = 0 OR p.idcategoria = p_idcategoria)
+          AND (p_idlinea = 0 OR p.idlinea = p_idlinea) AND (p_idfamilia = 0 OR p.idfamilia = p_idfamilia)
+        ORDER BY p.codigoproducto, a.codigoalmacen;
+END $$;
+
+-- Stock of the products in all the warehouses, ordered by the chosen grouping: 1 brand, 2 category, otherwise family and line.
+CREATE OR REPLACE FUNCTION spRepProductosAgrupados(p_estado varchar, p_tipo int)
+RETURNS TABLE ("Codigo" varchar, "Descripcion" varchar, "Marca" varchar, "Modelo" varchar, "Familia" varchar, "Linea" varchar,
+    "Categoria" varchar, "Presentacion" varchar, "PVenta" numeric, "Stock" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, p.marca, p.modelo, p.nombrefamilia, p.nombrelinea, p.nombrecategoria,
+        p.presentacion, p.pventa, (SELECT coalesce(sum(a.stock), 0) FROM productoalmacen a WHERE a.codigoproducto = p.codigoproducto)
+        FROM vproducto p WHERE coalesce(p_estado, '') = '' OR p.estado = p_estado
+        ORDER BY CASE p_tipo WHEN 1 THEN p.marca WHEN 2 THEN p.nombrecategoria ELSE p.nombrefamilia END,
+            CASE WHEN p_tipo IN (1, 2) THEN '' ELSE p.nombrelinea END, p.codigoproducto;
+END $$;
+
+-- Stock of the products per lot: what the lot's entries brought less what its exits took (p_tipo = the lot, 0 = every lot).
+CREATE OR REPLACE FUNCTION spRepProductosStockPorLote(p_estado varchar, p_tipo int)
+RETURNS TABLE ("Lote" varchar, "Codigo" varchar, "Descripcion" varchar, "Marca" varchar, "Modelo" varchar, "Familia" varchar,
+    "Linea" varchar, "Categoria" varchar, "Presentacion" varchar, "PVenta" numeric, "Stock" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT l.nombrelote, p.codigoproducto, p.descripcion, p.marca, p.modelo, p.nombrefamilia, p.nombrelinea,
+        p.nombrecategoria, p.presentacion, p.pventa, sum(CASE WHEN m.tipomovimiento = 'E' THEN d.cantidad ELSE -d.cantidad END)
+        FROM detallemovimiento d JOIN movimiento m ON m.idmovimiento = d.idmovimiento JOIN lote l ON l.idlote = m.idlote
+        JOIN vproducto p ON p.codigoproducto = d.codigoproducto
+        WHERE (p_tipo = 0 OR m.idlote = p_tipo) AND (coalesce(p_estado, '') = '' OR p.estado = p_estado)
+        GROUP BY l.idlote, l.nombrelote, p.codigoproducto, p.descripcion, p.marca, p.modelo, p.nombrefamilia, p.nombrelinea,
+            p.nombrecategoria, p.presentacion, p.pventa
+        ORDER BY l.idlote, p.codigoproducto;
+END $$;
+
+-- Movements of the products (p_fecha 0 = every date, otherwise those of the period; 0 / '' = no filter).
+CREATE OR REPLACE FUNCTION spRepProdPorMovimientos(p_codigoproducto varchar, p_idcategoria int, p_idmodelo int, p_desde timestamp,
+    p_hasta timestamp, p_fecha int, p_subcodigo varchar, p_idlinea int, p_idfamilia int)
+RETURNS TABLE ("CodigoMovimiento" varchar, "Fecha" timestamp, "Detalle" varchar, "CodigoProducto" varchar, "Descripcion" varchar,
+    "NombreMarca" varchar, "NombreModelo" varchar, "CantEntra" numeric, "PrecioEntra" numeric, "TotalEntra" numeric,
+    "Familia" varchar, "Linea" varchar, "Categoria" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT m.codigomovimiento, m.fechaoperacion,
+        concat_ws(' ', CASE WHEN m.tipomovimiento = 'E' THEN 'ENTRADA' ELSE 'SALIDA' END, m.observacion)::varchar,
+        p.codigoproducto, p.descripcion, p.marca, p.modelo, d.cantidad, d.precio, d.cantidad * d.precio,
+        p.nombrefamilia, p.nombrelinea, p.nombrecategoria
+        FROM detallemovimiento d JOIN movimiento m ON m.idmovimiento = d.idmovimiento JOIN vproducto p ON p.codigoproducto = d.codigoproducto
+        WHERE (p_fecha = 0 OR m.fechaoperacion::date BETWEEN p_desde::date AND p_hasta::date)
+          AND (coalesce(p_codigoproducto, '') = '' OR p.codigoproducto = p_codigoproducto)
+          AND (coalesce(p_subcodigo, '') = '' OR p.subcodigo = p_subcodigo)
+          AND (p_idmodelo = 0 OR p.idmodelo = p_idmodelo) AND (p_idcategoria = 0 OR p.idcategoria = p_idcategoria)
+          AND (p_idlinea = 0 OR p.idlinea = p_idlinea) AND (p_idfamilia = 0 OR p.idfamilia = p_idfamilia)
+        ORDER BY m.fechaoperacion, m.idmovimiento, d.iddetalle;
+END $$;
+
+-- Products sold in the period with their sale, customer and document ('' = every warehouse).
+CREATE OR REPLACE FUNCTION spRepVtasValorizado(p_desde timestamp, p_hasta timestamp, p_codalmacen varchar)
+RETURNS TABLE ("Fecha" timestamp, "Documento" varchar, "Factura" varchar, "Cliente" varchar, "SubCodigo" varchar,
+    "CodigoProducto" varchar, "Descripcion" varchar, "NombreModelo" varchar, "NombreLinea" varchar, "Familia" varchar,
+    "PVentaRef" numeric, "Cantidad" numeric, "PVentaFinal" numeric, "NombreAlmacen" varchar, "Tipo" varchar, "Direccion" varchar,
+    "Email" varchar, "Departamento" varchar, "NombreDistrito" varchar, "Promocion" varchar, "Observa" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT v.fechaventa, v.comprobante, (SELECT concat_ws('-', f.serie, f.nro) FROM facturaventa f
+        WHERE f.codventa = v.codigoventa AND coalesce(f.estado, 'H') <> 'D' ORDER BY f.idfactura LIMIT 1)::varchar,
+        v.nombrecliente, p.subcodigo, d.codigoproducto, coalesce(d.descripdetalle, p.descripcion), p.modelo, p.nombrelinea,
+        p.nombrefamilia, d.pventainicial, d.cantidad, d.pventa, v.nombrealmacen, v.tipoventa, v.direccion, v.email,
+        NULL::varchar, NULL::varchar, NULL::varchar, v.observacion
+        FROM detalleventa d JOIN vventa v ON v.codigoventa = d.codigoventa LEFT JOIN vproducto p ON p.codigoproducto = d.codigoproducto
+        WHERE v.fechaventa::date BETWEEN p_desde::date AND p_hasta::date AND coalesce(v.estado, 'H') <> 'D'
+          AND (coalesce(p_codalmacen, '') = '' OR v.codigoalmacen = p_codalmacen)
+        ORDER BY v.fechaventa, d.iddetalle;
+END $$;

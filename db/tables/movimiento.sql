@@ -4,5 +4,6 @@ CREATE TABLE movimiento (
     codigoalmacen varchar(10),
     tipomovimiento varchar(1),
     fechaoperacion timestamp,
-    observacion varchar(200)
+    observacion varchar(200),
+    idlote int
 );

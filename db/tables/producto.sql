@@ -9,5 +9,8 @@ CREATE TABLE producto (
     idcategoria int,
     idmodelo int,
     idfamilia int,
-    idmarca int
+    idmarca int,
+    subcodigo varchar(20),
+    estado varchar(1) DEFAULT 'H',
+    idmaterial int
 );

@@ -12,5 +12,16 @@ CREATE TABLE venta (
     tipopago varchar(20),
     tipoventa varchar(20),
     entrega varchar(20),
-    montonc numeric(18, 2)
+    montonc numeric(18, 2),
+    codigoalmacen varchar(10),
+    idcliente int,
+    idvendedor int,
+    idusuario int,
+    idmoneda int DEFAULT 1,
+    estado varchar(1) DEFAULT 'H',
+    estadopago varchar(1) DEFAULT 'P',
+    seriedoc varchar(10),
+    fecharegistro timestamp DEFAULT now(),
+    observacion varchar(200),
+    fechavencimiento timestamp
 );

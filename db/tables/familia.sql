@@ -1,0 +1,5 @@
+CREATE TABLE familia (
+    idfamilia serial PRIMARY KEY,
+    nombrefamilia varchar(100),
+    estado varchar(1) DEFAULT 'H'
+);

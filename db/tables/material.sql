@@ -1,0 +1,4 @@
+CREATE TABLE material (
+    idmaterial serial PRIMARY KEY,
+    nombrematerial varchar(100)
+);
