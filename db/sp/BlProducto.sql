@@ -136,7 +136,7 @@ LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT m.codigomovimiento, m.fechaoperacion,
         concat_ws(' ', CASE WHEN m.tipomovimiento = 'E' THEN 'ENTRADA' ELSE 'SALIDA' END, m.observacion)::varchar,
-        p.codigoproducto, p.descripcion, p.marca, p.modelo, d.cantidad, d.precio, d.cantidad * d.precio,
+        p.codigoproducto, p.descripcion, p.marca, p.modelo, d.cantidad, d.precio, (d.cantidad * d.precio)::numeric(18, 2),
         p.nombrefamilia, p.nombrelinea, p.nombrecategoria
         FROM detallemovimiento d JOIN movimiento m ON m.idmovimiento = d.idmovimiento JOIN vproducto p ON p.codigoproducto = d.codigoproducto
         WHERE (p_fecha = 0 OR m.fechaoperacion::date BETWEEN p_desde::date AND p_hasta::date)

@@ -49,7 +49,7 @@ RETURNS TABLE ("Fecha" timestamp, "Documento" varchar, "Cliente" varchar, "Condi
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT v.fechaventa, v.comprobante, v.nombrecliente, v.tipopago, coalesce(d.descripdetalle, p.descripcion),
-        d.cantidad, d.pventainicial, d.pventa, d.cantidad * d.pventa,
+        d.cantidad, d.pventainicial, d.pventa, (d.cantidad * d.pventa)::numeric(18, 2),
         (CASE WHEN v.estadopago = 'C' THEN 'CANCELADO' ELSE 'PENDIENTE' END)::varchar, v.fecharegistro, v.observacion
         FROM detalleventa d JOIN vventa v ON v.codigoventa = d.codigoventa LEFT JOIN producto p ON p.codigoproducto = d.codigoproducto
         WHERE v.fechaventa::date BETWEEN p_desde::date AND p_hasta::date
@@ -71,7 +71,7 @@ BEGIN
     RETURN QUERY SELECT v.fechaventa, v.comprobante, v.nombrecliente, coalesce(c.compra, 0), v.total, v.total - coalesce(c.compra, 0),
         (CASE WHEN v.estadopago = 'C' THEN 'CANCELADO' ELSE 'PENDIENTE' END)::varchar, v.nombrealmacen, v.fecharegistro, v.nombreusuario
         FROM vventa v
-        LEFT JOIN (SELECT codigoventa, sum(cantidad * pcompra) AS compra FROM detalleventa GROUP BY codigoventa) c ON c.codigoventa = v.codigoventa
+        LEFT JOIN (SELECT codigoventa, sum(cantidad * pcompra)::numeric(18, 2) AS compra FROM detalleventa GROUP BY codigoventa) c ON c.codigoventa = v.codigoventa
         WHERE v.fechaventa::date BETWEEN p_desde::date AND p_hasta::date AND coalesce(v.estado, 'H') <> 'D'
           AND (coalesce(p_estadopago, '') = '' OR v.estadopago = p_estadopago)
           AND (coalesce(p_codigoalmacen, '') = '' OR v.codigoalmacen = p_codigoalmacen)
@@ -88,7 +88,8 @@ RETURNS TABLE ("CodigoVenta" varchar, "Documento" varchar, "Cliente" varchar, "C
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT v.codigoventa, v.comprobante, v.nombrecliente, d.codigoproducto, coalesce(d.descripdetalle, p.descripcion),
-        d.cantidad, d.pcompra, d.pventa, d.cantidad * d.pcompra, d.cantidad * d.pventa, d.cantidad * (d.pventa - d.pcompra),
+        d.cantidad, d.pcompra, d.pventa, (d.cantidad * d.pcompra)::numeric(18, 2), (d.cantidad * d.pventa)::numeric(18, 2),
+        (d.cantidad * (d.pventa - d.pcompra))::numeric(18, 2),
         v.fechaventa, v.nombreusuario
         FROM detalleventa d JOIN vventa v ON v.codigoventa = d.codigoventa LEFT JOIN vproducto p ON p.codigoproducto = d.codigoproducto
         WHERE v.fechaventa::date BETWEEN p_desde::date AND p_hasta::date

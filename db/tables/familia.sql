@@ -1,5 +1,6 @@
 CREATE TABLE familia (
     idfamilia serial PRIMARY KEY,
     nombrefamilia varchar(100),
-    estado varchar(1) DEFAULT 'H'
+    estado varchar(1),
+    idubicacion int
 );

@@ -1,6 +1,6 @@
 CREATE TABLE linea (
     idlinea serial PRIMARY KEY,
     nombrelinea varchar(100),
-    idfamilia int,
-    estado varchar(1) DEFAULT 'H'
+    estado varchar(1),
+    idfamilia int
 );

@@ -10,7 +10,14 @@ CREATE TABLE producto (
     idmodelo int,
     idfamilia int,
     idmarca int,
-    subcodigo varchar(20),
-    estado varchar(1) DEFAULT 'H',
-    idmaterial int
+    subcodigo varchar(50),
+    caracteristicas varchar(200),
+    estado varchar(1),
+    enkardex varchar(1),
+    idtipounidadmedida int,
+    idubicacion int,
+    idmaterial int,
+    idtalla int,
+    pventamedio numeric(18, 2),
+    pventaminimo numeric(18, 2)
 );

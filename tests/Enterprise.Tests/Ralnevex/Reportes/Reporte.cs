@@ -1,0 +1,66 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Enterprise.Tests.ReportsLayer;
+using Xunit;
+
+namespace Enterprise.Tests.Ralnevex.Reportes
+{
+    // Steps the report screens' tests share: fixture rows of their own, the filters, Mostrar and Imprimir.
+    internal static class Reporte
+    {
+        internal static string Unico(int largo) => Guid.NewGuid().ToString("N").Substring(0, largo).ToUpper();
+
+        internal static int Nuevo(string sql) => Convert.ToInt32(Visor.Sql(sql).Rows[0][0]);
+
+        // A warehouse of the test's own, so that its sales are the only ones the screen lists.
+        internal static string Almacen()
+        {
+            string codigo = "R" + Unico(7);
+            Visor.Sql($"INSERT INTO almacen (codigoalmacen, nombrealmacen) VALUES ('{codigo}', 'ALMACEN {codigo}') RETURNING 1");
+            return codigo;
+        }
+
+        internal static int Cliente(string nombres) =>
+            Nuevo($"INSERT INTO cliente (nombres, apellidop, ruc, direccion) VALUES ('{nombres}', 'PRUEBA', '20{Unico(9)}', 'JR. LOS PINOS 120') RETURNING idcliente");
+
+        internal static string Producto(string descripcion, int pcompra, int pventa, int idcategoria = 0)
+        {
+            string codigo = "P" + Unico(9);
+            Visor.Sql("INSERT INTO producto (codigoproducto, descripcion, marca, modelo, pventa, ultimopcompra, estado, idcategoria) " +
+                $"VALUES ('{codigo}', '{descripcion}', 'RAYBAN', 'RB{Unico(3)}', {pventa}, {pcompra}, 'H', {idcategoria}) RETURNING 1");
+            return codigo;
+        }
+
+        // A sale (BOLETA) with what was paid on account; its lines are (product, quantity, sale price, purchase price).
+        internal static string Venta(string almacen, int cliente, string fecha, int total, int acuenta, string estadoPago = "P", string estado = "H",
+            params (string producto, int cantidad, int pventa, int pcompra)[] lineas)
+        {
+            string codigo = "V" + Unico(9);
+            Visor.Sql("INSERT INTO venta (codigoventa, codigoalmacen, idcliente, fechaventa, documento, seriedoc, nrodoc, total, acuenta, estadopago, estado, tipopago, idusuario) " +
+                $"VALUES ('{codigo}', '{almacen}', {cliente}, '{fecha}', 'BOLETA', 'B001', '{codigo.Substring(1, 6)}', {total}, {acuenta}, '{estadoPago}', '{estado}', 'CONTADO', 1) RETURNING 1");
+            foreach (var l in lineas)
+                Visor.Sql("INSERT INTO detalleventa (codigoventa, codigoproducto, cantidad, pventa, pventainicial, pcompra) " +
+                    $"VALUES ('{codigo}', '{l.producto}', {l.cantidad}, {l.pventa}, {l.pventa}, {l.pcompra}) RETURNING 1");
+            return codigo;
+        }
+
+        internal static void Cobro(string venta, int monto, string fecha) =>
+            Visor.Sql($"INSERT INTO cobroventa (idventa, monto, mediopago, fecharegistro) SELECT idventa, {monto}, 'EFECTIVO', '{fecha}' FROM venta WHERE codigoventa = '{venta}' RETURNING 1");
+
+        internal static void Filtros(Form form, string desde, string hasta, string almacen = null)
+        {
+            Ui.Control<DateTimePicker>(form, "dtpDesde").Value = DateTime.Parse(desde);
+            Ui.Control<DateTimePicker>(form, "dtpHasta").Value = DateTime.Parse(hasta);
+            if (almacen != null) Ui.Control<ComboBox>(form, "cbAlmacen").SelectedValue = almacen;
+        }
+
+        internal static DataTable Mostrar(Form form)
+        {
+            Ui.Llamar(form, "btnMostrar_Click", null, EventArgs.Empty);
+            return (DataTable)Ui.Control<DataGridView>(form, "dataGrid").DataSource;
+        }
+
+        internal static Vista Imprimir(Form form) => Assert.Single(Visor.Abrir(() => Ui.Llamar(form, "btnImprimir_Click", null, EventArgs.Empty)));
+    }
+}
