@@ -48,6 +48,17 @@ namespace Enterprise.Tests.Ralnevex.Reportes
         internal static void Cobro(string venta, int monto, string fecha) =>
             Visor.Sql($"INSERT INTO cobroventa (idventa, monto, mediopago, fecharegistro) SELECT idventa, {monto}, 'EFECTIVO', '{fecha}' FROM venta WHERE codigoventa = '{venta}' RETURNING 1");
 
+        internal static void Stock(string producto, string almacen, int stock) =>
+            Visor.Sql($"INSERT INTO productoalmacen VALUES ('{producto}', '{almacen}', {stock}) RETURNING 1");
+
+        // A warehouse entry (E) or exit (S) of one product, in a lot when given.
+        internal static void Movimiento(string almacen, string tipo, string fecha, string producto, int cantidad, int precio, int lote = 0)
+        {
+            int id = Nuevo("INSERT INTO movimiento (codigomovimiento, codigoalmacen, tipomovimiento, fechaoperacion, observacion, idlote) " +
+                $"VALUES ('M{Unico(9)}', '{almacen}', '{tipo}', '{fecha}', 'PRUEBA', {(lote == 0 ? "NULL" : lote + "")}) RETURNING idmovimiento");
+            Visor.Sql($"INSERT INTO detallemovimiento (idmovimiento, codigoproducto, cantidad, precio) VALUES ({id}, '{producto}', {cantidad}, {precio}) RETURNING 1");
+        }
+
         internal static void Filtros(Form form, string desde, string hasta, string almacen = null)
         {
             Ui.Control<DateTimePicker>(form, "dtpDesde").Value = DateTime.Parse(desde);
