@@ -3,6 +3,7 @@ CREATE TABLE almacen (
     nombrealmacen varchar(100),
     direccion varchar(200),
     telefono varchar(30),
+    iddistrito int,
     permiteventa varchar(1) DEFAULT 'S',
     estado varchar(1) DEFAULT 'H'
 );

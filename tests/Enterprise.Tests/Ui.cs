@@ -16,6 +16,7 @@ namespace Enterprise.Tests
         private readonly List<Form> abiertos = new List<Form>();
         private readonly Timer reloj = new Timer { Interval = 50 };
         private readonly List<KeyValuePair<Type, Action<Form>>> dialogos = new List<KeyValuePair<Type, Action<Form>>>();
+        private Exception fallo;
 
         public Ui()
         {
@@ -39,7 +40,8 @@ namespace Enterprise.Tests
                 if (i < 0 || !f.Visible) continue;
                 var accion = dialogos[i].Value;
                 dialogos.RemoveAt(i);
-                accion(f);
+                try { accion(f); }
+                catch (Exception ex) { fallo = fallo ?? ex; f.Close(); }
             }
         }
 
@@ -80,6 +82,9 @@ namespace Enterprise.Tests
             reloj.Dispose();
             foreach (Form f in abiertos) f.Dispose();
             MensajesBox.Mostrar = MessageBox.Show;
+            // an assertion that failed inside a dialog fails the test
+            if (fallo != null) throw new Exception("Failed inside a dialog", fallo);
+            if (dialogos.Count > 0) throw new Exception("Dialog never opened: " + dialogos[0].Key.Name);
         }
     }
 }
