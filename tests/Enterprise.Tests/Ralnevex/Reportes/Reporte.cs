@@ -24,13 +24,11 @@ namespace Enterprise.Tests.Ralnevex.Reportes
         internal static int Cliente(string nombres) =>
             Nuevo($"INSERT INTO cliente (nombres, apellidop, ruc, direccion) VALUES ('{nombres}', 'PRUEBA', '20{Unico(9)}', 'JR. LOS PINOS 120') RETURNING idcliente");
 
-        internal static string Producto(string descripcion, int pcompra, int pventa, int idcategoria = 0)
-        {
-            string codigo = "P" + Unico(9);
+        // A product coded as the program numbers them (the next number, eight digits), so that new codes can still be generated.
+        internal static string Producto(string descripcion, int pcompra, int pventa, int idcategoria = 0) =>
             Visor.Sql("INSERT INTO producto (codigoproducto, descripcion, marca, modelo, pventa, ultimopcompra, estado, idcategoria) " +
-                $"VALUES ('{codigo}', '{descripcion}', 'RAYBAN', 'RB{Unico(3)}', {pventa}, {pcompra}, 'H', {idcategoria}) RETURNING 1");
-            return codigo;
-        }
+                "SELECT lpad((coalesce(max(codigoproducto::bigint) FILTER (WHERE codigoproducto ~ '^[0-9]+$'), 0) + 1)::text, 8, '0'), " +
+                $"'{descripcion}', 'RAYBAN', 'RB{Unico(3)}', {pventa}, {pcompra}, 'H', {idcategoria} FROM producto RETURNING codigoproducto").Rows[0][0] + "";
 
         // A sale (BOLETA) with what was paid on account; its lines are (product, quantity, sale price, purchase price).
         internal static string Venta(string almacen, int cliente, string fecha, int total, int acuenta, string estadoPago = "P", string estado = "H",
