@@ -92,7 +92,7 @@ BEGIN
 END $$;
 
 -- Account statement of a customer in one currency: first the balance before the period, then its sales (charges) and
--- payments (on account at the sale and later ones) in date order ('' = sales of every warehouse).
+-- their payments (the sales' income operations not annulled) in date order ('' = sales of every warehouse).
 CREATE OR REPLACE FUNCTION spGetEstadoCuentaCliente(p_idcliente int, p_desde timestamp, p_hasta timestamp, p_idmoneda int,
     p_codalmacen varchar)
 RETURNS TABLE ("Fecha" timestamp, "Ope" varchar, "Detalle" varchar, "Monto" numeric, "Pago" numeric, "Codigo" int, "Saldo" numeric)
@@ -103,10 +103,9 @@ BEGIN
             AND coalesce(v.estado, 'H') <> 'D' AND (coalesce(p_codalmacen, '') = '' OR v.codigoalmacen = p_codalmacen)),
         mov AS (SELECT v.fechaventa AS fecha, 'VENTA'::varchar AS ope, v.comprobante AS detalle, v.total AS monto, 0::numeric AS pago, v.idventa
                 FROM ventas v
-            UNION ALL SELECT v.fechaventa, 'PAGO', 'A CUENTA ' || v.comprobante, 0, x.acuenta, v.idventa
-                FROM ventas v JOIN venta x ON x.idventa = v.idventa WHERE coalesce(x.acuenta, 0) > 0
-            UNION ALL SELECT c.fecharegistro, 'PAGO', concat_ws(' ', 'PAGO', c.mediopago, v.comprobante), 0, c.monto, v.idventa
-                FROM ventas v JOIN cobroventa c ON c.idventa = v.idventa)
+            UNION ALL SELECT o.fechaoperacion, 'PAGO', concat_ws(' ', o.concepto, o.formapago, v.comprobante), 0, o.monto, v.idventa
+                FROM ventas v JOIN operaciones o ON o.codigoventa = v.codigoventa
+                WHERE o.tipo = 'INGRESO' AND coalesce(o.estado, '') <> 'ANULADO')
     SELECT p_desde, 'SALDO'::varchar, 'SALDO ANTERIOR'::varchar, 0::numeric, 0::numeric, 0,
         (SELECT coalesce(sum(m.monto - m.pago), 0) FROM mov m WHERE m.fecha::date < p_desde::date)
     UNION ALL

@@ -46,20 +46,21 @@ BEGIN
         FROM operaciones o WHERE o.codfichagasto = p_codfichagasto AND coalesce(o.estado, '') <> 'ANULADO' ORDER BY o.idoperacion;
 END $$;
 
--- Payments received from customers between two dates (0 / '' = every cash box, bank account, warehouse); the payment's
--- date is its registration, so p_porfecha chooses nothing else; payment methods have no id here, so p_idformapago is not used.
+-- Payments received from customers (the sales' income operations not annulled) between two dates: p_porfecha 'R' by the
+-- registration date, otherwise by the operation's date (0 / '' = every cash box, payment form, account, warehouse).
 CREATE OR REPLACE FUNCTION spFillPagosCliente(p_idcajachica int, p_idformapago int, p_idcajabanco int, p_desde timestamp,
     p_hasta timestamp, p_porfecha varchar, p_codestablecimiento varchar)
 RETURNS TABLE ("Codigo" int, "Fecha" timestamp, "Documento" varchar, "Monto" numeric, "Detalle" varchar, "Registro" timestamp,
     "Usuario" varchar, "Cliente" varchar, "Direccion" varchar, "Ruc" varchar, "IdCliente" int)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT c.idcobro, c.fecharegistro, v.comprobante, c.monto, concat_ws(' ', 'COBRO', c.mediopago)::varchar,
-        c.fecharegistro, concat_ws(' ', e.nombres, e.apellidos)::varchar, v.nombrecliente, v.direccion, v.ruc, v.idcliente
-        FROM cobroventa c JOIN vventa v ON v.idventa = c.idventa
-        LEFT JOIN cajachica k ON k.idcajachica = c.idcajachica LEFT JOIN empleado e ON e.idempleado = k.idempleado
-        WHERE c.fecharegistro::date BETWEEN p_desde::date AND p_hasta::date
-          AND (p_idcajachica = 0 OR c.idcajachica = p_idcajachica) AND (p_idcajabanco = 0 OR k.idcajabanco = p_idcajabanco)
+    RETURN QUERY SELECT o.idoperacion, o.fechaoperacion, v.comprobante, o.monto, concat_ws(' ', o.concepto, o.formapago)::varchar,
+        o.fecharegistro, o.responsable, v.nombrecliente, v.direccion, v.ruc, v.idcliente
+        FROM operaciones o JOIN vventa v ON v.codigoventa = o.codigoventa
+        WHERE o.tipo = 'INGRESO' AND coalesce(o.estado, '') <> 'ANULADO'
+          AND (CASE WHEN p_porfecha = 'R' THEN o.fecharegistro ELSE o.fechaoperacion END)::date BETWEEN p_desde::date AND p_hasta::date
+          AND (p_idcajachica = 0 OR o.idcajachica = p_idcajachica) AND (p_idformapago = 0 OR o.idformapago = p_idformapago)
+          AND (p_idcajabanco = 0 OR o.idcajabanco = p_idcajabanco)
           AND (coalesce(p_codestablecimiento, '') = '' OR v.codigoalmacen = p_codestablecimiento)
-        ORDER BY c.fecharegistro, c.idcobro;
+        ORDER BY o.fechaoperacion, o.idoperacion;
 END $$;

@@ -110,23 +110,25 @@ BEGIN
             CASE WHEN p_tipo IN (1, 2) THEN '' ELSE p.nombrelinea END, p.codigoproducto;
 END $$;
 
--- Stock of the products per lot: what the lot's entries brought less what its exits took (p_tipo = the lot, 0 = every lot).
+-- Stock of the products per lot: what the lot's receipt lines brought less what the issues took from them
+-- (p_tipo = the lot, 0 = every lot).
 CREATE OR REPLACE FUNCTION spRepProductosStockPorLote(p_estado varchar, p_tipo int)
 RETURNS TABLE ("Lote" varchar, "Codigo" varchar, "Descripcion" varchar, "Marca" varchar, "Modelo" varchar, "Familia" varchar,
     "Linea" varchar, "Categoria" varchar, "Presentacion" varchar, "PVenta" numeric, "Stock" numeric)
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT l.nombrelote, p.codigoproducto, p.descripcion, p.marca, p.modelo, p.nombrefamilia, p.nombrelinea,
-        p.nombrecategoria, p.presentacion, p.pventa, sum(CASE WHEN m.tipomovimiento = 'E' THEN d.cantidad ELSE -d.cantidad END)
-        FROM detallemovimiento d JOIN movimiento m ON m.idmovimiento = d.idmovimiento JOIN lote l ON l.idlote = m.idlote
-        JOIN vproducto p ON p.codigoproducto = d.codigoproducto
-        WHERE (p_tipo = 0 OR m.idlote = p_tipo) AND (coalesce(p_estado, '') = '' OR p.estado = p_estado)
+        p.nombrecategoria, p.presentacion, p.pventa, sum(e.cantidad - coalesce(s.cantidad, 0))
+        FROM entrada e JOIN lote l ON l.idlote = e.idlote JOIN vproducto p ON p.codigoproducto = e.codigoproducto
+        LEFT JOIN (SELECT identrada, sum(cantidad) AS cantidad FROM salida GROUP BY identrada) s ON s.identrada = e.identrada
+        WHERE (p_tipo = 0 OR e.idlote = p_tipo) AND (coalesce(p_estado, '') = '' OR p.estado = p_estado)
         GROUP BY l.idlote, l.nombrelote, p.codigoproducto, p.descripcion, p.marca, p.modelo, p.nombrefamilia, p.nombrelinea,
             p.nombrecategoria, p.presentacion, p.pventa
         ORDER BY l.idlote, p.codigoproducto;
 END $$;
 
--- Movements of the products (p_fecha 0 = every date, otherwise those of the period; 0 / '' = no filter).
+-- Receipt and issue lines of the products (p_fecha 0 = every date, otherwise those of the period; 0 / '' = no filter),
+-- at the cost of the line (an issue at the cost of the receipt it took its units from).
 CREATE OR REPLACE FUNCTION spRepProdPorMovimientos(p_codigoproducto varchar, p_idcategoria int, p_idmodelo int, p_desde timestamp,
     p_hasta timestamp, p_fecha int, p_subcodigo varchar, p_idlinea int, p_idfamilia int)
 RETURNS TABLE ("CodigoMovimiento" varchar, "Fecha" timestamp, "Detalle" varchar, "CodigoProducto" varchar, "Descripcion" varchar,
@@ -135,16 +137,19 @@ RETURNS TABLE ("CodigoMovimiento" varchar, "Fecha" timestamp, "Detalle" varchar,
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT m.codigomovimiento, m.fechaoperacion,
-        concat_ws(' ', CASE WHEN m.tipomovimiento = 'E' THEN 'ENTRADA' ELSE 'SALIDA' END, m.observacion)::varchar,
-        p.codigoproducto, p.descripcion, p.marca, p.modelo, d.cantidad, d.precio, (d.cantidad * d.precio)::numeric(18, 2),
+        concat_ws(' ', CASE WHEN l.entra THEN 'ENTRADA' ELSE 'SALIDA' END, m.observacion)::varchar,
+        p.codigoproducto, p.descripcion, p.marca, p.modelo, l.cantidad, l.precio::numeric(18, 2), (l.cantidad * l.precio)::numeric(18, 2),
         p.nombrefamilia, p.nombrelinea, p.nombrecategoria
-        FROM detallemovimiento d JOIN movimiento m ON m.idmovimiento = d.idmovimiento JOIN vproducto p ON p.codigoproducto = d.codigoproducto
+        FROM (SELECT e.codigomovimiento, e.codigoproducto, e.cantidad, e.pcompra AS precio, true AS entra, e.identrada AS id FROM entrada e
+              UNION ALL
+              SELECT s.codigomovimiento, s.codigoproducto, s.cantidad, coalesce(s.pcompra, 0), false, s.idsalida FROM salida s) l
+        JOIN movimiento m ON m.codigomovimiento = l.codigomovimiento JOIN vproducto p ON p.codigoproducto = l.codigoproducto
         WHERE (p_fecha = 0 OR m.fechaoperacion::date BETWEEN p_desde::date AND p_hasta::date)
           AND (coalesce(p_codigoproducto, '') = '' OR p.codigoproducto = p_codigoproducto)
           AND (coalesce(p_subcodigo, '') = '' OR p.subcodigo = p_subcodigo)
           AND (p_idmodelo = 0 OR p.idmodelo = p_idmodelo) AND (p_idcategoria = 0 OR p.idcategoria = p_idcategoria)
           AND (p_idlinea = 0 OR p.idlinea = p_idlinea) AND (p_idfamilia = 0 OR p.idfamilia = p_idfamilia)
-        ORDER BY m.fechaoperacion, m.idmovimiento, d.iddetalle;
+        ORDER BY m.fechaoperacion, m.idmovimiento, l.entra DESC, l.id;
 END $$;
 
 -- Products sold in the period with their sale, customer and document ('' = every warehouse).
@@ -158,12 +163,12 @@ BEGIN
     RETURN QUERY SELECT v.fechaventa, v.comprobante, (SELECT concat_ws('-', f.serie, f.nro) FROM facturaventa f
         WHERE f.codventa = v.codigoventa AND coalesce(f.estado, 'H') <> 'D' ORDER BY f.idfactura LIMIT 1)::varchar,
         v.nombrecliente, p.subcodigo, d.codigoproducto, coalesce(d.descripdetalle, p.descripcion), p.modelo, p.nombrelinea,
-        p.nombrefamilia, d.pventainicial, d.cantidad, d.pventa, v.nombrealmacen, v.tipoventa, v.direccion, v.email,
+        p.nombrefamilia, d.pventainicial::numeric(18, 2), d.cantidad, d.pventa::numeric(18, 2), v.nombrealmacen, v.tipoventa, v.direccion, v.email,
         NULL::varchar, NULL::varchar, NULL::varchar, v.observacion
         FROM detalleventa d JOIN vventa v ON v.codigoventa = d.codigoventa LEFT JOIN vproducto p ON p.codigoproducto = d.codigoproducto
         WHERE v.fechaventa::date BETWEEN p_desde::date AND p_hasta::date AND coalesce(v.estado, 'H') <> 'D'
           AND (coalesce(p_codalmacen, '') = '' OR v.codigoalmacen = p_codalmacen)
-        ORDER BY v.fechaventa, d.iddetalle;
+        ORDER BY v.fechaventa, d.iddetalleventa;
 END $$;
 
 -- A product with every id of its catalog (the brand and model names are kept beside the ids for the reports).

@@ -1,17 +1,17 @@
 -- Procedures called by BusinessLayer.BlProductoAlmacen
--- Stock of the warehouse's products against what its entries and exits add up to ('' = every product).
+-- Stock of the warehouse's products against what its receipt and issue lines add up to ('' = every product).
 CREATE OR REPLACE FUNCTION spComparaStockMovimientos(p_codigoproducto varchar, p_codigoalmacen varchar)
 RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "NombreMarca" varchar, "NombreModelo" varchar,
     "Entradas" numeric, "Salidas" numeric, "Stock" numeric)
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT p.codigoproducto, p.descripcion, p.marca, p.modelo,
-        coalesce(sum(d.cantidad) FILTER (WHERE m.tipomovimiento = 'E'), 0), coalesce(sum(d.cantidad) FILTER (WHERE m.tipomovimiento = 'S'), 0),
+        (SELECT coalesce(sum(e.cantidad), 0) FROM entrada e JOIN movimiento m ON m.codigomovimiento = e.codigomovimiento
+            WHERE m.codigoalmacen = a.codigoalmacen AND e.codigoproducto = a.codigoproducto),
+        (SELECT coalesce(sum(s.cantidad), 0) FROM salida s JOIN movimiento m ON m.codigomovimiento = s.codigomovimiento
+            WHERE m.codigoalmacen = a.codigoalmacen AND s.codigoproducto = a.codigoproducto),
         a.stock
         FROM productoalmacen a JOIN producto p ON p.codigoproducto = a.codigoproducto
-        LEFT JOIN movimiento m ON m.codigoalmacen = a.codigoalmacen
-        LEFT JOIN detallemovimiento d ON d.idmovimiento = m.idmovimiento AND d.codigoproducto = a.codigoproducto
         WHERE a.codigoalmacen = p_codigoalmacen AND (coalesce(p_codigoproducto, '') = '' OR a.codigoproducto = p_codigoproducto)
-        GROUP BY p.codigoproducto, p.descripcion, p.marca, p.modelo, a.stock
         ORDER BY p.codigoproducto;
 END $$;

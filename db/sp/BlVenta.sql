@@ -49,7 +49,7 @@ RETURNS TABLE ("Fecha" timestamp, "Documento" varchar, "Cliente" varchar, "Condi
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT v.fechaventa, v.comprobante, v.nombrecliente, v.tipopago, coalesce(d.descripdetalle, p.descripcion),
-        d.cantidad, d.pventainicial, d.pventa, (d.cantidad * d.pventa)::numeric(18, 2),
+        d.cantidad, d.pventainicial::numeric(18, 2), d.pventa::numeric(18, 2), (d.cantidad * d.pventa)::numeric(18, 2),
         (CASE WHEN v.estadopago = 'C' THEN 'CANCELADO' ELSE 'PENDIENTE' END)::varchar, v.fecharegistro, v.observacion
         FROM detalleventa d JOIN vventa v ON v.codigoventa = d.codigoventa LEFT JOIN producto p ON p.codigoproducto = d.codigoproducto
         WHERE v.fechaventa::date BETWEEN p_desde::date AND p_hasta::date
@@ -57,7 +57,7 @@ BEGIN
           AND (coalesce(p_tipoventa, '') = '' OR v.tipoventa = p_tipoventa)
           AND (coalesce(p_codigoalmacen, '') = '' OR v.codigoalmacen = p_codigoalmacen)
           AND (coalesce(p_contable, '') <> 'S' OR v.documento IN ('FACTURA', 'BOLETA'))
-        ORDER BY v.fechaventa, d.iddetalle;
+        ORDER BY v.fechaventa, d.iddetalleventa;
 END $$;
 
 -- Profit per sale (total less the purchase price of what was sold) of the period's live sales; 0 = every user.
@@ -88,7 +88,7 @@ RETURNS TABLE ("CodigoVenta" varchar, "Documento" varchar, "Cliente" varchar, "C
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT v.codigoventa, v.comprobante, v.nombrecliente, d.codigoproducto, coalesce(d.descripdetalle, p.descripcion),
-        d.cantidad, d.pcompra, d.pventa, (d.cantidad * d.pcompra)::numeric(18, 2), (d.cantidad * d.pventa)::numeric(18, 2),
+        d.cantidad, d.pcompra::numeric(18, 2), d.pventa::numeric(18, 2), (d.cantidad * d.pcompra)::numeric(18, 2), (d.cantidad * d.pventa)::numeric(18, 2),
         (d.cantidad * (d.pventa - d.pcompra))::numeric(18, 2),
         v.fechaventa, v.nombreusuario
         FROM detalleventa d JOIN vventa v ON v.codigoventa = d.codigoventa LEFT JOIN vproducto p ON p.codigoproducto = d.codigoproducto
@@ -97,5 +97,5 @@ BEGIN
           AND (coalesce(p_codigoalmacen, '') = '' OR v.codigoalmacen = p_codigoalmacen) AND (p_idusuario = 0 OR v.idusuario = p_idusuario)
           AND (p_idfamilia = 0 OR p.idfamilia = p_idfamilia) AND (p_idlinea = 0 OR p.idlinea = p_idlinea)
           AND (p_idcategoria = 0 OR p.idcategoria = p_idcategoria) AND (p_idmarca = 0 OR p.idmarca = p_idmarca)
-        ORDER BY v.fechaventa, d.iddetalle;
+        ORDER BY v.fechaventa, d.iddetalleventa;
 END $$;

@@ -1,11 +1,24 @@
 CREATE TABLE facturaventa (
     idfactura serial PRIMARY KEY,
     coddocumento varchar(10),
-    codventa varchar(20),
     serie varchar(10),
     nro varchar(20),
+    estado varchar(1),
+    estadofactura varchar(20),
     fechaemision timestamp,
+    fecharegistro timestamp,
+    idusuario int,
+    codestablecimiento varchar(10),
     idcliente int,
+    idclientefacturar int,
+    codventa varchar(20),
     total numeric(18, 2),
-    estado varchar(1) DEFAULT 'H'
+    isanticipo varchar(1) DEFAULT 'N',
+    idrelacion varchar(20),
+    tipoparanota varchar(20),
+    link_pdf varchar(300),
+    external_id varchar(60),
+    estadoweb varchar(50),
+    hash varchar(100),
+    notacreditodebito varchar(1) DEFAULT 'N'
 );

@@ -4,7 +4,7 @@ CREATE TABLE lote (
     descripcion varchar(200),
     fecha timestamp,
     responsable varchar(100),
-    estadolote varchar(1) DEFAULT 'A',
-    mostrarenventa varchar(1) DEFAULT 'S',
+    estadolote varchar(1),
+    mostrarenventa varchar(1),
     fecharegistro timestamp DEFAULT now()
 );

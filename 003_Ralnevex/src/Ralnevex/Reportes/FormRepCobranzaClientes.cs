@@ -21,7 +21,7 @@ namespace Ralnevex.Reportes
                 return new BlCliente { IdCliente = 0, IdVendedor = 0 }.RepCuentaPorCobrarDet("S", dtpDesde.Value, dtpHasta.Value, CodigoAlmacen);
             BlOperaciones operacion = new BlOperaciones { IdCajaChica = 0, IdFormaPago = 0, IdCajaBanco = 0, FechaRegistro = dtpDesde.Value,
                 FechaOperacion = dtpHasta.Value, CodEstablecimiento = CodigoAlmacen };
-            return operacion.FillPagosCliente("R");
+            return operacion.FillPagosCliente("");
         }
 
         protected override void Imprimir(DataTable tabla)

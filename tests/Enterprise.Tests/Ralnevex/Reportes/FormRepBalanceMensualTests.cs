@@ -1,3 +1,5 @@
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Ralnevex.Reportes;
 using Xunit;
@@ -37,11 +39,12 @@ namespace Enterprise.Tests.Ralnevex.Reportes
                 Assert.Equal(new[] { "150.00" }, Columna(vista.Datos["RlCierreVentas"], "Total"));
                 Assert.Equal(new[] { "90.00" }, Columna(vista.Datos["RlCierreVentas"], "Pagado"));
                 Assert.Equal(new[] { "30.00" }, Columna(vista.Datos["VentasPasadas"], "Pagado"));
-                Assert.Equal(new[] { "30.00", "20.00" }, Columna(vista.Datos["IngresosPorVentas"], "Pagado"));
-                Assert.Equal(new[] { "200.00" }, Columna(vista.Datos["RlIngresos"], "Monto"));
+                Assert.Equal(new[] { "90.00", "30.00", "20.00" }, Columna(vista.Datos["IngresosPorVentas"], "Pagado"));
+                Assert.Equal(new[] { "90.00", "30.00", "20.00", "200.00" }, Columna(vista.Datos["RlIngresos"], "Monto"));
                 Assert.Equal(new[] { "70.00" }, Columna(vista.Datos["RlEgresos"], "Monto"));
-                Assert.Equal(new[] { "APORTE", "SERVICIOS" }, Columna(vista.Datos["RlTipoOpe"], "TipoOperacion"));
-                Assert.Equal(new[] { "130.00" }, Columna(vista.Datos["RlTipoPago"], "Total"));
+                Assert.Equal(new[] { "APORTE 200.00", "SERVICIOS -70.00", "VENTA 140.00" },
+                    vista.Datos["RlTipoOpe"].Rows.Cast<DataRow>().Select(r => r["TipoOperacion"] + " " + r["Total"]));
+                Assert.Equal(new[] { "270.00" }, Columna(vista.Datos["RlTipoPago"], "Total"));
             }
         }
     }

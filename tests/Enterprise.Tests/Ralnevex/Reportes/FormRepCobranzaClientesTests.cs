@@ -23,11 +23,11 @@ namespace Enterprise.Tests.Ralnevex.Reportes
                 var form = ui.Abrir(new FormRepCobranzaClientes());
                 Filtros(form, "2024-09-01", "2024-09-30", almacen);
 
-                Assert.Equal(2, Mostrar(form).Rows.Count);
+                Assert.Equal(4, Mostrar(form).Rows.Count);
                 var pagos = Imprimir(form);
                 Assert.Equal("RepPagosClientes", pagos.Reporte);
-                Assert.Equal(new[] { "30.00", "40.00" }, Columna(pagos.Datos["Origen"], "Monto"));
-                Assert.Equal(new[] { "CARMEN PRUEBA", "CARMEN PRUEBA" }, Columna(pagos.Datos["Origen"], "Cliente"));
+                Assert.Equal(new[] { "20.00", "10.00", "30.00", "40.00" }, Columna(pagos.Datos["Origen"], "Monto"));
+                Assert.All(Columna(pagos.Datos["Origen"], "Cliente"), c => Assert.Equal("CARMEN PRUEBA", c));
 
                 Ui.Control<RadioButton>(form, "rbPorCobrar").Checked = true;
                 Assert.Single(Mostrar(form).Rows);

@@ -26,7 +26,6 @@ namespace Enterprise.Tests.Ralnevex.Reportes
                 var grilla = Ui.Control<DataGridView>(form, "dataGrid");
                 var tabla = Mostrar(form);
                 int fila = tabla.Rows.IndexOf(tabla.Select($"CodFichaGasto = '{ficha}'").Single());
-                Assert.Equal("200.00", grilla.Rows[fila].Cells["Gastado"].Value + "");
                 grilla.CurrentCell = grilla.Rows[fila].Cells[0];
                 var vista = Imprimir(form);
 

@@ -14,7 +14,7 @@ namespace Enterprise.Tests.Ralnevex.Reportes
             using (var ui = new Ui())
             {
                 string nombre = "LOTE " + Unico(6), producto = Producto("LENTE DE CONTACTO", 30, 80), otro = Producto("SOLUCION", 8, 20);
-                int lote = Nuevo($"INSERT INTO lote (nombrelote, fecha) VALUES ('{nombre}', '2024-10-01') RETURNING idlote");
+                int lote = Nuevo($"INSERT INTO lote (nombrelote, fecha, estadolote) VALUES ('{nombre}', '2024-10-01', 'A') RETURNING idlote");
                 Movimiento("001", "E", "2024-10-02", producto, 10, 30, lote);
                 Movimiento("001", "S", "2024-10-05", producto, 4, 30, lote);
                 Movimiento("001", "E", "2024-10-06", otro, 6, 8);

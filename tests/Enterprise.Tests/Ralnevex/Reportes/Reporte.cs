@@ -30,31 +30,45 @@ namespace Enterprise.Tests.Ralnevex.Reportes
                 "SELECT lpad((coalesce(max(codigoproducto::bigint) FILTER (WHERE codigoproducto ~ '^[0-9]+$'), 0) + 1)::text, 8, '0'), " +
                 $"'{descripcion}', 'RAYBAN', 'RB{Unico(3)}', {pventa}, {pcompra}, 'H', {idcategoria} FROM producto RETURNING codigoproducto").Rows[0][0] + "";
 
-        // A sale (BOLETA) with what was paid on account; its lines are (product, quantity, sale price, purchase price).
+        // A sale (BOLETA) with what was paid on account, registered as its payment; its lines are (product, quantity, sale
+        // price, purchase price).
         internal static string Venta(string almacen, int cliente, string fecha, int total, int acuenta, string estadoPago = "P", string estado = "H",
             params (string producto, int cantidad, int pventa, int pcompra)[] lineas)
         {
             string codigo = "V" + Unico(9);
-            Visor.Sql("INSERT INTO venta (codigoventa, codigoalmacen, idcliente, fechaventa, documento, seriedoc, nrodoc, total, acuenta, estadopago, estado, tipopago, idusuario) " +
-                $"VALUES ('{codigo}', '{almacen}', {cliente}, '{fecha}', 'BOLETA', 'B001', '{codigo.Substring(1, 6)}', {total}, {acuenta}, '{estadoPago}', '{estado}', 'CONTADO', 1) RETURNING 1");
+            Visor.Sql("INSERT INTO venta (codigoventa, codigoalmacen, idcliente, fechaventa, fecharegistro, documento, seriedoc, nrodoc, total, acuenta, " +
+                $"estadopago, estado, tipopago, idusuario, idmoneda) VALUES ('{codigo}', '{almacen}', {cliente}, '{fecha}', '{fecha}', 'BOLETA', 'B001', " +
+                $"'{codigo.Substring(1, 6)}', {total}, {acuenta}, '{estadoPago}', '{estado}', 'CONTADO', 1, 1) RETURNING 1");
             foreach (var l in lineas)
                 Visor.Sql("INSERT INTO detalleventa (codigoventa, codigoproducto, cantidad, pventa, pventainicial, pcompra) " +
                     $"VALUES ('{codigo}', '{l.producto}', {l.cantidad}, {l.pventa}, {l.pventa}, {l.pcompra}) RETURNING 1");
+            if (acuenta > 0) Cobro(codigo, acuenta, fecha);
             return codigo;
         }
 
+        // A payment of a sale as the cash box registers it: an income operation of the sale, also kept among the sales' payments.
         internal static void Cobro(string venta, int monto, string fecha) =>
-            Visor.Sql($"INSERT INTO cobroventa (idventa, monto, mediopago, fecharegistro) SELECT idventa, {monto}, 'EFECTIVO', '{fecha}' FROM venta WHERE codigoventa = '{venta}' RETURNING 1");
+            Visor.Sql("INSERT INTO operaciones (tipo, tipooperacion, concepto, monto, formapago, fechaoperacion, fecharegistro, codigoventa, estado, responsable) " +
+                $"VALUES ('INGRESO', 'VENTA', 'COBRO VENTA', {monto}, 'EFECTIVO', '{fecha}', '{fecha}', '{venta}', 'H', 'ADMIN');" +
+                $" INSERT INTO cobroventa (idventa, monto, mediopago, fecharegistro) SELECT idventa, {monto}, 'EFECTIVO', '{fecha}' FROM venta WHERE codigoventa = '{venta}' RETURNING 1");
 
         internal static void Stock(string producto, string almacen, int stock) =>
             Visor.Sql($"INSERT INTO productoalmacen VALUES ('{producto}', '{almacen}', {stock}) RETURNING 1");
 
-        // A warehouse entry (E) or exit (S) of one product, in a lot when given.
+        // A warehouse receipt (E) or issue (S) of one product, in a lot when given; an issue takes its units from the product's
+        // last receipt line.
         internal static void Movimiento(string almacen, string tipo, string fecha, string producto, int cantidad, int precio, int lote = 0)
         {
-            int id = Nuevo("INSERT INTO movimiento (codigomovimiento, codigoalmacen, tipomovimiento, fechaoperacion, observacion, idlote) " +
-                $"VALUES ('M{Unico(9)}', '{almacen}', '{tipo}', '{fecha}', 'PRUEBA', {(lote == 0 ? "NULL" : lote + "")}) RETURNING idmovimiento");
-            Visor.Sql($"INSERT INTO detallemovimiento (idmovimiento, codigoproducto, cantidad, precio) VALUES ({id}, '{producto}', {cantidad}, {precio}) RETURNING 1");
+            string codigo = "M" + Unico(9), idlote = lote == 0 ? "NULL" : lote + "";
+            Visor.Sql("INSERT INTO movimiento (codigomovimiento, codigoalmacen, tipomovimiento, fechaoperacion, observacion, idlote) " +
+                $"VALUES ('{codigo}', '{almacen}', '{tipo}', '{fecha}', 'PRUEBA', {idlote}) RETURNING 1");
+            if (tipo == "E")
+                Visor.Sql("INSERT INTO entrada (codigomovimiento, cantidad, pcompra, stock, codigoproducto, fechaentrada, codigoalmacen, idlote) " +
+                    $"VALUES ('{codigo}', {cantidad}, {precio}, {cantidad}, '{producto}', '{fecha}', '{almacen}', {idlote}) RETURNING 1");
+            else
+                Visor.Sql("INSERT INTO salida (codigomovimiento, cantidad, pcompra, codigoproducto, fechasalida, idlote, codigoalmacen, identrada) " +
+                    $"SELECT '{codigo}', {cantidad}, {precio}, '{producto}', '{fecha}', {idlote}, '{almacen}', max(identrada) FROM entrada " +
+                    $"WHERE codigoproducto = '{producto}' RETURNING 1");
         }
 
         internal static void Filtros(Form form, string desde, string hasta, string almacen = null)
