@@ -95,3 +95,11 @@ BEGIN
           AND coalesce(o.estado, '') <> 'ANULADO'
         GROUP BY 1 ORDER BY 1;
 END $$;
+
+-- The alternative company name an establishment prints on its cash closings ('' when it has none).
+CREATE OR REPLACE FUNCTION spdatoEmpresaAlterno(p_codigoalmacen varchar)
+RETURNS TABLE ("NombreEmpresaAlterno" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT coalesce(a.nombreempresaalterno, '')::varchar FROM almacen a WHERE a.codigoalmacen = p_codigoalmacen;
+END $$;

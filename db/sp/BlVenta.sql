@@ -99,3 +99,21 @@ BEGIN
           AND (p_idcategoria = 0 OR p.idcategoria = p_idcategoria) AND (p_idmarca = 0 OR p.idmarca = p_idmarca)
         ORDER BY v.fechaventa, d.iddetalleventa;
 END $$;
+
+-- The sale's payment terms (1 cash, 2 instalments) and total.
+CREATE OR REPLACE FUNCTION spGetDatosVenta(p_codigoventa varchar)
+RETURNS TABLE ("CodigoVenta" varchar, "FechaOperacion" timestamp, "Total" numeric, condicion_pago int, cuotas int, dias_cuotas int)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT v.codigoventa, v.fechaventa, v.total, v.condicionpago, v.cuotas, v.diascuotas FROM venta v
+        WHERE v.codigoventa = p_codigoventa;
+END $$;
+
+-- What was collected for the sale, by payment method.
+CREATE OR REPLACE FUNCTION spGetPagosPorVenta(p_codigoventa varchar)
+RETURNS TABLE ("FORMA" varchar, "MONTO" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT c.mediopago, c.monto FROM cobroventa c JOIN venta v ON v.idventa = c.idventa
+        WHERE v.codigoventa = p_codigoventa ORDER BY c.fecharegistro;
+END $$;

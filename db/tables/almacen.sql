@@ -5,5 +5,6 @@ CREATE TABLE almacen (
     telefono varchar(30),
     iddistrito int,
     permiteventa varchar(1) DEFAULT 'S',
-    estado varchar(1) DEFAULT 'H'
+    estado varchar(1) DEFAULT 'H',
+    nombreempresaalterno varchar(150)
 );

@@ -1,9 +1,10 @@
+-- Lines of a sale: price and amount include IGV; a bonus line (bonificacion) is given free.
 CREATE TABLE detalleventa (
     iddetalleventa serial PRIMARY KEY,
     codigoventa varchar(20),
     codigoproducto varchar(20),
     cantidad numeric(18, 2),
-    pventa numeric(18, 4),
+    pventa numeric(18, 2),
     pcompra numeric(18, 4),
     descripdetalle varchar(300),
     descuentoaplicado numeric(18, 2),
@@ -20,5 +21,8 @@ CREATE TABLE detalleventa (
     idpromocion int,
     comision numeric(18, 2),
     bonificacion boolean DEFAULT false,
-    descuento_porcentaje boolean DEFAULT false
+    descuento_porcentaje boolean DEFAULT false,
+    descripcion varchar(200),
+    importe numeric(18, 2),
+    descuento numeric(18, 2) DEFAULT 0
 );

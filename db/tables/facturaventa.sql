@@ -1,3 +1,4 @@
+-- Electronic documents (invoice 01 / receipt 03) issued for a sale, and what the e-invoicing service answered.
 CREATE TABLE facturaventa (
     idfactura serial PRIMARY KEY,
     coddocumento varchar(10),
@@ -20,5 +21,8 @@ CREATE TABLE facturaventa (
     external_id varchar(60),
     estadoweb varchar(50),
     hash varchar(100),
-    notacreditodebito varchar(1) DEFAULT 'N'
+    notacreditodebito varchar(1) DEFAULT 'N',
+    nombredocumento varchar(50),
+    idclientefacturado int,
+    url varchar(500)
 );

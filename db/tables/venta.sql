@@ -38,7 +38,7 @@ CREATE TABLE venta (
     descripciondoc varchar(200),
     fechaentrega timestamp,
     codestadoentrega varchar(2),
-    igv numeric(18, 4),
+    igv numeric(18, 4) DEFAULT 0.18,
     codproyecto varchar(20),
     observadscto varchar(200),
     tipodscto varchar(1),
@@ -54,5 +54,7 @@ CREATE TABLE venta (
     idtipoanulacion int,
     usuarioanula varchar(100),
     fechaanula timestamp,
-    motivoanula varchar(200)
+    motivoanula varchar(200),
+    condicionpago int DEFAULT 1,
+    diascuotas int
 );
