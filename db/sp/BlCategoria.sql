@@ -12,3 +12,10 @@ LANGUAGE plpgsql AS $$
 BEGIN
     INSERT INTO categoria (nombrecategoria, estado, idlinea) VALUES (p_nombrecategoria, p_estado, p_idlinea) RETURNING idcategoria INTO p_idcategoria;
 END $$;
+
+CREATE OR REPLACE FUNCTION spGetCategoriasPorLinea(p_idlinea int)
+RETURNS TABLE ("IdCategoria" int, "NombreCategoria" varchar, "Estado" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT c.idcategoria, c.nombrecategoria, c.estado FROM categoria c WHERE c.idlinea = p_idlinea ORDER BY c.nombrecategoria;
+END $$;

@@ -3,8 +3,8 @@ CREATE TABLE almacen (
     nombrealmacen varchar(100),
     direccion varchar(200),
     telefono varchar(30),
-    iddistrito int,
     permiteventa varchar(1) DEFAULT 'S',
-    estado varchar(1) DEFAULT 'H',
-    nombreempresaalterno varchar(150)
+    iddistrito int,
+    nombreempresaalterno varchar(150),
+    estado varchar(1) DEFAULT 'H'
 );

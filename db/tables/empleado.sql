@@ -5,8 +5,13 @@ CREATE TABLE empleado (
     dni varchar(15),
     direccion varchar(200),
     telefono varchar(30),
-    estado varchar(1),
+    estado varchar(1) DEFAULT 'H',
     idcargo int,
-    isvendedor varchar(1),
-    codigoalmacen varchar(10)
+    isvendedor varchar(1) DEFAULT 'N',
+    codigoalmacen varchar(10),
+    correo varchar(100),
+    fechanacimiento date,
+    fechainicio date,
+    ruc varchar(11),
+    nroextranjero varchar(20)
 );
