@@ -27,7 +27,7 @@ namespace Enterprise.Tests.Ralnevex.Reportes
         // A product coded as the program numbers them (the next number, eight digits), so that new codes can still be generated.
         internal static string Producto(string descripcion, int pcompra, int pventa, int idcategoria = 0) =>
             Visor.Sql("INSERT INTO producto (codigoproducto, descripcion, marca, modelo, pventa, ultimopcompra, estado, idcategoria) " +
-                "SELECT lpad((coalesce(max(codigoproducto::bigint) FILTER (WHERE codigoproducto ~ '^[0-9]+$'), 0) + 1)::text, 8, '0'), " +
+                "SELECT lpad((coalesce(max(codigoproducto::bigint) FILTER (WHERE codigoproducto ~ '^[0-9]{1,8}$'), 0) + 1)::text, 8, '0'), " +
                 $"'{descripcion}', 'RAYBAN', 'RB{Unico(3)}', {pventa}, {pcompra}, 'H', {idcategoria} FROM producto RETURNING codigoproducto").Rows[0][0] + "";
 
         // A sale (BOLETA) with what was paid on account, registered as its payment; its lines are (product, quantity, sale
