@@ -88,6 +88,21 @@ BEGIN
     RETURN QUERY SELECT coalesce(a.nombreempresaalterno, '')::varchar FROM almacen a WHERE a.codigoalmacen = p_codigoalmacen;
 END $$;
 
+CREATE OR REPLACE FUNCTION spFillCajaChica(p_desde timestamp, p_hasta timestamp, p_tipo int, p_idusuario int,
+    p_codestablecimiento varchar)
+RETURNS TABLE ("IdCajaChica" int, "Caja" varchar, "Cajero" varchar, "FechaApertura" timestamp, "FechaCierre" timestamp,
+    "MontoApertura" numeric, "MontoEfectivo" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT c.idcajachica, c.nombrecaja, trim(concat_ws(' ', e.nombres, e.apellidos))::varchar, c.fechaapertura,
+        c.fechacierre, c.montoapertura, c.montoefectivo
+        FROM cajachica c LEFT JOIN empleado e ON e.idempleado = c.idempleado
+        WHERE c.estadocierre = 'C' AND coalesce(c.codestablecimiento, p_codestablecimiento) = p_codestablecimiento
+          AND (p_tipo = 0 OR c.idusuario = p_idusuario) AND c.fechaapertura::date BETWEEN p_desde::date AND p_hasta::date
+        ORDER BY c.fechaapertura DESC, c.idcajachica DESC;
+END $$;
+
+-- Monthly summary (month and year as text): sales registered per day, not annulled.
 CREATE OR REPLACE FUNCTION spGetResumenVentasPorMesPeriodo(p_mes varchar, p_periodo varchar)
 RETURNS TABLE ("Fecha" date, "Ventas" bigint, "Total" numeric, "Pagado" numeric)
 LANGUAGE plpgsql AS $$
@@ -98,6 +113,7 @@ BEGIN
         GROUP BY 1 ORDER BY 1;
 END $$;
 
+-- Payments received in the month per day, of sales of earlier months.
 CREATE OR REPLACE FUNCTION spGetResuCobrosVentPasadasPorMesPerio(p_mes varchar, p_periodo varchar)
 RETURNS TABLE ("Fecha" date, "Monto" numeric)
 LANGUAGE plpgsql AS $$
@@ -109,6 +125,7 @@ BEGIN
         GROUP BY 1 ORDER BY 1;
 END $$;
 
+-- Payments of sales received in the month per day.
 CREATE OR REPLACE FUNCTION spGetResuCobrosVentasPorPeriodoMes(p_mes varchar, p_periodo varchar)
 RETURNS TABLE ("Fecha" date, "Monto" numeric)
 LANGUAGE plpgsql AS $$
@@ -118,6 +135,7 @@ BEGIN
         GROUP BY 1 ORDER BY 1;
 END $$;
 
+-- Income and expense operations of the month per day.
 CREATE OR REPLACE FUNCTION spGetResuOperaPorPeriodo(p_mes varchar, p_periodo varchar)
 RETURNS TABLE ("Fecha" date, "Tipo" varchar, "Monto" numeric)
 LANGUAGE plpgsql AS $$
@@ -128,6 +146,7 @@ BEGIN
         GROUP BY 1, 2 ORDER BY 1, 2 DESC;
 END $$;
 
+-- The month's operations added up per operation type: income adds, expense subtracts.
 CREATE OR REPLACE FUNCTION spGetResuPorTipoOperaPerMes(p_mes varchar, p_periodo varchar)
 RETURNS TABLE ("TipoOperacion" varchar, "Monto" numeric)
 LANGUAGE plpgsql AS $$
@@ -138,6 +157,7 @@ BEGIN
         GROUP BY 1 ORDER BY 1;
 END $$;
 
+-- The month's operations added up per payment method: income adds, expense subtracts.
 CREATE OR REPLACE FUNCTION spGetResuPorFormaPagoPerMes(p_mes varchar, p_periodo varchar)
 RETURNS TABLE ("FormaPago" varchar, "Monto" numeric)
 LANGUAGE plpgsql AS $$

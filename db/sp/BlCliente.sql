@@ -100,6 +100,18 @@ BEGIN
         WHERE p_nro <> '' AND (c.dni = p_nro OR c.ruc = p_nro OR c.nroextranjeria = p_nro);
 END $$;
 
+CREATE OR REPLACE FUNCTION spGetAllOperacionesCliente(p_idcliente int)
+RETURNS TABLE ("IdOperacion" int, "Fecha" timestamp, "Documento" varchar, "Concepto" varchar, "Tipo" varchar, "FormaPago" varchar,
+    "Monto" numeric, "Estado" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT o.idoperacion, o.fechaoperacion, v.documento, o.concepto, o.tipo, o.formapago, o.monto, o.estado
+        FROM operaciones o JOIN venta v ON v.codigoventa = o.codigoventa
+        WHERE v.idcliente = p_idcliente ORDER BY o.fechaoperacion, o.idoperacion;
+END $$;
+
+-- Account statement of a customer in one currency: first the balance before the period, then its sales (charges) and
+-- their payments (the sales' income operations not annulled) in date order ('' = sales of every warehouse).
 CREATE OR REPLACE FUNCTION spGetEstadoCuentaCliente(p_idcliente int, p_desde timestamp, p_hasta timestamp, p_idmoneda int,
     p_codalmacen varchar)
 RETURNS TABLE ("Fecha" timestamp, "Ope" varchar, "Detalle" varchar, "Monto" numeric, "Pago" numeric, "Codigo" int, "Saldo" numeric)
@@ -120,6 +132,8 @@ BEGIN
         WHERE m.fecha::date BETWEEN p_desde::date AND p_hasta::date ORDER BY m.fecha, m.idventa, m.pago);
 END $$;
 
+-- Sales with a balance still to collect, per customer ('' / 0 = every warehouse, customer, seller); p_fecha 'S' keeps only
+-- those of the period.
 CREATE OR REPLACE FUNCTION spRepCuentaPorCobrarDet(p_fecha varchar, p_desde timestamp, p_hasta timestamp, p_idcliente int,
     p_idvendedor int, p_codestable varchar)
 RETURNS TABLE ("IdCliente" int, "Cliente" varchar, "Documento" varchar, "Direccion" varchar, "FechaOperacion" timestamp,

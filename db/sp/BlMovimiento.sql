@@ -1,5 +1,3 @@
--- Procedures called by BusinessLayer.BlMovimiento / BlMovimiento2
--- Registers a warehouse movement; its code (NE = entry, NS = exit, then the number) comes back as the OUTPUT value.
 CREATE OR REPLACE FUNCTION spAddMovimiento2(INOUT p_codigomovimiento varchar, p_tipomovimiento varchar, p_codigoalmacen varchar,
     p_fechaoperacion timestamp, p_fecharegistro timestamp, p_fechamodificacion timestamp, p_responsable varchar, p_estado varchar,
     p_estadomovimiento varchar, p_coddocumento varchar, p_nrodoc varchar, p_seriedoc varchar, p_encargadoentrega varchar,
@@ -21,11 +19,10 @@ BEGIN
         p_idlote, p_seriedocref, p_nrodocref, p_serieguia, p_nroguia, p_idproveedor, p_confactura, p_idfacturacompra, p_idmoneda,
         p_tipocambio, p_incigv, p_igv, p_codproyecto, p_total)
     RETURNING idmovimiento INTO v_id;
-    p_codigomovimiento := 'N' || p_tipomovimiento || lpad(v_id::text, 8, '0');
+    p_codigomovimiento := p_tipomovimiento || lpad(p_codigoalmacen, 4, '0') || lpad(v_id::text, 9, '0');
     UPDATE movimiento SET codigomovimiento = p_codigomovimiento WHERE idmovimiento = v_id;
 END $$;
 
--- Annuls the movements of a sale: the OUTPUT value is how many, or -1 when the sale had none.
 CREATE OR REPLACE FUNCTION spAnularMovimientoPorCodigoVenta(INOUT p_flagsalida int, p_codigoventa varchar)
 LANGUAGE plpgsql AS $$
 DECLARE n int;
@@ -35,11 +32,78 @@ BEGIN
     p_flagsalida := CASE WHEN n = 0 THEN -1 ELSE n END;
 END $$;
 
--- What left the warehouse for a sale, per product.
 CREATE OR REPLACE FUNCTION spGetSalidasPorVenta(p_codigoventa varchar)
 RETURNS TABLE ("CodigoProducto" varchar, "Cantidad" numeric)
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT s.codigoproducto, sum(s.cantidad) FROM detallemovimiento s JOIN movimiento m ON m.idmovimiento = s.idmovimiento
         WHERE m.codigoventa = p_codigoventa AND m.estado <> 'D' GROUP BY s.codigoproducto ORDER BY s.codigoproducto;
+END $$;
+
+CREATE OR REPLACE FUNCTION spSetFacturaCompra(p_codigomovimiento varchar, p_idfacturacompra int) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    UPDATE movimiento SET idfacturacompra = p_idfacturacompra WHERE codigomovimiento = p_codigomovimiento;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+CREATE OR REPLACE FUNCTION spAddEntradasPorTraslado(p_codigomovimiento varchar, p_codigomovimientoorigen varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE m movimiento; n integer;
+BEGIN
+    SELECT * INTO m FROM movimiento WHERE codigomovimiento = p_codigomovimiento;
+    INSERT INTO detallemovimiento (idmovimiento, codigoproducto, cantidad, precio, stock)
+    SELECT m.idmovimiento, d.codigoproducto, d.cantidad, d.precio, d.cantidad
+        FROM detallemovimiento d JOIN movimiento o ON o.idmovimiento = d.idmovimiento
+        WHERE o.codigomovimiento = p_codigomovimientoorigen ORDER BY d.iddetalle;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    PERFORM spAddProductoAlmacen(d.codigoproducto, m.codigoalmacen, d.cantidad, 0)
+        FROM detallemovimiento d JOIN movimiento o ON o.idmovimiento = d.idmovimiento WHERE o.codigomovimiento = p_codigomovimientoorigen;
+    RETURN n;
+END $$;
+
+CREATE OR REPLACE FUNCTION spFillMovimientosAlmacen2(p_codigoalmacen varchar, p_desde timestamp, p_hasta timestamp,
+    p_tipomovimiento varchar, p_causa int)
+RETURNS TABLE ("CodigoMovimiento" varchar, "FechaOperacion" timestamp, "Documento" varchar, "DestOri" varchar, "Guia" varchar,
+    "Observacion" varchar, "Responsable" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT m.codigomovimiento, m.fechaoperacion, (coalesce(m.seriedoc, '') || '-' || coalesce(m.nrodoc, ''))::varchar,
+        m.codalmacenoridest, (coalesce(m.serieguia, '') || '-' || coalesce(m.nroguia, ''))::varchar, m.observacion, m.responsable
+        FROM movimiento m
+        WHERE m.codigoalmacen = p_codigoalmacen AND m.tipomovimiento = p_tipomovimiento
+          AND m.fechaoperacion::date BETWEEN p_desde::date AND p_hasta::date AND (p_causa = 0 OR m.idcausamovimiento = p_causa)
+        ORDER BY m.fechaoperacion, m.idmovimiento;
+END $$;
+
+CREATE OR REPLACE FUNCTION spKardexDetallado(p_desde timestamp, p_hasta timestamp, p_codigoalmacen varchar)
+RETURNS TABLE ("Fecha" timestamp, "Detalle" varchar, "CantEntra" numeric, "PrecioEntra" numeric, "TotalEntra" numeric,
+    "CantSal" numeric, "PrecioSal" numeric, "TotalSal" numeric, "Producto" varchar, "CodigoProducto" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT * FROM spKardex('', p_codigoalmacen, 0, 0) k WHERE k."Fecha"::date BETWEEN p_desde::date AND p_hasta::date;
+END $$;
+
+CREATE OR REPLACE FUNCTION spKardexAgrupado(p_desde timestamp, p_hasta timestamp, p_codigoalmacen varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "StockInicial" numeric, "Entradas" numeric, "Salidas" numeric,
+    "StockFinal" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT k."CodigoProducto", max(k."Producto")::varchar,
+        sum(CASE WHEN k."Fecha"::date < p_desde::date THEN k."CantEntra" - k."CantSal" ELSE 0 END),
+        sum(CASE WHEN k."Fecha"::date >= p_desde::date THEN k."CantEntra" ELSE 0 END),
+        sum(CASE WHEN k."Fecha"::date >= p_desde::date THEN k."CantSal" ELSE 0 END),
+        sum(k."CantEntra" - k."CantSal")
+        FROM spKardex('', p_codigoalmacen, 0, 0) k WHERE k."Fecha"::date <= p_hasta::date
+        GROUP BY k."CodigoProducto" ORDER BY k."CodigoProducto";
+END $$;
+
+CREATE OR REPLACE FUNCTION spUpdateGuiaMovimiento(p_codigomovimiento varchar, p_serieguia varchar, p_nroguia varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    UPDATE movimiento SET serieguia = p_serieguia, nroguia = p_nroguia WHERE codigomovimiento = p_codigomovimiento;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
 END $$;

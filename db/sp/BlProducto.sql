@@ -1,5 +1,3 @@
--- Procedures called by BusinessLayer.BlProducto
--- Stock card of the warehouse's products (an empty code or a 0 filter takes every product), by product and date.
 CREATE OR REPLACE FUNCTION spKardex(p_codigoproducto varchar, p_codalmacen varchar, p_idcategoria int, p_idmodelo int)
 RETURNS TABLE ("Fecha" timestamp, "Detalle" varchar, "CantEntra" numeric, "PrecioEntra" numeric, "TotalEntra" numeric,
     "CantSal" numeric, "PrecioSal" numeric, "TotalSal" numeric, "Producto" varchar, "CodigoProducto" varchar)
@@ -14,10 +12,10 @@ BEGIN
         JOIN producto p ON p.codigoproducto = d.codigoproducto
         WHERE m.codigoalmacen = p_codalmacen AND (coalesce(p_codigoproducto, '') = '' OR p.codigoproducto = p_codigoproducto)
           AND (p_idcategoria = 0 OR p.idcategoria = p_idcategoria) AND (p_idmodelo = 0 OR p.idmodelo = p_idmodelo)
-        ORDER BY p.codigoproducto, m.fechaoperacion, m.idmovimiento;
+          AND coalesce(m.estado, 'H') <> 'D'
+        ORDER BY p.codigoproducto, m.fechaoperacion, m.idmovimiento, d.iddetalle;
 END $$;
 
--- Products sharing their description with another product.
 CREATE OR REPLACE FUNCTION spGetProductosRepetidos()
 RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "NombreMarca" varchar, "NombreModelo" varchar, "REP" bigint)
 LANGUAGE plpgsql AS $$
@@ -27,7 +25,6 @@ BEGIN
         ON r.descripcion = p.descripcion ORDER BY p.descripcion, p.codigoproducto;
 END $$;
 
--- The warehouse's products with their stock (0 = every family / brand).
 CREATE OR REPLACE FUNCTION spFillProductoCSV(p_codigoalmacen varchar, p_idfamilia int, p_idmarca int)
 RETURNS TABLE ("Codigo" varchar, "Descripcion" varchar, "Stock" numeric, "PVenta" numeric, "Marca" varchar, "Modelo" varchar,
     "Presentacion" varchar, "UPCOMPRA" numeric)
@@ -40,8 +37,6 @@ BEGIN
         ORDER BY p.codigoproducto;
 END $$;
 
--- Products to put in a document (sale, quotation), by description (p_tipobuscar 0) or code (1), with their stock in the
--- warehouse; the price of the warehouse when prices go by warehouse (p_pventaporalmacen S).
 CREATE OR REPLACE FUNCTION spFillProductosForDocuments(p_textobuscar varchar, p_tipobuscar int, p_codigoalmacen varchar,
     p_pventaporalmacen varchar)
 RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Marca" varchar, "Stock" numeric, "PVenta" numeric,
@@ -58,7 +53,6 @@ BEGIN
         ORDER BY p.descripcion LIMIT 200;
 END $$;
 
--- Stock of the products whose description has the text, in the warehouse (p_tipo 'S': only those with stock).
 CREATE OR REPLACE FUNCTION spConsultaStock(p_descripcion varchar, p_codigoalmacen varchar, p_pventaporalmacen varchar, p_tipo varchar)
 RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Marca" varchar, "Modelo" varchar, "PVenta" numeric, "Stock" numeric)
 LANGUAGE plpgsql AS $$
@@ -71,7 +65,6 @@ BEGIN
         ORDER BY p.descripcion LIMIT 200;
 END $$;
 
--- A new product; its brand, model and family names are kept with it for the reports.
 CREATE OR REPLACE FUNCTION spAddProducto(p_codigoproducto varchar, p_subcodigo varchar, p_descripcion varchar, p_codigofabrica varchar,
     p_seriefabrica varchar, p_reorden numeric, p_caracteristicas varchar, p_idcategoria int, p_idmodelo int, p_idestadoproducto int,
     p_pventa numeric, p_pventaantes numeric, p_estado varchar, p_idtipounidadmedida int, p_idubicacion int, p_idmaterial int,
@@ -111,7 +104,6 @@ BEGIN
     RETURN n;
 END $$;
 
--- Copies to the product the brand and model names and the brand and family ids of its model and category.
 CREATE OR REPLACE FUNCTION spSetClasificacionProducto(p_codigoproducto varchar) RETURNS void
 LANGUAGE plpgsql AS $$
 BEGIN
@@ -123,7 +115,6 @@ BEGIN
         WHERE p.codigoproducto = p_codigoproducto AND c.idcategoria = p.idcategoria;
 END $$;
 
--- Products by description (p_tipobuscar 1: by code or subcode); empty state, 0 model and 0 location take all.
 CREATE OR REPLACE FUNCTION spFillProducto(p_textobuscar varchar, p_tipobuscar int, p_estado varchar, p_codigoalmacen varchar,
     p_idmodelo int, p_seriefabrica varchar, p_idubicacion int)
 RETURNS TABLE ("CodigoProducto" varchar, "SubCodigo" varchar, "Descripcion" varchar, "NombreMarca" varchar, "NombreModelo" varchar,
@@ -161,7 +152,6 @@ BEGIN
         FROM producto p LEFT JOIN categoria c ON c.idcategoria = p.idcategoria WHERE p.codigoproducto = p_codigoproducto;
 END $$;
 
--- The highest numeric product code, the number of products and whether the next code by count is taken.
 CREATE OR REPLACE FUNCTION spGetMaxCodProducto()
 RETURNS TABLE ("Maximo" varchar, "Existe" varchar, "Filas" bigint)
 LANGUAGE plpgsql AS $$
@@ -172,7 +162,6 @@ BEGIN
         (SELECT count(*) FROM producto);
 END $$;
 
--- The product that already has this sub-code.
 CREATE OR REPLACE FUNCTION spIsExisteProdPorSubCodigo(p_subcodigo varchar)
 RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar)
 LANGUAGE plpgsql AS $$
@@ -180,6 +169,8 @@ BEGIN
     RETURN QUERY SELECT p.codigoproducto, p.descripcion FROM producto p WHERE p.subcodigo = p_subcodigo;
 END $$;
 
+-- Products sold in the period, added up per product (0 / '' = every model, category, line, family, warehouse, seller).
+-- p_tipo is not used here.
 CREATE OR REPLACE FUNCTION spReportProductosVendidosConsol(p_idmodelo int, p_desde timestamp, p_hasta timestamp, p_tipo int,
     p_idcategoria int, p_idlinea int, p_idfamilia int, p_codigoalmacen varchar, p_idvendedor int)
 RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "NombreMarca" varchar, "NombreModelo" varchar,
@@ -198,6 +189,7 @@ BEGIN
         ORDER BY p.codigoproducto;
 END $$;
 
+-- Stock of the products in all the warehouses together (p_constock 'S' = only those with stock; '' / 0 = no filter).
 CREATE OR REPLACE FUNCTION spReportProductosStock(p_codigoproducto varchar, p_idmodelo int, p_idcategoria int, p_estado varchar,
     p_subcodigo varchar, p_idlinea int, p_idfamilia int, p_constock varchar)
 RETURNS TABLE ("CodigoProducto" varchar, "SubCodigo" varchar, "Descripcion" varchar, "Marca" varchar, "Modelo" varchar,
@@ -217,6 +209,7 @@ BEGIN
         ORDER BY 1;
 END $$;
 
+-- Stock of the products in each warehouse (one row per product and warehouse).
 CREATE OR REPLACE FUNCTION spReportStockAllAlmacenes(p_idmodelo int, p_idcategoria int, p_estado varchar, p_idlinea int,
     p_idfamilia int, p_constock varchar)
 RETURNS TABLE ("Codigo" varchar, "Descripcion" varchar, "Marca" varchar, "Modelo" varchar, "Familia" varchar, "Linea" varchar,
@@ -233,6 +226,7 @@ BEGIN
         ORDER BY p.codigoproducto, a.codigoalmacen;
 END $$;
 
+-- Stock of the products in all the warehouses, ordered by the chosen grouping: 1 brand, 2 category, otherwise family and line.
 CREATE OR REPLACE FUNCTION spRepProductosAgrupados(p_estado varchar, p_tipo int)
 RETURNS TABLE ("Codigo" varchar, "Descripcion" varchar, "Marca" varchar, "Modelo" varchar, "Familia" varchar, "Linea" varchar,
     "Categoria" varchar, "Presentacion" varchar, "PVenta" numeric, "Stock" numeric)
@@ -245,6 +239,8 @@ BEGIN
             CASE WHEN p_tipo IN (1, 2) THEN '' ELSE p.nombrelinea END, p.codigoproducto;
 END $$;
 
+-- Stock of the products per lot: what the entry lines of the lot's movements brought less what the exits took from them
+-- (p_tipo = the lot, 0 = every lot).
 CREATE OR REPLACE FUNCTION spRepProductosStockPorLote(p_estado varchar, p_tipo int)
 RETURNS TABLE ("Lote" varchar, "Codigo" varchar, "Descripcion" varchar, "Marca" varchar, "Modelo" varchar, "Familia" varchar,
     "Linea" varchar, "Categoria" varchar, "Presentacion" varchar, "PVenta" numeric, "Stock" numeric)
@@ -252,14 +248,18 @@ LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT l.nombrelote, p.codigoproducto, p.descripcion, p.marca, p.modelo, p.nombrefamilia, p.nombrelinea,
         p.nombrecategoria, p.presentacion, p.pventa, sum(e.cantidad - coalesce(s.cantidad, 0))
-        FROM entrada e JOIN lote l ON l.idlote = e.idlote JOIN vproducto p ON p.codigoproducto = e.codigoproducto
-        LEFT JOIN (SELECT identrada, sum(cantidad) AS cantidad FROM salida GROUP BY identrada) s ON s.identrada = e.identrada
-        WHERE (p_tipo = 0 OR e.idlote = p_tipo) AND (coalesce(p_estado, '') = '' OR p.estado = p_estado)
+        FROM detallemovimiento e JOIN movimiento m ON m.idmovimiento = e.idmovimiento AND m.tipomovimiento = 'E'
+        JOIN lote l ON l.idlote = m.idlote JOIN vproducto p ON p.codigoproducto = e.codigoproducto
+        LEFT JOIN (SELECT iddetalleentrada, sum(cantidad) AS cantidad FROM detallemovimiento WHERE iddetalleentrada IS NOT NULL
+            GROUP BY iddetalleentrada) s ON s.iddetalleentrada = e.iddetalle
+        WHERE (p_tipo = 0 OR m.idlote = p_tipo) AND (coalesce(p_estado, '') = '' OR p.estado = p_estado) AND coalesce(m.estado, 'H') <> 'D'
         GROUP BY l.idlote, l.nombrelote, p.codigoproducto, p.descripcion, p.marca, p.modelo, p.nombrefamilia, p.nombrelinea,
             p.nombrecategoria, p.presentacion, p.pventa
         ORDER BY l.idlote, p.codigoproducto;
 END $$;
 
+-- Entry and exit lines of the products (p_fecha 0 = every date, otherwise those of the period; 0 / '' = no filter), at the
+-- cost of the line (an exit carries the cost of the entry it took its units from).
 CREATE OR REPLACE FUNCTION spRepProdPorMovimientos(p_codigoproducto varchar, p_idcategoria int, p_idmodelo int, p_desde timestamp,
     p_hasta timestamp, p_fecha int, p_subcodigo varchar, p_idlinea int, p_idfamilia int)
 RETURNS TABLE ("CodigoMovimiento" varchar, "Fecha" timestamp, "Detalle" varchar, "CodigoProducto" varchar, "Descripcion" varchar,
@@ -268,21 +268,19 @@ RETURNS TABLE ("CodigoMovimiento" varchar, "Fecha" timestamp, "Detalle" varchar,
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT m.codigomovimiento, m.fechaoperacion,
-        concat_ws(' ', CASE WHEN l.entra THEN 'ENTRADA' ELSE 'SALIDA' END, m.observacion)::varchar,
-        p.codigoproducto, p.descripcion, p.marca, p.modelo, l.cantidad, l.precio::numeric(18, 2), (l.cantidad * l.precio)::numeric(18, 2),
+        concat_ws(' ', CASE WHEN m.tipomovimiento = 'E' THEN 'ENTRADA' ELSE 'SALIDA' END, m.observacion)::varchar,
+        p.codigoproducto, p.descripcion, p.marca, p.modelo, d.cantidad, d.precio, (d.cantidad * d.precio)::numeric(18, 2),
         p.nombrefamilia, p.nombrelinea, p.nombrecategoria
-        FROM (SELECT e.codigomovimiento, e.codigoproducto, e.cantidad, e.pcompra AS precio, true AS entra, e.identrada AS id FROM entrada e
-              UNION ALL
-              SELECT s.codigomovimiento, s.codigoproducto, s.cantidad, coalesce(s.pcompra, 0), false, s.idsalida FROM salida s) l
-        JOIN movimiento m ON m.codigomovimiento = l.codigomovimiento JOIN vproducto p ON p.codigoproducto = l.codigoproducto
-        WHERE (p_fecha = 0 OR m.fechaoperacion::date BETWEEN p_desde::date AND p_hasta::date)
+        FROM detallemovimiento d JOIN movimiento m ON m.idmovimiento = d.idmovimiento JOIN vproducto p ON p.codigoproducto = d.codigoproducto
+        WHERE coalesce(m.estado, 'H') <> 'D' AND (p_fecha = 0 OR m.fechaoperacion::date BETWEEN p_desde::date AND p_hasta::date)
           AND (coalesce(p_codigoproducto, '') = '' OR p.codigoproducto = p_codigoproducto)
           AND (coalesce(p_subcodigo, '') = '' OR p.subcodigo = p_subcodigo)
           AND (p_idmodelo = 0 OR p.idmodelo = p_idmodelo) AND (p_idcategoria = 0 OR p.idcategoria = p_idcategoria)
           AND (p_idlinea = 0 OR p.idlinea = p_idlinea) AND (p_idfamilia = 0 OR p.idfamilia = p_idfamilia)
-        ORDER BY m.fechaoperacion, m.idmovimiento, l.entra DESC, l.id;
+        ORDER BY m.fechaoperacion, m.idmovimiento, d.iddetalle;
 END $$;
 
+-- Products sold in the period with their sale, customer and document ('' = every warehouse).
 CREATE OR REPLACE FUNCTION spRepVtasValorizado(p_desde timestamp, p_hasta timestamp, p_codalmacen varchar)
 RETURNS TABLE ("Fecha" timestamp, "Documento" varchar, "Factura" varchar, "Cliente" varchar, "SubCodigo" varchar,
     "CodigoProducto" varchar, "Descripcion" varchar, "NombreModelo" varchar, "NombreLinea" varchar, "Familia" varchar,

@@ -22,18 +22,30 @@ BEGIN
         WHERE a.codigoproducto = p_codigoproducto ORDER BY a.codigoalmacen;
 END $$;
 
-CREATE OR REPLACE FUNCTION spComparaStockMovimientos(p_codigoproducto varchar, p_codigoalmacen varchar)
-RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "NombreMarca" varchar, "NombreModelo" varchar,
-    "Entradas" numeric, "Salidas" numeric, "Stock" numeric)
+-- The product with its stock in the warehouse (0 when it has none there); no row for an unknown product.
+CREATE OR REPLACE FUNCTION spGetStockProductoAlmacen(p_codigoproducto varchar, p_codigoalmacen varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Stock" numeric)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT p.codigoproducto, p.descripcion, p.marca, p.modelo,
-        (SELECT coalesce(sum(e.cantidad), 0) FROM entrada e JOIN movimiento m ON m.codigomovimiento = e.codigomovimiento
-            WHERE m.codigoalmacen = a.codigoalmacen AND e.codigoproducto = a.codigoproducto),
-        (SELECT coalesce(sum(s.cantidad), 0) FROM salida s JOIN movimiento m ON m.codigomovimiento = s.codigomovimiento
-            WHERE m.codigoalmacen = a.codigoalmacen AND s.codigoproducto = a.codigoproducto),
-        a.stock
-        FROM productoalmacen a JOIN producto p ON p.codigoproducto = a.codigoproducto
-        WHERE a.codigoalmacen = p_codigoalmacen AND (coalesce(p_codigoproducto, '') = '' OR a.codigoproducto = p_codigoproducto)
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, coalesce(a.stock, 0)
+        FROM producto p LEFT JOIN productoalmacen a ON a.codigoproducto = p.codigoproducto AND a.codigoalmacen = p_codigoalmacen
+        WHERE p.codigoproducto = p_codigoproducto;
+END $$;
+
+-- Stock of the warehouse's products against what their entry and exit lines add up to (movements not annulled): one
+-- product, or with an empty code every product the warehouse holds.
+CREATE OR REPLACE FUNCTION spComparaStockMovimientos(p_codigoproducto varchar, p_codigoalmacen varchar)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Stock" numeric, "StockMovimientos" numeric,
+    "NombreMarca" varchar, "NombreModelo" varchar, "Entradas" numeric, "Salidas" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, coalesce(a.stock, 0), m.entradas - m.salidas, p.marca, p.modelo,
+        m.entradas, m.salidas
+        FROM producto p LEFT JOIN productoalmacen a ON a.codigoproducto = p.codigoproducto AND a.codigoalmacen = p_codigoalmacen
+        CROSS JOIN LATERAL (SELECT coalesce(sum(d.cantidad) FILTER (WHERE x.tipomovimiento = 'E'), 0) AS entradas,
+                coalesce(sum(d.cantidad) FILTER (WHERE x.tipomovimiento <> 'E'), 0) AS salidas
+            FROM detallemovimiento d JOIN movimiento x ON x.idmovimiento = d.idmovimiento
+            WHERE d.codigoproducto = p.codigoproducto AND x.codigoalmacen = p_codigoalmacen AND coalesce(x.estado, 'H') <> 'D') m
+        WHERE CASE WHEN coalesce(p_codigoproducto, '') = '' THEN a.codigoproducto IS NOT NULL ELSE p.codigoproducto = p_codigoproducto END
         ORDER BY p.codigoproducto;
 END $$;

@@ -180,6 +180,26 @@ BEGIN
         ORDER BY v.fechaoperacion;
 END $$;
 
+CREATE OR REPLACE FUNCTION spUpdateEstadoPagoVenta(p_codigoventa varchar, p_estadopago varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    UPDATE venta SET estadopago = p_estadopago WHERE codigoventa = p_codigoventa;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
+CREATE OR REPLACE FUNCTION spUpdateOperacionesCanacelado(p_codigoventa varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n integer;
+BEGIN
+    UPDATE operaciones SET estadopago = 'C' WHERE codigoventa = p_codigoventa;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
+-- Sales report: sales of the period ('' takes every state, payment state, warehouse and delivery state); p_fecha 'R' filters
+-- by the registration date, otherwise by the sale date; p_contable 'S' keeps only invoices and receipts.
 CREATE OR REPLACE FUNCTION spReportVentas(p_desde timestamp, p_hasta timestamp, p_estado varchar, p_estadopago varchar,
     p_fecha varchar, p_codigoalmacen varchar, p_contable varchar, p_codestadoentrega varchar)
 RETURNS TABLE ("CodigoVenta" varchar, "FechaOperacion" timestamp, "Comprobante" varchar, "Serie" varchar, "Nro" varchar,
@@ -197,6 +217,7 @@ BEGIN
         ORDER BY v.fechaventa, v.idventa;
 END $$;
 
+-- Products sold: one row per line of the period's sales.
 CREATE OR REPLACE FUNCTION spReportVentasDetProd(p_desde timestamp, p_hasta timestamp, p_estado varchar, p_estadopago varchar,
     p_tipoventa varchar, p_codigoalmacen varchar, p_contable varchar)
 RETURNS TABLE ("Fecha" timestamp, "Documento" varchar, "Cliente" varchar, "Condicion" varchar, "Descripcion" varchar,
@@ -215,6 +236,8 @@ BEGIN
         ORDER BY v.fechaventa, d.iddetalleventa;
 END $$;
 
+-- Profit per sale (total less the purchase price of what was sold) of the period's live sales; 0 = every user.
+-- The fourth argument is always '' from the business layer.
 CREATE OR REPLACE FUNCTION spRepVentUtilConsol2(p_desde timestamp, p_hasta timestamp, p_estadopago varchar, p_filtro varchar,
     p_codigoalmacen varchar, p_idusuario int)
 RETURNS TABLE ("Fecha" timestamp, "Documento" varchar, "Cliente" varchar, "TotalCompra" numeric, "TotalVenta" numeric,
@@ -232,6 +255,7 @@ BEGIN
         ORDER BY v.fechaventa, v.idventa;
 END $$;
 
+-- Profit per line sold (read by position by the report: [10] profit, [11] date); 0 = every user / family / line / category / brand.
 CREATE OR REPLACE FUNCTION spRepVentUtilDeta(p_desde timestamp, p_hasta timestamp, p_estadopago varchar, p_estado varchar,
     p_codigoalmacen varchar, p_idusuario int, p_idfamilia int, p_idlinea int, p_idcategoria int, p_idmarca int)
 RETURNS TABLE ("CodigoVenta" varchar, "Documento" varchar, "Cliente" varchar, "CodigoProducto" varchar, "Descripcion" varchar,

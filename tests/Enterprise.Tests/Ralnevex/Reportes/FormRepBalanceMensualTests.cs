@@ -18,7 +18,7 @@ namespace Enterprise.Tests.Ralnevex.Reportes
                 Sql("DELETE FROM cobroventa WHERE fecharegistro >= '2031-06-01' AND fecharegistro < '2031-08-01';" +
                     " DELETE FROM venta WHERE fechaventa >= '2031-06-01' AND fechaventa < '2031-08-01';" +
                     " DELETE FROM operaciones WHERE fechaoperacion >= '2031-07-01' AND fechaoperacion < '2031-08-01'; SELECT 1");
-                string almacen = Almacen();
+                string almacen = NuevoAlmacen();
                 int cliente = Cliente("JORGE");
                 string junio = Venta(almacen, cliente, "2031-06-20", 90, 0);
                 string julio = Venta(almacen, cliente, "2031-07-03", 100, 40);

@@ -13,7 +13,7 @@ namespace Enterprise.Tests.Ralnevex.Reportes
         {
             using (var ui = new Ui())
             {
-                string almacen = Almacen();
+                string almacen = NuevoAlmacen();
                 int cliente = Cliente("CARMEN");
                 string debe = Venta(almacen, cliente, "2024-09-02", 100, 20);
                 string pagada = Venta(almacen, cliente, "2024-09-03", 50, 10);

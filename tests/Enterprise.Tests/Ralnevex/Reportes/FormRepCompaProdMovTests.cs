@@ -13,7 +13,7 @@ namespace Enterprise.Tests.Ralnevex.Reportes
         {
             using (var ui = new Ui())
             {
-                string almacen = Almacen(), cuadra = Producto("FUNDA", 3, 9), descuadra = Producto("CORDON", 1, 4);
+                string almacen = NuevoAlmacen(), cuadra = Producto("FUNDA", 3, 9), descuadra = Producto("CORDON", 1, 4);
                 Stock(cuadra, almacen, 6);
                 Stock(descuadra, almacen, 9);
                 Movimiento(almacen, "E", "2024-11-02", cuadra, 10, 3);

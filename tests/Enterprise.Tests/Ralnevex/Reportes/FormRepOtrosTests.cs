@@ -12,7 +12,7 @@ namespace Enterprise.Tests.Ralnevex.Reportes
         {
             using (var ui = new Ui())
             {
-                string almacen = Almacen();
+                string almacen = NuevoAlmacen();
                 int cliente = Cliente("PEDRO");
                 string montura = Producto("MONTURA OVAL", 50, 120), luna = Producto("LUNA BLUE", 35, 90);
                 string venta = Venta(almacen, cliente, "2024-12-04", 300, 300, "C", "H", (montura, 1, 120, 50), (luna, 2, 90, 35));

@@ -14,7 +14,7 @@ namespace Enterprise.Tests.Ralnevex.Reportes
         {
             using (var ui = new Ui())
             {
-                string almacen = Almacen(), producto = Producto("LUNA ORGANICA", 15, 60);
+                string almacen = NuevoAlmacen(), producto = Producto("LUNA ORGANICA", 15, 60);
                 Stock(producto, "001", 7);
                 Stock(producto, almacen, 2);
                 var form = ui.Abrir(new FormRepProdAgrupada());

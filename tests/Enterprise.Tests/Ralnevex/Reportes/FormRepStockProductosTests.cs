@@ -19,7 +19,7 @@ namespace Enterprise.Tests.Ralnevex.Reportes
                 int categoria = Nuevo($"INSERT INTO categoria (nombrecategoria, idlinea) VALUES ('METAL', {linea}) RETURNING idcategoria");
                 string conStock = Producto("MONTURA METAL", 40, 90, categoria), sinStock = Producto("MONTURA NIÑO", 20, 45);
                 Stock(conStock, "001", 5);
-                Stock(conStock, Almacen(), 3);
+                Stock(conStock, NuevoAlmacen(), 3);
                 Stock(sinStock, "001", 0);
                 var form = ui.Abrir(new FormRepStockProductos());
 

@@ -14,7 +14,7 @@ namespace Enterprise.Tests.Ralnevex.Reportes
         {
             using (var ui = new Ui())
             {
-                string almacen = Almacen();
+                string almacen = NuevoAlmacen();
                 int cliente = Cliente("ROSA");
                 Venta(almacen, cliente, "2024-05-03", 150, 50);
                 Venta(almacen, cliente, "2024-05-04", 80, 80, "C");
@@ -43,7 +43,7 @@ namespace Enterprise.Tests.Ralnevex.Reportes
             using (var ui = new Ui())
             {
                 var form = ui.Abrir(new FormRepVentas());
-                Filtros(form, "1990-01-01", "1990-01-31", Almacen());
+                Filtros(form, "1990-01-01", "1990-01-31", NuevoAlmacen());
 
                 Assert.Empty(Abrir(() => Ui.Llamar(form, "btnImprimir_Click", null, System.EventArgs.Empty)));
                 Assert.Empty(Mostrar(form).Rows);

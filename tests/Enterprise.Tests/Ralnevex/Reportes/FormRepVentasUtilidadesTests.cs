@@ -13,7 +13,7 @@ namespace Enterprise.Tests.Ralnevex.Reportes
         {
             using (var ui = new Ui())
             {
-                string almacen = Almacen();
+                string almacen = NuevoAlmacen();
                 int cliente = Cliente("MARTA");
                 string lente = Producto("LENTE PROGRESIVO", 120, 300), gotas = Producto("GOTAS", 5, 12);
                 Venta(almacen, cliente, "2024-08-05", 324, 324, "C", "H", (lente, 1, 300, 120), (gotas, 2, 12, 5));

@@ -14,7 +14,7 @@ namespace Enterprise.Tests.Ralnevex.Reportes
         {
             using (var ui = new Ui())
             {
-                string almacen = Almacen();
+                string almacen = NuevoAlmacen();
                 int cliente = Cliente("LUIS");
                 string montura = Producto("MONTURA TITANIO", 60, 150), estuche = Producto("ESTUCHE RIGIDO", 2, 10);
                 Venta(almacen, cliente, "2024-07-02", 160, 160, "C", "H", (montura, 1, 150, 60), (estuche, 1, 10, 2));

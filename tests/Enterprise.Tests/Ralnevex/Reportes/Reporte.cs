@@ -14,7 +14,7 @@ namespace Enterprise.Tests.Ralnevex.Reportes
         internal static int Nuevo(string sql) => Convert.ToInt32(Visor.Sql(sql).Rows[0][0]);
 
         // A warehouse of the test's own, so that its sales are the only ones the screen lists.
-        internal static string Almacen()
+        internal static string NuevoAlmacen()
         {
             string codigo = "R" + Unico(7);
             Visor.Sql($"INSERT INTO almacen (codigoalmacen, nombrealmacen) VALUES ('{codigo}', 'ALMACEN {codigo}') RETURNING 1");
@@ -55,20 +55,17 @@ namespace Enterprise.Tests.Ralnevex.Reportes
         internal static void Stock(string producto, string almacen, int stock) =>
             Visor.Sql($"INSERT INTO productoalmacen VALUES ('{producto}', '{almacen}', {stock}) RETURNING 1");
 
-        // A warehouse receipt (E) or issue (S) of one product, in a lot when given; an issue takes its units from the product's
-        // last receipt line.
+        // A warehouse entry (E) or exit (S) of one product, in a lot when given; an exit takes its units, at their cost, from the
+        // product's last entry line.
         internal static void Movimiento(string almacen, string tipo, string fecha, string producto, int cantidad, int precio, int lote = 0)
         {
-            string codigo = "M" + Unico(9), idlote = lote == 0 ? "NULL" : lote + "";
-            Visor.Sql("INSERT INTO movimiento (codigomovimiento, codigoalmacen, tipomovimiento, fechaoperacion, observacion, idlote) " +
-                $"VALUES ('{codigo}', '{almacen}', '{tipo}', '{fecha}', 'PRUEBA', {idlote}) RETURNING 1");
-            if (tipo == "E")
-                Visor.Sql("INSERT INTO entrada (codigomovimiento, cantidad, pcompra, stock, codigoproducto, fechaentrada, codigoalmacen, idlote) " +
-                    $"VALUES ('{codigo}', {cantidad}, {precio}, {cantidad}, '{producto}', '{fecha}', '{almacen}', {idlote}) RETURNING 1");
-            else
-                Visor.Sql("INSERT INTO salida (codigomovimiento, cantidad, pcompra, codigoproducto, fechasalida, idlote, codigoalmacen, identrada) " +
-                    $"SELECT '{codigo}', {cantidad}, {precio}, '{producto}', '{fecha}', {idlote}, '{almacen}', max(identrada) FROM entrada " +
-                    $"WHERE codigoproducto = '{producto}' RETURNING 1");
+            int id = Nuevo("INSERT INTO movimiento (codigomovimiento, codigoalmacen, tipomovimiento, fechaoperacion, observacion, idlote) " +
+                $"VALUES ('M{Unico(9)}', '{almacen}', '{tipo}', '{fecha}', 'PRUEBA', {(lote == 0 ? "NULL" : lote + "")}) RETURNING idmovimiento");
+            Visor.Sql(tipo == "E"
+                ? $"INSERT INTO detallemovimiento (idmovimiento, codigoproducto, cantidad, precio, stock) VALUES ({id}, '{producto}', {cantidad}, {precio}, {cantidad}) RETURNING 1"
+                : "INSERT INTO detallemovimiento (idmovimiento, codigoproducto, cantidad, precio, iddetalleentrada) " +
+                  $"SELECT {id}, '{producto}', {cantidad}, precio, iddetalle FROM detallemovimiento WHERE codigoproducto = '{producto}' AND iddetalleentrada IS NULL " +
+                  "ORDER BY iddetalle DESC LIMIT 1 RETURNING 1");
         }
 
         internal static void Filtros(Form form, string desde, string hasta, string almacen = null)
