@@ -2038,6 +2038,7 @@ namespace Ralnevex
             this.buttonItem13.Name = "buttonItem13";
             this.buttonItem13.SubItemsExpandWidth = 24;
             this.buttonItem13.Text = "Salir";
+            this.buttonItem13.Click += new System.EventHandler(this.buttonItem13_Click);
             //
             // rTabVentas
             // 

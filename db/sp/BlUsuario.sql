@@ -83,3 +83,21 @@ LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT u.idusuario FROM usuario u WHERE u.idusuario = p_idusuario AND u.pass = p_pass;
 END $$;
+
+-- The user found by name with what the session needs: group, employee, the warehouse (the employee's own if the user
+-- has access to it, else the first one granted) and the server's date and time.
+CREATE OR REPLACE FUNCTION spIniciarSesion(p_nombreusuario varchar)
+RETURNS TABLE ("IdUsuario" int, "NombreUsuario" varchar, "Pass" varchar, "Estado" varchar, "IdGrupo" int,
+    "EsSuperUsuario" boolean, "IdEmpleado" int, "Responsable" varchar, "CodigoAlmacen" varchar, "NombreAlmacen" varchar,
+    "Direccion" varchar, "Telefono" varchar, "PermiteVenta" varchar, "FechaServidor" timestamp)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT u.idusuario, u.nombreusuario, u.pass, u.estado, coalesce(u.idgrupo, 0),
+        coalesce(g.essuperusuario, false), coalesce(u.idempleado, 0),
+        trim(coalesce(e.nombres, '') || ' ' || coalesce(e.apellidos, ''))::varchar,
+        a.codigoalmacen, a.nombrealmacen, a.direccion, a.telefono, a.permiteventa, localtimestamp::timestamp
+        FROM usuario u LEFT JOIN grupo g ON g.idgrupo = u.idgrupo LEFT JOIN empleado e ON e.idempleado = u.idempleado
+        LEFT JOIN LATERAL (SELECT al.* FROM usuarioalmacen ua JOIN almacen al ON al.codigoalmacen = ua.codigoalmacen
+            WHERE ua.idusuario = u.idusuario ORDER BY (al.codigoalmacen = e.codigoalmacen) DESC, al.codigoalmacen LIMIT 1) a ON true
+        WHERE u.nombreusuario = p_nombreusuario;
+END $$;
