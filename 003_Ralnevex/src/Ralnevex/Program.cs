@@ -26,7 +26,7 @@ namespace Ralnevex
             principal.Load += (sender, e) =>
             {
                 if (!principal.cargarAccesoUsuario(IdModulo))
-                    principal.Close();
+                    principal.BeginInvoke(new Action(principal.Close));
             };
             Application.Run(principal);
         }
