@@ -192,7 +192,7 @@ namespace Enterprise.Tests.Ralnevex.Inicio
                     foreach (Form f in nuevas) f.Dispose();
                 }
                 Assert.Empty(fallos);
-                Assert.True(botones.Count >= 82, botones.Count + " buttons");
+                Assert.Equal(82, botones.Count);
 
                 Ui.Control<ButtonItem>(principal, "buttonItem13").RaiseClick();
                 Assert.True(principal.IsDisposed);
