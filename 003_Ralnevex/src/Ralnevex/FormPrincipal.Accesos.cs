@@ -39,7 +39,7 @@ namespace Ralnevex
                 control.Visible = visible;
         }
 
-        private static IEnumerable<BaseItem> ItemsMenu(RibbonControl ribbon)
+        public static IEnumerable<BaseItem> ItemsMenu(RibbonControl ribbon)
         {
             List<BaseItem> items = new List<BaseItem>();
             AgregarItems(items, ribbon.Items);
@@ -64,10 +64,15 @@ namespace Ralnevex
             }
         }
 
+        private void ShowLoadAlert()
+        {
+            MostrarAvisosDelDia();
+        }
+
         /// <summary>
         /// Avisos del día al iniciar: agenda de hoy, próximos recordatorios, ventas y letras vencidas, órdenes por entregar
         /// </summary>
-        private void ShowLoadAlert()
+        public static void MostrarAvisosDelDia()
         {
             try
             {
