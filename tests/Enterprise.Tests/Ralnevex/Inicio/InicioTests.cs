@@ -17,35 +17,16 @@ using ReportsLayer;
 using Xunit;
 using static Enterprise.Tests.Ralnevex.Configuracion.Datos;
 using static Enterprise.Tests.ReportsLayer.Visor;
+using static Enterprise.Tests.Ralnevex.Inicio.PantallaPrincipal;
 
 namespace Enterprise.Tests.Ralnevex.Inicio
 {
     // The start as Program runs it: login dialog, session loaded from the database, main window with the user's accesses.
     public class InicioTests : IDisposable
     {
-        // a login changes the whole session: put it back for the other tests
-        private readonly Dictionary<PropertyInfo, object> sesion = typeof(BlConfiguracion)
-            .GetProperties(BindingFlags.Public | BindingFlags.Static).ToDictionary(p => p, p => p.GetValue(null));
+        private readonly SesionGuardada sesion = new SesionGuardada();
 
-        public void Dispose()
-        {
-            foreach (var p in sesion) p.Key.SetValue(null, p.Value);
-        }
-
-        // A user (password "clave") of a group of its own, with an employee, a warehouse and a cash box of its own.
-        private static DataRow Usuario(string estado)
-        {
-            string x = Unico("", 6);
-            return Sql($@"WITH g AS (INSERT INTO grupo (nombregrupo) VALUES ('G{x}') RETURNING idgrupo),
-                e AS (INSERT INTO empleado (nombres, apellidos, codigoalmacen) VALUES ('ANA', 'P{x}', 'A{x}') RETURNING idempleado),
-                u AS (INSERT INTO usuario (nombreusuario, pass, estado, idempleado, idgrupo)
-                    SELECT 'u{x}', '{CnUtil.cifrar("clave")}', '{estado}', idempleado, idgrupo FROM g, e RETURNING idusuario, idgrupo),
-                a AS (INSERT INTO almacen (codigoalmacen, nombrealmacen, direccion, telefono) VALUES ('A{x}', 'TIENDA {x}', 'JR. {x}', '555') RETURNING codigoalmacen),
-                c AS (INSERT INTO cajabanco (nombrecaja, idmoneda, codestablecimiento) VALUES ('CAJA {x}', 1, 'A{x}') RETURNING idcajabanco),
-                ua AS (INSERT INTO usuarioalmacen SELECT idusuario, codigoalmacen FROM u, a),
-                uc AS (INSERT INTO usuariocajabanco SELECT idusuario, idcajabanco FROM u, c)
-                SELECT '{x}' AS x, idusuario, idgrupo, idcajabanco FROM u, c").Rows[0];
-        }
+        public void Dispose() => sesion.Dispose();
 
         private static void Ingresar(Form login, string usuario, string clave)
         {
@@ -122,10 +103,6 @@ namespace Enterprise.Tests.Ralnevex.Inicio
             }
         }
 
-        private static List<ButtonItem> Botones(FormPrincipal principal) =>
-            typeof(FormPrincipal).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(c => c.GetValue(principal))
-                .OfType<ButtonItem>().Where(b => !(b is ApplicationButton)).ToList();
-
         [Fact]
         public void AlAbrirConLaCajaCerradaLaSenalaYMuestraLosAvisosDeHoy()
         {
@@ -171,27 +148,14 @@ namespace Enterprise.Tests.Ralnevex.Inicio
             using (var ui = new Ui())
             {
                 var principal = ui.Abrir(new FormPrincipal());
-                var click = typeof(BaseItem).GetField("Click", BindingFlags.Instance | BindingFlags.NonPublic);
-                var fallos = new List<string>();
-                var botones = Botones(principal).Where(b => click.GetValue(b) != null && b.Name != "buttonItem13").ToList();
-                foreach (ButtonItem boton in botones)
+                var botones = Cableados(principal).Where(b => b.Name != "buttonItem13").ToList();
+                Assert.Empty(Pulsar(ui, principal, botones, (boton, cerrar) =>
                 {
-                    var antes = Application.OpenForms.Cast<Form>().ToList();
-                    string dialogo = null;
-                    Action<Form> cerrar = f => { dialogo = f.Name; f.Close(); };
                     // the dialogs the buttons open with ShowDialog
-                    if (boton.Name == "bItemCambiarAlmacen") ui.AlAbrir<FormCambiarAlmacen>(cerrar);
-                    if (boton.Name == "bItemCambiarClave" || boton.Name == "bItemCambiarPass") ui.AlAbrir<FormCambiarClave>(cerrar);
-                    if (boton.Name == "bItemRepModelDuplica") ui.AlAbrir<FormReport>(cerrar);
-                    ui.Mensajes.Clear();
-                    boton.RaiseClick();
-                    Application.DoEvents();
-                    var nuevas = Application.OpenForms.Cast<Form>().Except(antes).Union(principal.MdiChildren).ToList();
-                    if (dialogo == null && nuevas.Count == 0 || ui.Mensajes.Any(m => m.StartsWith("Error")))
-                        fallos.Add(boton.Name + ": " + string.Join(" | ", ui.Mensajes));
-                    foreach (Form f in nuevas) f.Dispose();
-                }
-                Assert.Empty(fallos);
+                    if (boton == "bItemCambiarAlmacen") ui.AlAbrir<FormCambiarAlmacen>(cerrar);
+                    if (boton == "bItemCambiarClave" || boton == "bItemCambiarPass") ui.AlAbrir<FormCambiarClave>(cerrar);
+                    if (boton == "bItemRepModelDuplica") ui.AlAbrir<FormReport>(cerrar);
+                }));
                 Assert.Equal(82, botones.Count);
 
                 Ui.Control<ButtonItem>(principal, "buttonItem13").RaiseClick();
