@@ -169,8 +169,6 @@ BEGIN
     RETURN QUERY SELECT p.codigoproducto, p.descripcion FROM producto p WHERE p.subcodigo = p_subcodigo;
 END $$;
 
--- Products sold in the period, added up per product (0 / '' = every model, category, line, family, warehouse, seller).
--- p_tipo is not used here.
 CREATE OR REPLACE FUNCTION spReportProductosVendidosConsol(p_idmodelo int, p_desde timestamp, p_hasta timestamp, p_tipo int,
     p_idcategoria int, p_idlinea int, p_idfamilia int, p_codigoalmacen varchar, p_idvendedor int)
 RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "NombreMarca" varchar, "NombreModelo" varchar,
@@ -189,7 +187,6 @@ BEGIN
         ORDER BY p.codigoproducto;
 END $$;
 
--- Stock of the products in all the warehouses together (p_constock 'S' = only those with stock; '' / 0 = no filter).
 CREATE OR REPLACE FUNCTION spReportProductosStock(p_codigoproducto varchar, p_idmodelo int, p_idcategoria int, p_estado varchar,
     p_subcodigo varchar, p_idlinea int, p_idfamilia int, p_constock varchar)
 RETURNS TABLE ("CodigoProducto" varchar, "SubCodigo" varchar, "Descripcion" varchar, "Marca" varchar, "Modelo" varchar,
@@ -209,7 +206,6 @@ BEGIN
         ORDER BY 1;
 END $$;
 
--- Stock of the products in each warehouse (one row per product and warehouse).
 CREATE OR REPLACE FUNCTION spReportStockAllAlmacenes(p_idmodelo int, p_idcategoria int, p_estado varchar, p_idlinea int,
     p_idfamilia int, p_constock varchar)
 RETURNS TABLE ("Codigo" varchar, "Descripcion" varchar, "Marca" varchar, "Modelo" varchar, "Familia" varchar, "Linea" varchar,
@@ -226,7 +222,6 @@ BEGIN
         ORDER BY p.codigoproducto, a.codigoalmacen;
 END $$;
 
--- Stock of the products in all the warehouses, ordered by the chosen grouping: 1 brand, 2 category, otherwise family and line.
 CREATE OR REPLACE FUNCTION spRepProductosAgrupados(p_estado varchar, p_tipo int)
 RETURNS TABLE ("Codigo" varchar, "Descripcion" varchar, "Marca" varchar, "Modelo" varchar, "Familia" varchar, "Linea" varchar,
     "Categoria" varchar, "Presentacion" varchar, "PVenta" numeric, "Stock" numeric)
@@ -239,8 +234,6 @@ BEGIN
             CASE WHEN p_tipo IN (1, 2) THEN '' ELSE p.nombrelinea END, p.codigoproducto;
 END $$;
 
--- Stock of the products per lot: what the entry lines of the lot's movements brought less what the exits took from them
--- (p_tipo = the lot, 0 = every lot).
 CREATE OR REPLACE FUNCTION spRepProductosStockPorLote(p_estado varchar, p_tipo int)
 RETURNS TABLE ("Lote" varchar, "Codigo" varchar, "Descripcion" varchar, "Marca" varchar, "Modelo" varchar, "Familia" varchar,
     "Linea" varchar, "Categoria" varchar, "Presentacion" varchar, "PVenta" numeric, "Stock" numeric)
@@ -258,8 +251,6 @@ BEGIN
         ORDER BY l.idlote, p.codigoproducto;
 END $$;
 
--- Entry and exit lines of the products (p_fecha 0 = every date, otherwise those of the period; 0 / '' = no filter), at the
--- cost of the line (an exit carries the cost of the entry it took its units from).
 CREATE OR REPLACE FUNCTION spRepProdPorMovimientos(p_codigoproducto varchar, p_idcategoria int, p_idmodelo int, p_desde timestamp,
     p_hasta timestamp, p_fecha int, p_subcodigo varchar, p_idlinea int, p_idfamilia int)
 RETURNS TABLE ("CodigoMovimiento" varchar, "Fecha" timestamp, "Detalle" varchar, "CodigoProducto" varchar, "Descripcion" varchar,
@@ -280,7 +271,6 @@ BEGIN
         ORDER BY m.fechaoperacion, m.idmovimiento, d.iddetalle;
 END $$;
 
--- Products sold in the period with their sale, customer and document ('' = every warehouse).
 CREATE OR REPLACE FUNCTION spRepVtasValorizado(p_desde timestamp, p_hasta timestamp, p_codalmacen varchar)
 RETURNS TABLE ("Fecha" timestamp, "Documento" varchar, "Factura" varchar, "Cliente" varchar, "SubCodigo" varchar,
     "CodigoProducto" varchar, "Descripcion" varchar, "NombreModelo" varchar, "NombreLinea" varchar, "Familia" varchar,
@@ -297,4 +287,18 @@ BEGIN
         WHERE v.fechaventa::date BETWEEN p_desde::date AND p_hasta::date AND coalesce(v.estado, 'H') <> 'D'
           AND (coalesce(p_codalmacen, '') = '' OR v.codigoalmacen = p_codalmacen)
         ORDER BY v.fechaventa, d.iddetalleventa;
+END $$;
+CREATE OR REPLACE FUNCTION spGetProductoCodeBar(p_codigoproducto varchar, p_subcodigo varchar, p_codigoalmacen varchar,
+    p_pventaporalmacen boolean)
+RETURNS TABLE ("CODIGO" varchar, "DESCRIPCION" varchar, "STOCK" numeric, "PVENTA" numeric, "EnKardex" varchar, "UPCompra" numeric,
+    "Promo" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, coalesce(a.stock, 0),
+        CASE WHEN p_pventaporalmacen AND a.pventa IS NOT NULL THEN a.pventa ELSE p.pventa END, coalesce(p.enkardex, 'S'),
+        coalesce(a.ultimopcompra, p.ultimopcompra, 0),
+        coalesce((SELECT x."Promo" FROM spGetPromocionesProducto(p.codigoproducto, p_codigoalmacen, '') x LIMIT 1), '')::varchar
+        FROM producto p LEFT JOIN productoalmacen a ON a.codigoproducto = p.codigoproducto AND a.codigoalmacen = p_codigoalmacen
+        WHERE p.estado = 'H' AND CASE WHEN coalesce(p_codigoproducto, '') <> '' THEN p.codigoproducto = p_codigoproducto
+            ELSE p_subcodigo IN (p.subcodigo, p.codigoproducto) END;
 END $$;
