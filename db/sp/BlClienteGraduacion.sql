@@ -146,6 +146,46 @@ BEGIN
         ORDER BY g.fecha DESC, g.idgraduacion DESC;
 END $$;
 
+-- Prescriptions search: by customer name or DNI (and between the dates when p_tipo is 1), of the establishment (all when empty).
+CREATE OR REPLACE FUNCTION spFillGraduacion(p_textobuscar varchar, p_tipo int, p_fechadesde timestamp, p_fechahasta timestamp,
+    p_codestablecimiento varchar)
+RETURNS TABLE ("CODIGO" int, "FECHA" timestamp, "IdCliente" int, "CLIENTE" varchar, "DNI" varchar, "ESPECIALISTA" varchar,
+    "ESF OD" varchar, "CIL OD" varchar, "EJE OD" varchar, "ESF OI" varchar, "CIL OI" varchar, "EJE OI" varchar, "ADD" varchar,
+    "PROX. CITA" timestamp)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT g.idgraduacion, g.fecha, c.idcliente, trim(concat_ws(' ', c.nombres, c.apellidop, c.apellidom))::varchar, c.dni,
+        trim(concat_ws(' ', s.nombres, s.apellidos))::varchar, g.esfericoodlejos, g.cilindroodlejos, g.ejeodlejos, g.esfericooilejos,
+        g.cilindrooilejos, g.ejeoilejos, g.adicionodlejos, g.fechaproxcita
+        FROM graduacion g JOIN cliente c ON c.idcliente = g.idcliente LEFT JOIN especialista s ON s.idespecialista = g.idespecialista
+        WHERE coalesce(g.estado, 'H') <> 'D' AND (coalesce(p_codestablecimiento, '') = '' OR g.codestablecimiento = p_codestablecimiento)
+          AND concat_ws(' ', c.nombres, c.apellidop, c.apellidom, c.dni) ILIKE '%' || coalesce(p_textobuscar, '') || '%'
+          AND (p_tipo <> 1 OR g.fecha::date BETWEEN p_fechadesde::date AND p_fechahasta::date)
+        ORDER BY g.fecha DESC, g.idgraduacion DESC LIMIT 500;
+END $$;
+
+-- Customers registered in the warehouse between the dates, with what they bought there in the period; '' takes every
+-- department, province, district, sex and marital status.
+CREATE OR REPLACE FUNCTION sp_rep_clientescompletos(p_almacen varchar, p_desde timestamp, p_hasta timestamp, p_iddepartamento varchar,
+    p_idprovincia varchar, p_iddistrito varchar, p_tiposexo varchar, p_estadocivil varchar)
+RETURNS TABLE ("IdCliente" int, "CLIENTE" varchar, "RUC" varchar, "DNI" varchar, "NombreComercial" varchar, "DIRECCION" varchar,
+    "ESTADO" varchar, departamento varchar, "FechaRegistro" timestamp, "Telefono" varchar, "Ventas" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT c.idcliente, trim(concat_ws(' ', c.nombres, c.apellidop, c.apellidom))::varchar, c.ruc, c.dni, c.nombrecomercial,
+        c.direccion, c.estado, dp.nombredepartamento, c.fecharegistro, coalesce(c.telmovil, c.telefono),
+        coalesce((SELECT sum(v.total) FROM venta v WHERE v.idcliente = c.idcliente AND v.estado = 'H' AND v.codigoalmacen = p_almacen
+            AND v.fechaventa::date BETWEEN p_desde::date AND p_hasta::date), 0)
+        FROM cliente c LEFT JOIN distrito d ON d.iddistrito::varchar = c.iddistrito LEFT JOIN provincia p ON p.idprovincia = d.idprovincia
+        LEFT JOIN departamento dp ON dp.iddepartamento = p.iddepartamento
+        WHERE c.codigoalmacen = p_almacen AND c.fecharegistro::date BETWEEN p_desde::date AND p_hasta::date
+          AND (coalesce(p_iddepartamento, '') = '' OR p.iddepartamento::varchar = p_iddepartamento)
+          AND (coalesce(p_idprovincia, '') = '' OR d.idprovincia::varchar = p_idprovincia)
+          AND (coalesce(p_iddistrito, '') = '' OR c.iddistrito = p_iddistrito)
+          AND (coalesce(p_tiposexo, '') = '' OR c.tiposexo = p_tiposexo) AND (coalesce(p_estadocivil, '') = '' OR c.estadocivil = p_estadocivil)
+        ORDER BY c.fecharegistro, c.idcliente;
+END $$;
+
 -- The customer's clinical history: each prescription with its far and near values.
 CREATE OR REPLACE FUNCTION spGetHistoriaClinicaGrad(p_idcliente int)
 RETURNS TABLE ("FECHA" timestamp, "LEJOS OD" varchar, "LEJOS OI" varchar, "CERCA OD" varchar, "CERCA OI" varchar, "NOTA" varchar)

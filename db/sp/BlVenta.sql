@@ -298,6 +298,48 @@ BEGIN
         ORDER BY v.fechaventa, d.iddetalleventa;
 END $$;
 
+-- Sales of patients (glasses) by seller and specialist (the optometrist of the sale's prescription); '' / 0 take every state,
+-- payment state, warehouse, seller and specialist; p_dscto 'S' keeps only the sales with a discount.
+CREATE OR REPLACE FUNCTION spReportVentasExtPacTelneVex(p_desde timestamp, p_hasta timestamp, p_estado varchar, p_estadopago varchar,
+    p_idvendedor int, p_codigoalmacen varchar, p_idespecialista int, p_dscto varchar)
+RETURNS TABLE ("Fecha" timestamp, "Documento" varchar, "Cliente" varchar, "Vendedor" varchar, "Especialista" varchar,
+    "Total" numeric, "Dscto" numeric, "Pagado" numeric, "Saldo" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT v.fechaventa, v.comprobante, v.nombrecliente, trim(concat_ws(' ', e.nombres, e.apellidos))::varchar,
+        trim(concat_ws(' ', s.nombres, s.apellidos))::varchar, v.total, coalesce(x.dscto, 0), v.pagado, v.total - v.pagado
+        FROM vventa v JOIN venta x ON x.idventa = v.idventa LEFT JOIN empleado e ON e.idempleado = v.idvendedor
+        LEFT JOIN graduacion g ON g.idgraduacion = x.idgraduacion LEFT JOIN especialista s ON s.idespecialista = g.idespecialista
+        WHERE v.fechaventa::date BETWEEN p_desde::date AND p_hasta::date
+          AND (coalesce(p_estado, '') = '' OR v.estado = p_estado) AND (coalesce(p_estadopago, '') = '' OR v.estadopago = p_estadopago)
+          AND (coalesce(p_codigoalmacen, '') = '' OR v.codigoalmacen = p_codigoalmacen)
+          AND (coalesce(p_idvendedor, 0) = 0 OR v.idvendedor = p_idvendedor)
+          AND (coalesce(p_idespecialista, 0) = 0 OR g.idespecialista = p_idespecialista)
+          AND (coalesce(p_dscto, '') <> 'S' OR coalesce(x.dscto, 0) > 0)
+        ORDER BY 4, 5, v.fechaventa;
+END $$;
+
+-- The valid sales of each month of the year (1 to 12).
+CREATE OR REPLACE FUNCTION spFillVentaReporteGraficoAño(p_anio varchar)
+RETURNS TABLE ("Mes" int, "Total" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT m::int, coalesce((SELECT sum(v.total) FROM venta v WHERE v.estado = 'H'
+        AND extract(year FROM v.fechaventa) = p_anio::int AND extract(month FROM v.fechaventa) = m), 0)
+        FROM generate_series(1, 12) m;
+END $$;
+
+-- What was collected for sales in each month of the year (1 to 12).
+CREATE OR REPLACE FUNCTION spFillCobrosReporteGraficoAño(p_anio varchar)
+RETURNS TABLE ("Mes" int, "Total" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT m::int, coalesce((SELECT sum(o.monto) FROM operaciones o WHERE o.tipo = 'INGRESO'
+        AND coalesce(o.codigoventa, '') <> '' AND coalesce(o.estado, '') <> 'ANULADO'
+        AND extract(year FROM o.fechaoperacion) = p_anio::int AND extract(month FROM o.fechaoperacion) = m), 0)
+        FROM generate_series(1, 12) m;
+END $$;
+
 -- Profit per sale (total less the purchase price of what was sold) of the period's live sales; 0 = every user.
 -- The fourth argument is always '' from the business layer.
 CREATE OR REPLACE FUNCTION spRepVentUtilConsol2(p_desde timestamp, p_hasta timestamp, p_estadopago varchar, p_filtro varchar,

@@ -252,6 +252,16 @@ namespace BusinessLayer
             return objAd.ExecuteQueryData("spGetDetallePorInventario", parametros);
         }
 
+        /// <summary>
+        /// Reporte de inventarios del almacén entre fechas: N productos no inventariados, G inventariados (general), D detallado
+        /// </summary>
+        public DataTable RepInventario(string pCodAlmacen, DateTime pDesde, DateTime pHasta, string pTipo)
+        {
+            var objAd = new AccesoDatos();
+            var parametros = new object[] { pCodAlmacen, pDesde, pHasta, pTipo };
+            return objAd.ExecuteQueryData("spRepInventario", parametros);
+        }
+
         public int UpdateDetalleInventario(AccesoDatos objAd)
         {
             var parametros = new object[]{IdInventario,CodigoProducto,

@@ -13,7 +13,12 @@ using Ralnevex.Mantenimiento;
 using Ralnevex.Reportes;
 using Ralnevex.UtilForm;
 using Ralnevex.Ventas;
+using TelneVex.Adjuntar;
+using TelneVex.Compras;
+using TelneVex.Configuracion;
+using TelneVex.Dialogos;
 using TelneVex.Gestion;
+using TelneVex.Herramientas;
 using TelneVex.Mantenimiento;
 using TelneVex.Reportes;
 using TelneVex.Ventas;
@@ -115,6 +120,7 @@ namespace TelneVex
 
         private void bItemBuscarGraduacion_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormBuscarGraduacion());
         }
 
         private void bItemRegistrarVenta_Click(object sender, EventArgs e)
@@ -164,6 +170,7 @@ namespace TelneVex
 
         private void bItemExportacionCsv_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormExportacionCsv());
         }
 
         private void bItemImportAvan_Click(object sender, EventArgs e)
@@ -193,6 +200,11 @@ namespace TelneVex
 
         private void bItemBackup_Click(object sender, EventArgs e)
         {
+            // adjuntar archivos (graduaciones escaneadas) al cliente elegido
+            var buscar = new FormBuscarClientes2(true) { StartPosition = FormStartPosition.CenterParent };
+            buscar.ShowDialog();
+            if (buscar.Seleccionado)
+                Abrir(() => new FormArchivoAdjuntos { IdCliente = int.Parse(buscar.SelIdCliente), Text = "Archivos Adjuntos : " + buscar.SelNombres });
         }
 
         private void bItemEmpresa_Click(object sender, EventArgs e)
@@ -207,6 +219,7 @@ namespace TelneVex
 
         private void bItemOptometroAlmacen_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormEspecialistaAlmacen());
         }
 
         private void bItemCorrelativoDoc_Click(object sender, EventArgs e)
@@ -226,22 +239,27 @@ namespace TelneVex
 
         private void bItemMaestro_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormClaveMaestra());
         }
 
         private void bItemConfiguracionImpresora_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormConfiguracion());
         }
 
         private void bItemOffline_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormConfiguracion());
         }
 
         private void bItemMensajesWhatsApp_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormMensajesWhatsApp());
         }
 
         private void bItemGraficos_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormGraficos());
         }
 
         private void bItemGraficosVendedor_Click(object sender, EventArgs e)
@@ -256,18 +274,22 @@ namespace TelneVex
 
         private void bIttenRepClientesVent_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormRepSuscripcionClientes());
         }
 
         private void bItemRepNoInventGen_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormRepInventario(FormRepInventario.NoInventariados));
         }
 
         private void bItemRepInvGen_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormRepInventario(FormRepInventario.Inventariados));
         }
 
         private void bItemRepInvDet_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormRepInventario(FormRepInventario.Detallado));
         }
 
         private void bItemRepProductos_Click(object sender, EventArgs e)
@@ -312,6 +334,7 @@ namespace TelneVex
 
         private void bItemRepVentasPend_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormRepCobranzaClientes(true));
         }
 
         private void bItemEstadoCuentaCli_Click(object sender, EventArgs e)
@@ -326,6 +349,7 @@ namespace TelneVex
 
         private void bItemRepVentGrad_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormRepVendedorEspecialista());
         }
 
         private void bItemReportProductos_Click(object sender, EventArgs e)
@@ -340,6 +364,7 @@ namespace TelneVex
 
         private void bItemComisiones_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormRepBonos());
         }
 
         private void bItemCajaBancos_Click(object sender, EventArgs e)
@@ -354,6 +379,7 @@ namespace TelneVex
 
         private void bItemEspecialistas_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormMantEspecialista());
         }
 
         private void bItemProveedores_Click(object sender, EventArgs e)
@@ -383,6 +409,7 @@ namespace TelneVex
 
         private void bItemMantLunas_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormMantLunas());
         }
 
         private void bItemFactCompras_Click(object sender, EventArgs e)
@@ -417,6 +444,7 @@ namespace TelneVex
 
         private void bItemPedidosLunas_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormPedidosLunas());
         }
 
         private void bItemStockProd_Click(object sender, EventArgs e)
@@ -509,6 +537,7 @@ namespace TelneVex
 
         private void bItemActivar_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormActivar());
         }
 
         private void bItemAgenda_Click(object sender, EventArgs e)
@@ -518,10 +547,13 @@ namespace TelneVex
 
         private void bItemAvisos_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormAgenda());
+            Ralnevex.FormPrincipal.MostrarAvisosDelDia();
         }
 
         private void bItemPagosMultiples_Click(object sender, EventArgs e)
         {
+            Abrir(() => new FormPagosMultiples());
         }
     }
 }

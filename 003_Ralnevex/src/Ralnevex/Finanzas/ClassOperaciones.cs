@@ -8,7 +8,7 @@ using Ralnevex.UtilForm;
 namespace Ralnevex.Finanzas
 {
     /* Datos comunes de las operaciones de caja que registran las pantallas de finanzas */
-    internal static class ClassOperaciones
+    public static class ClassOperaciones
     {
         /// <summary>
         /// Carga las cajas/cuentas del usuario (la caja de la sesión seleccionada) y las formas de pago

@@ -14,6 +14,14 @@ namespace Ralnevex.Reportes
             InitializeComponent();
         }
 
+        /// <summary>
+        /// pendientes: abre en las ventas pendientes de pago (cuentas por cobrar)
+        /// </summary>
+        public FormRepCobranzaClientes(bool pendientes) : this()
+        {
+            rbPorCobrar.Checked = pendientes;
+        }
+
         protected override DataTable Cargar()
         {
             porCobrar = rbPorCobrar.Checked;
