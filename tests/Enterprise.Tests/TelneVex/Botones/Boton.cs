@@ -2,6 +2,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using TelneVex;
+using Xunit;
 
 namespace Enterprise.Tests.TelneVex.Botones
 {
@@ -16,7 +17,12 @@ namespace Enterprise.Tests.TelneVex.Botones
             return principal;
         }
 
-        // The screen the button opened in the main window.
-        internal static T Pulsar<T>(Ui ui, string boton) where T : Form => Pulsar(ui, boton).MdiChildren.OfType<T>().Single();
+        // The screen the button opened in the main window (or the messages shown instead).
+        internal static T Pulsar<T>(Ui ui, string boton) where T : Form
+        {
+            T form = Pulsar(ui, boton).MdiChildren.OfType<T>().SingleOrDefault();
+            Assert.True(form != null, string.Join(" | ", ui.Mensajes));
+            return form;
+        }
     }
 }
