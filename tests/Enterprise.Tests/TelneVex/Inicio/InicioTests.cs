@@ -11,6 +11,7 @@ using Ralnevex.ClassLib;
 using Ralnevex.Dialogos;
 using ReportsLayer;
 using TelneVex;
+using TelneVex.Ventas;
 using Xunit;
 using static Enterprise.Tests.Ralnevex.Configuracion.Datos;
 using static Enterprise.Tests.ReportsLayer.Visor;
@@ -51,12 +52,8 @@ namespace Enterprise.Tests.TelneVex.Inicio
             }
         }
 
-        // buttons for which no screen stands in any part, and bItemAjusteInv, empty in Ralnevex too
-        private static readonly string[] SinPantalla = { "bItemBuscarGraduacion", "bItemExportacionCsv", "bItemAdjuntarGraduacionCliente",
-            "bItemOptometroAlmacen", "bItemMaestro", "bItemConfiguracionImpresora", "bItemOffline", "bItemMensajesWhatsApp", "bItemGraficos",
-            "bIttenRepClientesVent", "bItemRepNoInventGen", "bItemRepInvGen", "bItemRepInvDet", "bItemRepVentasPend", "bItemRepVentGrad",
-            "bItemComisiones", "bItemEspecialistas", "bItemMantLunas", "bItemPedidosLunas", "bItemActivar", "bItemAvisos", "bItemPagosMultiples",
-            "bItemAjusteInv" };
+        // empty in Ralnevex too
+        private static readonly string[] SinPantalla = { "bItemAjusteInv" };
 
         [Fact]
         public void CadaBotonDeLaCintaConPantallaLaAbre()
@@ -73,8 +70,9 @@ namespace Enterprise.Tests.TelneVex.Inicio
                     if (boton == "bItemAlmacen") ui.AlAbrir<FormCambiarAlmacen>(cerrar);
                     if (boton == "bItemCambiarClave") ui.AlAbrir<FormCambiarClave>(cerrar);
                     if (boton == "bItemProdDup") ui.AlAbrir<FormReport>(cerrar);
+                    if (boton == "bItemAdjuntarGraduacionCliente") ui.AlAbrir<FormBuscarClientes2>(cerrar);
                 }));
-                Assert.Equal(69, botones.Count);
+                Assert.Equal(91, botones.Count);
             }
         }
 
