@@ -29,3 +29,10 @@ BEGIN
     RETURN QUERY SELECT l.idlote, l.nombrelote, l.descripcion, l.fecha, l.responsable, l.estadolote, l.mostrarenventa FROM lote l
         WHERE l.nombrelote ILIKE '%' || coalesce(p_nombrelote, '') || '%' ORDER BY l.nombrelote;
 END $$;
+
+CREATE OR REPLACE FUNCTION spGetAllLotesAbiertos()
+RETURNS TABLE ("IdLote" int, "NombreLote" varchar, "Fecha" timestamp)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT l.idlote, l.nombrelote, l.fecha FROM lote l WHERE l.estadolote = 'A' ORDER BY l.idlote;
+END $$;

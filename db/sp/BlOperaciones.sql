@@ -210,3 +210,22 @@ BEGIN
     egr := egr + (SELECT coalesce(sum(m.monto), 0) FROM movimientocajabanco m WHERE m.idcajabanco = p_idcajabanco AND m.estado = 'H');
     RETURN QUERY SELECT ing, egr, ing - egr;
 END $$;
+
+-- Payments received from customers (the sales' income operations not annulled) between two dates: p_porfecha 'R' by the
+-- registration date, otherwise by the operation's date (0 / '' = every cash box, payment form, account, warehouse).
+CREATE OR REPLACE FUNCTION spFillPagosCliente(p_idcajachica int, p_idformapago int, p_idcajabanco int, p_desde timestamp,
+    p_hasta timestamp, p_porfecha varchar, p_codestablecimiento varchar)
+RETURNS TABLE ("Codigo" int, "Fecha" timestamp, "Documento" varchar, "Monto" numeric, "Detalle" varchar, "Registro" timestamp,
+    "Usuario" varchar, "Cliente" varchar, "Direccion" varchar, "Ruc" varchar, "IdCliente" int)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT o.idoperacion, o.fechaoperacion, v.comprobante, o.monto, concat_ws(' ', o.concepto, o.formapago)::varchar,
+        o.fecharegistro, o.responsable, v.nombrecliente, v.direccion, v.ruc, v.idcliente
+        FROM operaciones o JOIN vventa v ON v.codigoventa = o.codigoventa
+        WHERE o.tipo = 'INGRESO' AND coalesce(o.estado, '') <> 'ANULADO'
+          AND (CASE WHEN p_porfecha = 'R' THEN o.fecharegistro ELSE o.fechaoperacion END)::date BETWEEN p_desde::date AND p_hasta::date
+          AND (p_idcajachica = 0 OR o.idcajachica = p_idcajachica) AND (p_idformapago = 0 OR o.idformapago = p_idformapago)
+          AND (p_idcajabanco = 0 OR o.idcajabanco = p_idcajabanco)
+          AND (coalesce(p_codestablecimiento, '') = '' OR v.codigoalmacen = p_codestablecimiento)
+        ORDER BY o.fechaoperacion, o.idoperacion;
+END $$;

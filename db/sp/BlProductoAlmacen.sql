@@ -32,14 +32,20 @@ BEGIN
         WHERE p.codigoproducto = p_codigoproducto;
 END $$;
 
--- The product's stock in the warehouse next to the stock its movements give (entries less exits).
+-- Stock of the warehouse's products against what their entry and exit lines add up to (movements not annulled): one
+-- product, or with an empty code every product the warehouse holds.
 CREATE OR REPLACE FUNCTION spComparaStockMovimientos(p_codigoproducto varchar, p_codigoalmacen varchar)
-RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Stock" numeric, "StockMovimientos" numeric)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Stock" numeric, "StockMovimientos" numeric,
+    "NombreMarca" varchar, "NombreModelo" varchar, "Entradas" numeric, "Salidas" numeric)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT s."CodigoProducto", s."Descripcion", s."Stock",
-        coalesce((SELECT sum(CASE WHEN m.tipomovimiento = 'E' THEN d.cantidad ELSE -d.cantidad END)
-            FROM detallemovimiento d JOIN movimiento m ON m.idmovimiento = d.idmovimiento
-            WHERE d.codigoproducto = p_codigoproducto AND m.codigoalmacen = p_codigoalmacen AND coalesce(m.estado, 'H') <> 'D'), 0)
-        FROM spGetStockProductoAlmacen(p_codigoproducto, p_codigoalmacen) s;
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, coalesce(a.stock, 0), m.entradas - m.salidas, p.marca, p.modelo,
+        m.entradas, m.salidas
+        FROM producto p LEFT JOIN productoalmacen a ON a.codigoproducto = p.codigoproducto AND a.codigoalmacen = p_codigoalmacen
+        CROSS JOIN LATERAL (SELECT coalesce(sum(d.cantidad) FILTER (WHERE x.tipomovimiento = 'E'), 0) AS entradas,
+                coalesce(sum(d.cantidad) FILTER (WHERE x.tipomovimiento <> 'E'), 0) AS salidas
+            FROM detallemovimiento d JOIN movimiento x ON x.idmovimiento = d.idmovimiento
+            WHERE d.codigoproducto = p.codigoproducto AND x.codigoalmacen = p_codigoalmacen AND coalesce(x.estado, 'H') <> 'D') m
+        WHERE CASE WHEN coalesce(p_codigoproducto, '') = '' THEN a.codigoproducto IS NOT NULL ELSE p.codigoproducto = p_codigoproducto END
+        ORDER BY p.codigoproducto;
 END $$;

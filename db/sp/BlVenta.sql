@@ -259,3 +259,123 @@ BEGIN
     GET DIAGNOSTICS n = ROW_COUNT;
     RETURN n;
 END $$;
+
+-- Sales report: sales of the period ('' takes every state, payment state, warehouse and delivery state); p_fecha 'R' filters
+-- by the registration date, otherwise by the sale date; p_contable 'S' keeps only invoices and receipts.
+CREATE OR REPLACE FUNCTION spReportVentas(p_desde timestamp, p_hasta timestamp, p_estado varchar, p_estadopago varchar,
+    p_fecha varchar, p_codigoalmacen varchar, p_contable varchar, p_codestadoentrega varchar)
+RETURNS TABLE ("CodigoVenta" varchar, "FechaOperacion" timestamp, "Comprobante" varchar, "Serie" varchar, "Nro" varchar,
+    "Cliente" varchar, "Ruc" varchar, "TipoPago" varchar, "EstadoEntrega" varchar, "Total" numeric, "Pagado" numeric, "Estado" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT v.codigoventa, v.fechaventa, v.documento, v.seriedoc, v.nrodoc, v.nombrecliente, v.ruc, v.tipopago,
+        v.entrega, v.total, v.pagado, (CASE WHEN v.estado = 'D' THEN 'ANULADA' ELSE 'REGISTRADA' END)::varchar
+        FROM vventa v
+        WHERE (CASE WHEN p_fecha = 'R' THEN v.fecharegistro ELSE v.fechaventa END)::date BETWEEN p_desde::date AND p_hasta::date
+          AND (coalesce(p_estado, '') = '' OR v.estado = p_estado) AND (coalesce(p_estadopago, '') = '' OR v.estadopago = p_estadopago)
+          AND (coalesce(p_codigoalmacen, '') = '' OR v.codigoalmacen = p_codigoalmacen)
+          AND (coalesce(p_codestadoentrega, '') = '' OR v.entrega = p_codestadoentrega)
+          AND (coalesce(p_contable, '') <> 'S' OR v.documento IN ('FACTURA', 'BOLETA'))
+        ORDER BY v.fechaventa, v.idventa;
+END $$;
+
+-- Products sold: one row per line of the period's sales.
+CREATE OR REPLACE FUNCTION spReportVentasDetProd(p_desde timestamp, p_hasta timestamp, p_estado varchar, p_estadopago varchar,
+    p_tipoventa varchar, p_codigoalmacen varchar, p_contable varchar)
+RETURNS TABLE ("Fecha" timestamp, "Documento" varchar, "Cliente" varchar, "Condicion" varchar, "Descripcion" varchar,
+    "Cantidad" numeric, "PVentaRef" numeric, "PVenta" numeric, "Importe" numeric, "EstadoPago" varchar, "Registro" timestamp, "Observa" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT v.fechaventa, v.comprobante, v.nombrecliente, v.tipopago, coalesce(d.descripcion, p.descripcion),
+        d.cantidad, d.pventainicial::numeric(18, 2), d.pventa::numeric(18, 2), (d.cantidad * d.pventa)::numeric(18, 2),
+        (CASE WHEN v.estadopago = 'C' THEN 'CANCELADO' ELSE 'PENDIENTE' END)::varchar, v.fecharegistro, v.observacion
+        FROM detalleventa d JOIN vventa v ON v.codigoventa = d.codigoventa LEFT JOIN producto p ON p.codigoproducto = d.codigoproducto
+        WHERE v.fechaventa::date BETWEEN p_desde::date AND p_hasta::date
+          AND (coalesce(p_estado, '') = '' OR v.estado = p_estado) AND (coalesce(p_estadopago, '') = '' OR v.estadopago = p_estadopago)
+          AND (coalesce(p_tipoventa, '') = '' OR v.tipoventa = p_tipoventa)
+          AND (coalesce(p_codigoalmacen, '') = '' OR v.codigoalmacen = p_codigoalmacen)
+          AND (coalesce(p_contable, '') <> 'S' OR v.documento IN ('FACTURA', 'BOLETA'))
+        ORDER BY v.fechaventa, d.iddetalleventa;
+END $$;
+
+-- Sales of patients (glasses) by seller and specialist (the optometrist of the sale's prescription); '' / 0 take every state,
+-- payment state, warehouse, seller and specialist; p_dscto 'S' keeps only the sales with a discount.
+CREATE OR REPLACE FUNCTION spReportVentasExtPacTelneVex(p_desde timestamp, p_hasta timestamp, p_estado varchar, p_estadopago varchar,
+    p_idvendedor int, p_codigoalmacen varchar, p_idespecialista int, p_dscto varchar)
+RETURNS TABLE ("Fecha" timestamp, "Documento" varchar, "Cliente" varchar, "Vendedor" varchar, "Especialista" varchar,
+    "Total" numeric, "Dscto" numeric, "Pagado" numeric, "Saldo" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT v.fechaventa, v.comprobante, v.nombrecliente, trim(concat_ws(' ', e.nombres, e.apellidos))::varchar,
+        trim(concat_ws(' ', s.nombres, s.apellidos))::varchar, v.total, coalesce(x.dscto, 0), v.pagado, v.total - v.pagado
+        FROM vventa v JOIN venta x ON x.idventa = v.idventa LEFT JOIN empleado e ON e.idempleado = v.idvendedor
+        LEFT JOIN graduacion g ON g.idgraduacion = x.idgraduacion LEFT JOIN especialista s ON s.idespecialista = g.idespecialista
+        WHERE v.fechaventa::date BETWEEN p_desde::date AND p_hasta::date
+          AND (coalesce(p_estado, '') = '' OR v.estado = p_estado) AND (coalesce(p_estadopago, '') = '' OR v.estadopago = p_estadopago)
+          AND (coalesce(p_codigoalmacen, '') = '' OR v.codigoalmacen = p_codigoalmacen)
+          AND (coalesce(p_idvendedor, 0) = 0 OR v.idvendedor = p_idvendedor)
+          AND (coalesce(p_idespecialista, 0) = 0 OR g.idespecialista = p_idespecialista)
+          AND (coalesce(p_dscto, '') <> 'S' OR coalesce(x.dscto, 0) > 0)
+        ORDER BY 4, 5, v.fechaventa;
+END $$;
+
+-- The valid sales of each month of the year (1 to 12).
+CREATE OR REPLACE FUNCTION spFillVentaReporteGraficoAño(p_anio varchar)
+RETURNS TABLE ("Mes" int, "Total" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT m::int, coalesce((SELECT sum(v.total) FROM venta v WHERE v.estado = 'H'
+        AND extract(year FROM v.fechaventa) = p_anio::int AND extract(month FROM v.fechaventa) = m), 0)
+        FROM generate_series(1, 12) m;
+END $$;
+
+-- What was collected for sales in each month of the year (1 to 12).
+CREATE OR REPLACE FUNCTION spFillCobrosReporteGraficoAño(p_anio varchar)
+RETURNS TABLE ("Mes" int, "Total" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT m::int, coalesce((SELECT sum(o.monto) FROM operaciones o WHERE o.tipo = 'INGRESO'
+        AND coalesce(o.codigoventa, '') <> '' AND coalesce(o.estado, '') <> 'ANULADO'
+        AND extract(year FROM o.fechaoperacion) = p_anio::int AND extract(month FROM o.fechaoperacion) = m), 0)
+        FROM generate_series(1, 12) m;
+END $$;
+
+-- Profit per sale (total less the purchase price of what was sold) of the period's live sales; 0 = every user.
+-- The fourth argument is always '' from the business layer.
+CREATE OR REPLACE FUNCTION spRepVentUtilConsol2(p_desde timestamp, p_hasta timestamp, p_estadopago varchar, p_filtro varchar,
+    p_codigoalmacen varchar, p_idusuario int)
+RETURNS TABLE ("Fecha" timestamp, "Documento" varchar, "Cliente" varchar, "TotalCompra" numeric, "TotalVenta" numeric,
+    "Utilidad" numeric, "EstadoPago" varchar, "Almacen" varchar, "Registro" timestamp, "Usuario" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT v.fechaventa, v.comprobante, v.nombrecliente, coalesce(c.compra, 0), v.total, v.total - coalesce(c.compra, 0),
+        (CASE WHEN v.estadopago = 'C' THEN 'CANCELADO' ELSE 'PENDIENTE' END)::varchar, v.nombrealmacen, v.fecharegistro, v.nombreusuario
+        FROM vventa v
+        LEFT JOIN (SELECT codigoventa, sum(cantidad * pcompra)::numeric(18, 2) AS compra FROM detalleventa GROUP BY codigoventa) c ON c.codigoventa = v.codigoventa
+        WHERE v.fechaventa::date BETWEEN p_desde::date AND p_hasta::date AND coalesce(v.estado, 'H') <> 'D'
+          AND (coalesce(p_estadopago, '') = '' OR v.estadopago = p_estadopago)
+          AND (coalesce(p_codigoalmacen, '') = '' OR v.codigoalmacen = p_codigoalmacen)
+          AND (p_idusuario = 0 OR v.idusuario = p_idusuario)
+        ORDER BY v.fechaventa, v.idventa;
+END $$;
+
+-- Profit per line sold (read by position by the report: [10] profit, [11] date); 0 = every user / family / line / category / brand.
+CREATE OR REPLACE FUNCTION spRepVentUtilDeta(p_desde timestamp, p_hasta timestamp, p_estadopago varchar, p_estado varchar,
+    p_codigoalmacen varchar, p_idusuario int, p_idfamilia int, p_idlinea int, p_idcategoria int, p_idmarca int)
+RETURNS TABLE ("CodigoVenta" varchar, "Documento" varchar, "Cliente" varchar, "CodigoProducto" varchar, "Descripcion" varchar,
+    "Cantidad" numeric, "PCompra" numeric, "PVenta" numeric, "TotalCompra" numeric, "TotalVenta" numeric, "Utilidad" numeric,
+    "Fecha" timestamp, "Usuario" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT v.codigoventa, v.comprobante, v.nombrecliente, d.codigoproducto, coalesce(d.descripcion, p.descripcion),
+        d.cantidad, d.pcompra::numeric(18, 2), d.pventa::numeric(18, 2), (d.cantidad * d.pcompra)::numeric(18, 2), (d.cantidad * d.pventa)::numeric(18, 2),
+        (d.cantidad * (d.pventa - d.pcompra))::numeric(18, 2),
+        v.fechaventa, v.nombreusuario
+        FROM detalleventa d JOIN vventa v ON v.codigoventa = d.codigoventa LEFT JOIN vproducto p ON p.codigoproducto = d.codigoproducto
+        WHERE v.fechaventa::date BETWEEN p_desde::date AND p_hasta::date
+          AND (coalesce(p_estado, '') = '' OR v.estado = p_estado) AND (coalesce(p_estadopago, '') = '' OR v.estadopago = p_estadopago)
+          AND (coalesce(p_codigoalmacen, '') = '' OR v.codigoalmacen = p_codigoalmacen) AND (p_idusuario = 0 OR v.idusuario = p_idusuario)
+          AND (p_idfamilia = 0 OR p.idfamilia = p_idfamilia) AND (p_idlinea = 0 OR p.idlinea = p_idlinea)
+          AND (p_idcategoria = 0 OR p.idcategoria = p_idcategoria) AND (p_idmarca = 0 OR p.idmarca = p_idmarca)
+        ORDER BY v.fechaventa, d.iddetalleventa;
+END $$;
