@@ -172,3 +172,11 @@ BEGIN
           AND g.fechaproxcita::date BETWEEN to_date(p_desde, 'YYYY/MM/DD') AND to_date(p_hasta, 'YYYY/MM/DD')
         ORDER BY g.fechaproxcita, 2;
 END $$;
+
+-- The customer's latest prescription in force.
+CREATE OR REPLACE FUNCTION spGetUltimaGraduacionPorCliente(p_idcliente int) RETURNS SETOF graduacion
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT * FROM graduacion g WHERE g.idcliente = p_idcliente AND coalesce(g.estado, 'H') <> 'D'
+        ORDER BY g.fecha DESC, g.idgraduacion DESC LIMIT 1;
+END $$;

@@ -155,3 +155,13 @@ BEGIN
     FROM facturaventa f CROSS JOIN lineas_factura_venta(f.codventa) d LEFT JOIN cliente c ON c.idcliente = f.idclientefacturado
     WHERE f.idfactura = p_idfactura ORDER BY d.orden;
 END $$;
+
+-- The electronic document issued for the sale, if any.
+CREATE OR REPLACE FUNCTION spGetFacturaCodigoVenta(p_codventa varchar)
+RETURNS TABLE ("IdFactura" int, "CodDocumento" varchar, "Serie" varchar, "Nro" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT f.idfactura, f.coddocumento, f.serie, f.nro FROM facturaventa f
+        WHERE (f.codventa = p_codventa OR f.idfactura = (SELECT v.idfactura FROM venta v WHERE v.codigoventa = p_codventa))
+          AND f.estado = 'H';
+END $$;

@@ -32,11 +32,20 @@ BEGIN
     p_flagsalida := CASE WHEN n = 0 THEN -1 ELSE n END;
 END $$;
 
+CREATE OR REPLACE FUNCTION spactivarMovimientoPorCodigoVenta(INOUT p_flagsalida int, p_codigoventa varchar)
+LANGUAGE plpgsql AS $$
+DECLARE n int;
+BEGIN
+    UPDATE movimiento SET estado = 'H' WHERE codigoventa = p_codigoventa AND estado = 'D';
+    GET DIAGNOSTICS n = ROW_COUNT;
+    p_flagsalida := CASE WHEN n = 0 THEN -1 ELSE n END;
+END $$;
+
 CREATE OR REPLACE FUNCTION spGetSalidasPorVenta(p_codigoventa varchar)
-RETURNS TABLE ("CodigoProducto" varchar, "Cantidad" numeric)
+RETURNS TABLE ("CodigoProducto" varchar, "Cantidad" numeric, "PCompra" numeric)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT s.codigoproducto, sum(s.cantidad) FROM detallemovimiento s JOIN movimiento m ON m.idmovimiento = s.idmovimiento
+    RETURN QUERY SELECT s.codigoproducto, sum(s.cantidad), round(sum(s.cantidad * coalesce(s.precio, 0)) / nullif(sum(s.cantidad), 0), 2) FROM detallemovimiento s JOIN movimiento m ON m.idmovimiento = s.idmovimiento
         WHERE m.codigoventa = p_codigoventa AND m.estado <> 'D' GROUP BY s.codigoproducto ORDER BY s.codigoproducto;
 END $$;
 

@@ -127,3 +127,16 @@ BEGIN
         JOIN detalleordencompra d ON d.codordencompra = o.codordencompra
         WHERE o.codordencompra = p_codordencompra ORDER BY d.iddetalle;
 END $$;
+
+-- The laboratory order of a sale, with the frame measurements.
+CREATE OR REPLACE FUNCTION spGetDatosOrdenCompraPorVenta(p_codigoventa varchar)
+RETURNS TABLE ("CodOrdenCompra" varchar, "IdProveedor" int, "Proveedor" varchar, "CodigoVenta" varchar, "Glosa" varchar,
+    "Fecha" timestamp, "Estado" varchar, "EstadoOrden" varchar, "Nota" varchar, "Serie" varchar, "Nro" varchar,
+    "Horizontal" varchar, "Puente" varchar, "Diagonal" varchar, "Vertical" varchar, "Bisel" varchar, "Facelado" varchar, "Alt" varchar)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT o.codordencompra, o.idproveedor, p.razonsocial, o.codigoventa, o.glosa, o.fecha, o.estado, o.estadoorden,
+        o.nota, o.serie, o.nro, o.horizontal, o.puente, o.diagonal, o.vertical, o.bisel, o.facelado, o.alt
+        FROM ordencompra o LEFT JOIN proveedor p ON p.idproveedor = o.idproveedor
+        WHERE o.codigoventa = p_codigoventa AND o.estado <> 'D' ORDER BY o.fecharegistro DESC;
+END $$;

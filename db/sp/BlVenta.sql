@@ -109,21 +109,26 @@ END $$;
 CREATE OR REPLACE FUNCTION spGetDatosVenta(p_codigoventa varchar)
 RETURNS TABLE ("CodigoVenta" varchar, "CodDocumento" varchar, "SerieDoc" varchar, "NroDoc" varchar, "DOCUMENTO" varchar,
     "IdCliente" int, "Cliente" varchar, "FechaOperacion" timestamp, "Total" numeric, "Acuenta" numeric, "condicion_pago" int,
-    "cuotas" int, "dias_cuotas" int, "bonificacion" boolean, "Estado" varchar)
+    "cuotas" int, "dias_cuotas" int, "bonificacion" boolean, "Estado" varchar, "AlContado" varchar, "Observacion" varchar,
+    "FechaVencimiento" timestamp, "IdVendedor" int, "Dscto" numeric, "FechaEntrega" timestamp, "CodEstadoEntrega" varchar,
+    "TipoDscto" varchar, "IdMoneda" int)
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT v.codigoventa, v.coddocumento, v.seriedoc, v.nrodoc, v.documento, v.idcliente, v.cliente,
         coalesce(v.fechaoperacion, v.fechaventa), v.total, v.acuenta, coalesce(v.condicionpago, 1), coalesce(v.cuotas, 0),
-        coalesce(v.diascuotas, 0), v.bonificacion, v.estado
+        coalesce(v.diascuotas, 0), v.bonificacion, v.estado, v.alcontado, v.observacion,
+        coalesce(v.fechavencimiento, v.fechaoperacion, v.fechaventa), coalesce(v.idvendedor, 0), coalesce(v.dscto, 0),
+        coalesce(v.fechaentrega, v.fechaoperacion, v.fechaventa), coalesce(v.codestadoentrega, '01')::varchar,
+        coalesce(v.tipodscto, 'F')::varchar, coalesce(v.idmoneda, 1)
         FROM venta v WHERE v.codigoventa = p_codigoventa;
 END $$;
 
--- What was collected for the sale, by payment method.
+-- What was collected for the sale, by payment method; FACTURADO once the sale has its invoice.
 CREATE OR REPLACE FUNCTION spGetPagosPorVenta(p_codigoventa varchar)
-RETURNS TABLE ("FORMA" varchar, "MONTO" numeric)
+RETURNS TABLE ("FORMA" varchar, "MONTO" numeric, "FACTURADO" boolean)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT c.mediopago, c.monto FROM cobroventa c JOIN venta v ON v.idventa = c.idventa
+    RETURN QUERY SELECT c.mediopago, c.monto, coalesce(v.facturacion, 'N') = 'S' FROM cobroventa c JOIN venta v ON v.idventa = c.idventa
         WHERE v.codigoventa = p_codigoventa ORDER BY c.fecharegistro;
 END $$;
 
@@ -258,4 +263,80 @@ BEGIN
     UPDATE operaciones SET estadopago = 'C' WHERE codigoventa = p_codigoventa;
     GET DIAGNOSTICS n = ROW_COUNT;
     RETURN n;
+END $$;
+
+-- Totals of all the sales spFillVentaDirecta finds (not annulled).
+CREATE OR REPLACE FUNCTION spConsultaTotalesVentas(p_fechadesde timestamp, p_fechahasta timestamp, p_serie varchar,
+    p_cliente varchar, p_nrodoc varchar, p_estadoentrega varchar, p_estadopago boolean, p_porestadopago varchar,
+    p_porfecha varchar, p_codigoalmacen varchar)
+RETURNS TABLE ("TOTALES_TOTAL" numeric, "TOTALES_COBROS" numeric, "TOTALES_SALDO" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT f."TOTALES_TOTAL", f."TOTALES_COBROS", f."TOTALES_SALDO" FROM spFillVentaDirecta(p_fechadesde, p_fechahasta,
+        p_serie, p_cliente, p_nrodoc, p_estadoentrega, p_estadopago, p_porestadopago, p_porfecha, p_codigoalmacen, 0, 1, 'H') f;
+END $$;
+
+-- Re-activates an annulled sale.
+CREATE OR REPLACE FUNCTION spactivarVenta(p_codigoventa varchar, p_idtipoanulacion int, p_usuarioanula varchar,
+    p_fechaanula timestamp, p_motivoanula varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n int;
+BEGIN
+    UPDATE venta SET estado = 'H', idtipoanulacion = NULL, motivoanula = NULL WHERE codigoventa = p_codigoventa AND estado = 'D';
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
+CREATE OR REPLACE FUNCTION spGetIdGraduacionPorVenta(p_codigoventa varchar) RETURNS TABLE ("IdGraduacion" int)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT coalesce(v.idgraduacion, 0) FROM venta v WHERE v.codigoventa = p_codigoventa;
+END $$;
+
+-- Links the sale to a prescription (0 unlinks it).
+CREATE OR REPLACE FUNCTION spSetGraduacionVenta(p_codigoventa varchar, p_idgraduacion int) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n int;
+BEGIN
+    UPDATE venta SET idgraduacion = nullif(p_idgraduacion, 0) WHERE codigoventa = p_codigoventa;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
+CREATE OR REPLACE FUNCTION spUpdateDatosVenta(p_codigoventa varchar, p_alcontado varchar, p_fechaoperacion timestamp,
+    p_observacion varchar, p_idcliente int, p_coddocumento varchar, p_seriedoc varchar, p_nrodoc varchar,
+    p_fechavencimiento timestamp, p_idvendedor int, p_dscto numeric, p_fechaentrega timestamp, p_codestadoentrega varchar,
+    p_total numeric, p_tipodscto varchar, p_idmoneda int, p_responsable varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n int;
+BEGIN
+    UPDATE venta SET alcontado = p_alcontado, fechaoperacion = p_fechaoperacion, observacion = p_observacion, idcliente = p_idcliente,
+        coddocumento = p_coddocumento, seriedoc = p_seriedoc, nrodoc = p_nrodoc, fechavencimiento = p_fechavencimiento,
+        idvendedor = nullif(p_idvendedor, 0), dscto = p_dscto, fechaentrega = p_fechaentrega, codestadoentrega = p_codestadoentrega,
+        total = p_total, tipodscto = p_tipodscto, idmoneda = p_idmoneda
+        WHERE codigoventa = p_codigoventa;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
+CREATE OR REPLACE FUNCTION spUpdateEstadoEntregaVenta(p_codigoventa varchar, p_codestadoentrega varchar) RETURNS integer
+LANGUAGE plpgsql AS $$
+DECLARE n int;
+BEGIN
+    UPDATE venta SET codestadoentrega = p_codestadoentrega, entrega = CASE WHEN p_codestadoentrega = '02' THEN 'ENTREGADO' ELSE 'PENDIENTE' END
+        WHERE codigoventa = p_codigoventa;
+    GET DIAGNOSTICS n = ROW_COUNT;
+    RETURN n;
+END $$;
+
+-- The sale of that document (series and number) not invoiced yet.
+CREATE OR REPLACE FUNCTION spFillVentasPendFactXUno(p_coddocumento varchar, p_seriedoc varchar, p_nrodoc varchar,
+    p_textobuscar varchar, p_codestablecimiento varchar)
+RETURNS TABLE ("CodigoVenta" varchar, "Fecha" timestamp, "Documento" varchar, "IdCliente" int, "Cliente" varchar, "Total" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT v.codigoventa, v.fechaoperacion, v.documento, v.idcliente, v.cliente, v.total FROM venta v
+        WHERE v.coddocumento = p_coddocumento AND v.seriedoc = p_seriedoc AND v.nrodoc = p_nrodoc AND v.estado = 'H'
+          AND coalesce(v.facturacion, 'N') <> 'S' AND v.codigoalmacen = p_codestablecimiento
+          AND coalesce(v.cliente, '') ILIKE '%' || coalesce(p_textobuscar, '') || '%';
 END $$;
