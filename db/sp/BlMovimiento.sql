@@ -41,12 +41,14 @@ BEGIN
     p_flagsalida := CASE WHEN n = 0 THEN -1 ELSE n END;
 END $$;
 
+-- What the sale took from the warehouse (also once annulled: re-activating takes it again), at its cost.
 CREATE OR REPLACE FUNCTION spGetSalidasPorVenta(p_codigoventa varchar)
 RETURNS TABLE ("CodigoProducto" varchar, "Cantidad" numeric, "PCompra" numeric)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT s.codigoproducto, sum(s.cantidad), round(sum(s.cantidad * coalesce(s.precio, 0)) / nullif(sum(s.cantidad), 0), 2) FROM detallemovimiento s JOIN movimiento m ON m.idmovimiento = s.idmovimiento
-        WHERE m.codigoventa = p_codigoventa AND m.estado <> 'D' GROUP BY s.codigoproducto ORDER BY s.codigoproducto;
+    RETURN QUERY SELECT s.codigoproducto, sum(s.cantidad), round(sum(s.cantidad * coalesce(s.precio, 0)) / nullif(sum(s.cantidad), 0), 2)
+        FROM detallemovimiento s JOIN movimiento m ON m.idmovimiento = s.idmovimiento
+        WHERE m.codigoventa = p_codigoventa AND m.tipomovimiento = 'S' GROUP BY s.codigoproducto ORDER BY s.codigoproducto;
 END $$;
 
 CREATE OR REPLACE FUNCTION spSetFacturaCompra(p_codigomovimiento varchar, p_idfacturacompra int) RETURNS integer

@@ -247,7 +247,7 @@ namespace BusinessLayer
                                 BlProductoAlmacen productoalmacen = new BlProductoAlmacen();
                                 productoalmacen.CodigoProducto = dtDetalleVenta.Rows[i]["CodigoProducto"] + "";
                                 productoalmacen.CodigoAlmacen = this.CodigoAlmacen;
-                                productoalmacen.Stock = double.Parse(dtDetalleVenta.Rows[i]["Cantidad"] + "");
+                                productoalmacen.Stock = -double.Parse(dtDetalleVenta.Rows[i]["Cantidad"] + "");
 
                                 resultado = productoalmacen.addProductoAlmacen(objAd);
                                 if (resultado == 0)
