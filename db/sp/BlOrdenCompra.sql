@@ -140,3 +140,10 @@ BEGIN
         FROM ordencompra o LEFT JOIN proveedor p ON p.idproveedor = o.idproveedor
         WHERE o.codigoventa = p_codigoventa AND o.estado <> 'D' ORDER BY o.fecharegistro DESC;
 END $$;
+
+-- The laboratory of the lab order a sale generated; the sale's code comes back as the OUTPUT value.
+CREATE OR REPLACE FUNCTION sp_editar_laboratorio_orden_compra(INOUT p_codigoventa varchar, p_idlaboratorio int)
+LANGUAGE plpgsql AS $$
+BEGIN
+    UPDATE ordencompra SET idproveedor = p_idlaboratorio WHERE codigoventa = p_codigoventa;
+END $$;
