@@ -14,5 +14,3 @@ namespace TelneVex.Gestion.Clientes { internal static class EspacioNombres { } }
 namespace TelneVex.Inventario { internal static class EspacioNombres { } }
 namespace TelneVex.Inventario.Productos { internal static class EspacioNombres { } }
 namespace TelneVex.Logistica { internal static class EspacioNombres { } }
-namespace TelneVex.Servicios { internal static class EspacioNombres { } }
-namespace TelneVex.UC.BuscarVentas { internal static class EspacioNombres { } }
