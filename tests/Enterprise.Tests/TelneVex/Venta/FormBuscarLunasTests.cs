@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using TelneVex.Gestion.Venta.Lunas;
 using Xunit;
 
-namespace Enterprise.Tests.TelneVex.Venta
+namespace Enterprise.Tests.TelneVex
 {
     public class FormBuscarLunasTests
     {

@@ -10,7 +10,7 @@ using TelneVex.Ventas;
 using Xunit;
 using static Enterprise.Tests.ReportsLayer.Visor;
 
-namespace Enterprise.Tests.TelneVex.Venta
+namespace Enterprise.Tests.TelneVex
 {
     public class FormVentaLunaTests : IDisposable
     {
