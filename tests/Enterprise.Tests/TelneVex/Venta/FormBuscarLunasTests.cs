@@ -9,12 +9,12 @@ namespace Enterprise.Tests.TelneVex
     public class FormBuscarLunasTests
     {
         // far vision: right eye +6.50 -4.50, left eye +1.00 -2.50
-        private static DataTable Graduacion()
+        private static DataTable Graduacion(string cilindroOi = "-2.50")
         {
             DataTable dt = new DataTable();
             foreach (string columna in new[] { "EsfericoOdLejos", "CilindroOdLejos", "EsfericoOiLejos", "CilindroOiLejos" })
                 dt.Columns.Add(columna);
-            dt.Rows.Add("+6.50", "-4.50", "+1.00", "-2.50");
+            dt.Rows.Add("+6.50", "-4.50", "+1.00", cilindroOi);
             return dt;
         }
 
@@ -52,6 +52,29 @@ namespace Enterprise.Tests.TelneVex
                 // 60 + 18 (cylinder 2.25 to 4) + diameter reduction 15
                 Assert.Equal(93, nacional.precioSeleccionado);
                 Assert.Equal(5, nacional.idSeleccionado);
+                Assert.Empty(ui.Mensajes);
+            }
+        }
+    
+
+        [Fact]
+        public void ElOjoIzquierdoSePreciaConSusPropiasMedidasYLaLunaDeStockUnaVez()
+        {
+            using (var ui = new Ui())
+            {
+                var tallada = ui.Abrir(new FormBuscarLunas { vOjo = 2, dtGraduacion = Graduacion("-1.00") });
+                ui.AlAbrir<FormSuplementosPrats>(f =>
+                {
+                    Ui.Control<RadioButton>(f, "rbFas").Checked = true;
+                    Ui.Llamar(f, "btnSeleccionar_Click", null, EventArgs.Empty);
+                });
+                Elegir(tallada, "PRATS MONOFOCAL TALLADO");
+                // left eye +1.00 -1.00: 180 + FAS 80, no surcharge for sphere or cylinder
+                Assert.Equal(260, tallada.precioSeleccionado);
+
+                var stock = ui.Abrir(new FormBuscarLunas { vOjo = 2, dtGraduacion = Graduacion("-1.00") });
+                Elegir(stock, "PRATS MONOFOCAL STOCK");
+                Assert.Equal(90, stock.precioSeleccionado);
                 Assert.Empty(ui.Mensajes);
             }
         }

@@ -225,11 +225,11 @@ namespace TelneVex.Gestion.Venta.Lunas {
                                         if (CilindroOiMonoStock >= Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["FILTRO_1_1"].Value.ToString()))
                                         {
                                             //Validar esfera
-                                            if (EsferaOdMonoStock >= Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["FILTRO_2_1"].Value.ToString()) && EsferaOdMonoStock <= Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["FILTRO_2_2"].Value.ToString()))
+                                            if (EsferaOiMonoStock >= Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["FILTRO_2_1"].Value.ToString()) && EsferaOiMonoStock <= Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["FILTRO_2_2"].Value.ToString()))
                                             {
 
                                                 //Verificar que el cilindro sea menor al (sumatoria esfera + cilindro)
-                                                double monoStockSumatoriaOd = EsferaOdMonoStock + CilindroOiMonoStock;
+                                                double monoStockSumatoriaOd = EsferaOiMonoStock + CilindroOiMonoStock;
                                                 if (monoStockSumatoriaOd >= CilindroOiMonoStock)
                                                 {
 
@@ -272,14 +272,14 @@ namespace TelneVex.Gestion.Venta.Lunas {
                             //OI
                                 case 2:
                                     precioSeleccionado = precioSeleccionado +
-                                    (((EsferaOd >= 6.25) && (CilindroOd >6)) ? Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["PRECIO"].Value.ToString()) + (valor_prats * 3) :
-                                    ((EsferaOd >= 6.25) && ((CilindroOd >= 4.25) && (CilindroOd <= 6))) ? Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["PRECIO"].Value.ToString()) + (valor_prats * 2) :
+                                    (((EsferaOi >= 6.25) && (CilindroOi >6)) ? Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["PRECIO"].Value.ToString()) + (valor_prats * 3) :
+                                    ((EsferaOi >= 6.25) && ((CilindroOi >= 4.25) && (CilindroOi <= 6))) ? Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["PRECIO"].Value.ToString()) + (valor_prats * 2) :
                                     ((EsferaOi >= 6.25) || (CilindroOi >= 4.25)) ? Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["PRECIO"].Value.ToString()) + valor_prats :
                                     Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["PRECIO"].Value.ToString()));
                                     break;
                             }
                         }
-                        else
+                        else if (!dgvLunas.Rows[e.RowIndex].Cells["TIPO"].Value.ToString().Contains("MONO STOCK"))
                         {
                             precioSeleccionado += Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["PRECIO"].Value.ToString());
                         }
