@@ -1,6 +1,6 @@
 -- Procedures called by BusinessLayer.BlClienteGraduacion
 -- BlClienteGraduacion sends 107 values to spAddGraduacion / spUpdateGraduacion; a PostgreSQL function takes at most 100
--- arguments, so these take the first 100 and the last 7 (near-point distances, near height) are not stored.
+-- arguments, so the last 8 (textnasopupilaroi3, the near-point distances, the near height) come in p_resto_8.
 CREATE OR REPLACE FUNCTION spAddGraduacion(INOUT p_idgraduacion int,
     p_fecha timestamp, p_edad varchar, p_idespecialista int, p_medicion varchar, p_lugarmedicion varchar, p_nota varchar,
     p_fecharegistro timestamp, p_idusuario int, p_responsable varchar, p_idcliente int, p_esfericoodlejos varchar,
@@ -23,7 +23,7 @@ CREATE OR REPLACE FUNCTION spAddGraduacion(INOUT p_idgraduacion int,
     p_textesfericood3 varchar, p_textesfericooi3 varchar, p_textcilindrood3 varchar, p_textcilindrooi3 varchar,
     p_textejeoi3 varchar, p_textejeod3 varchar, p_textavod3 varchar, p_textavoi3 varchar, p_textpupilar3 varchar,
     p_textprismaod3 varchar, p_textprismaoi3 varchar, p_textadicionod3 varchar, p_textadicionoi3 varchar,
-    p_textnasopupilarod3 varchar, p_textnasopupilaroi3 varchar)
+    p_textnasopupilarod3 varchar, VARIADIC p_resto_8 varchar[])
 LANGUAGE plpgsql AS $$
 BEGIN
     INSERT INTO graduacion (
@@ -38,7 +38,9 @@ BEGIN
         av_cc_oice, av_cc_adce, av_sc_odle, av_sc_oile, av_sc_adle, av_sc_odce, av_sc_oice, av_sc_adce, av_sc_ph, tono_od,
         tono_oi, of_examen, of_tratamiento, of_otrosexamen, cie10, fechaproxcita, textesfericood3, textesfericooi3,
         textcilindrood3, textcilindrooi3, textejeoi3, textejeod3, textavod3, textavoi3, textpupilar3, textprismaod3,
-        textprismaoi3, textadicionod3, textadicionoi3, textnasopupilarod3, textnasopupilaroi3)
+        textprismaoi3, textadicionod3, textadicionoi3, textnasopupilarod3, textnasopupilaroi3,
+        distancianplejosod, distancianpcercaod, distancianpintermediaod, distancianplejosoi, distancianpcercaoi,
+        distancianpintermediaoi, alturacerca)
     VALUES (
         p_fecha, p_edad, p_idespecialista, p_medicion, p_lugarmedicion, p_nota, p_fecharegistro, p_idusuario,
         p_responsable, p_idcliente, p_esfericoodlejos, p_esfericooilejos, p_cilindroodlejos, p_cilindrooilejos,
@@ -53,7 +55,8 @@ BEGIN
         p_av_sc_adle, p_av_sc_odce, p_av_sc_oice, p_av_sc_adce, p_av_sc_ph, p_tono_od, p_tono_oi, p_of_examen,
         p_of_tratamiento, p_of_otrosexamen, p_cie10, p_fechaproxcita, p_textesfericood3, p_textesfericooi3,
         p_textcilindrood3, p_textcilindrooi3, p_textejeoi3, p_textejeod3, p_textavod3, p_textavoi3, p_textpupilar3,
-        p_textprismaod3, p_textprismaoi3, p_textadicionod3, p_textadicionoi3, p_textnasopupilarod3, p_textnasopupilaroi3)
+        p_textprismaod3, p_textprismaoi3, p_textadicionod3, p_textadicionoi3, p_textnasopupilarod3, p_resto_8[1],
+        p_resto_8[2], p_resto_8[3], p_resto_8[4], p_resto_8[5], p_resto_8[6], p_resto_8[7], p_resto_8[8])
     RETURNING idgraduacion INTO p_idgraduacion;
 END $$;
 
@@ -79,7 +82,7 @@ CREATE OR REPLACE FUNCTION spUpdateGraduacion(p_idgraduacion int,
     p_textesfericood3 varchar, p_textesfericooi3 varchar, p_textcilindrood3 varchar, p_textcilindrooi3 varchar,
     p_textejeoi3 varchar, p_textejeod3 varchar, p_textavod3 varchar, p_textavoi3 varchar, p_textpupilar3 varchar,
     p_textprismaod3 varchar, p_textprismaoi3 varchar, p_textadicionod3 varchar, p_textadicionoi3 varchar,
-    p_textnasopupilarod3 varchar, p_textnasopupilaroi3 varchar) RETURNS integer
+    p_textnasopupilarod3 varchar, VARIADIC p_resto_8 varchar[]) RETURNS integer
 LANGUAGE plpgsql AS $$
 DECLARE n integer;
 BEGIN
@@ -112,7 +115,9 @@ BEGIN
         textejeoi3 = p_textejeoi3, textejeod3 = p_textejeod3, textavod3 = p_textavod3, textavoi3 = p_textavoi3,
         textpupilar3 = p_textpupilar3, textprismaod3 = p_textprismaod3, textprismaoi3 = p_textprismaoi3,
         textadicionod3 = p_textadicionod3, textadicionoi3 = p_textadicionoi3, textnasopupilarod3 = p_textnasopupilarod3,
-        textnasopupilaroi3 = p_textnasopupilaroi3
+        textnasopupilaroi3 = p_resto_8[1], distancianplejosod = p_resto_8[2], distancianpcercaod = p_resto_8[3],
+        distancianpintermediaod = p_resto_8[4], distancianplejosoi = p_resto_8[5], distancianpcercaoi = p_resto_8[6],
+        distancianpintermediaoi = p_resto_8[7], alturacerca = p_resto_8[8]
     WHERE idgraduacion = p_idgraduacion;
     GET DIAGNOSTICS n = ROW_COUNT;
     RETURN n;

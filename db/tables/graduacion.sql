@@ -100,5 +100,12 @@ CREATE TABLE graduacion (
     textadicionod3 varchar(20),
     textadicionoi3 varchar(20),
     textnasopupilarod3 varchar(20),
-    textnasopupilaroi3 varchar(20)
+    textnasopupilaroi3 varchar(20),
+    distancianplejosod varchar(20),
+    distancianpcercaod varchar(20),
+    distancianpintermediaod varchar(20),
+    distancianplejosoi varchar(20),
+    distancianpcercaoi varchar(20),
+    distancianpintermediaoi varchar(20),
+    alturacerca varchar(20)
 );

@@ -288,6 +288,10 @@ sealed class Session(TcpClient client, string pgConnection)
         var names = r.IsDBNull(5) ? [] : (string[])r.GetValue(5);
         var types = (string[])r.GetValue(6);
         var args = oids.Select((oid, i) => new Arg(i < names.Length && names[i] != "" ? names[i] : "p" + (i + 1), modes[i][0], oid, types[i]));
+        // A procedure with more values than a PostgreSQL function may take (100): its function ends in
+        // "VARIADIC p_name_N varchar[]", which stands for the last N parameters, each a varchar.
+        args = args.SelectMany(a => a.Mode != 'v' ? [a] : Enumerable.Range(1, int.Parse(a.Name[(a.Name.LastIndexOf('_') + 1)..]))
+            .Select(k => new Arg(a.Name + "_" + k, 'v', 1043, "varchar")));
         return new Function(r.GetString(0), r.GetBoolean(1), r.GetFieldValue<uint>(2), args.ToArray());
     }
 
@@ -334,6 +338,13 @@ sealed class Session(TcpClient client, string pgConnection)
             int i = k++;
             if (a.Mode is 'b' or 'o') outputs.Add((a, i));
             if (a.Mode == 'o') continue;
+            if (a.Mode == 'v')
+            {
+                var resto = f.Args.Where(v => v.Mode == 'v').Select((_, j) => i + j < parameters.Count ? parameters[i + j].Value?.ToString() : null).ToArray();
+                cmd.Parameters.Add(new NpgsqlParameter { Value = resto });
+                sql.Append(cmd.Parameters.Count > 1 ? ", " : "").Append("VARIADIC $").Append(cmd.Parameters.Count).Append("::varchar[]");
+                break;
+            }
             if (cmd.Parameters.Count > 0) sql.Append(", ");
             cmd.Parameters.Add(new NpgsqlParameter { Value = ToPg(i < parameters.Count ? parameters[i].Value : null) });
             sql.Append('$').Append(cmd.Parameters.Count).Append("::").Append(a.TypeName);
