@@ -17,7 +17,7 @@ RETURNS TABLE ("FechaVenta" timestamp, "Documento" varchar, "NroDoc" varchar, "D
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT v.fechaventa, v.documento, concat_ws('-', v.seriedoc, v.nrodoc)::varchar, v.docasociado, v.cliente, c.monto,
-        v.tipopago, v.tipoventa, v.entrega, v.total - coalesce(v.acuenta, 0) - (SELECT coalesce(sum(x.monto), 0) FROM cobroventa x WHERE x.idventa = v.idventa)
+        v.tipopago, v.tipoventa, v.entrega, v.total - (SELECT coalesce(sum(x.monto), 0) FROM cobroventa x WHERE x.idventa = v.idventa)
         FROM cobroventa c JOIN venta v ON v.idventa = c.idventa
         WHERE c.idcajachica = p_idcajachica AND v.idcajachica <> p_idcajachica ORDER BY c.fecharegistro;
 END $$;
