@@ -126,6 +126,7 @@ namespace Ralnevex.Herramientas
                 {
                     CodigoProducto = listaCode[i].Id,
                     Cantidad = Numero(i, cbStock),
+                    Stock = Numero(i, cbStock),
                     PCompra = Numero(i, cbPCompraAlm),
                     PCompraMonOri = Numero(i, cbPCompraAlm),
                     PVenta = Numero(i, cbPVentaAlm),
