@@ -62,8 +62,13 @@ namespace Enterprise.Tests.Ralnevex.Inicio
     // A login changes the whole session: Dispose puts it back for the other tests.
     public sealed class SesionGuardada : IDisposable
     {
-        private readonly Dictionary<PropertyInfo, object> sesion = typeof(BlConfiguracion)
-            .GetProperties(BindingFlags.Public | BindingFlags.Static).ToDictionary(p => p, p => p.GetValue(null));
+        private readonly Dictionary<PropertyInfo, object> sesion;
+
+        public SesionGuardada()
+        {
+            Entorno.Preparar();
+            sesion = typeof(BlConfiguracion).GetProperties(BindingFlags.Public | BindingFlags.Static).ToDictionary(p => p, p => p.GetValue(null));
+        }
 
         public void Dispose()
         {
