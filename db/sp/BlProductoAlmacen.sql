@@ -22,12 +22,13 @@ BEGIN
         WHERE a.codigoproducto = p_codigoproducto ORDER BY a.codigoalmacen;
 END $$;
 
--- The product with its stock in the warehouse (0 when it has none there); no row for an unknown product.
+-- The product with its stock in the warehouse (0 when it has none there); no row for an unknown product. The stock
+-- comes first: ClaseGenerica and FormVentaLuna read it as the first column.
 CREATE OR REPLACE FUNCTION spGetStockProductoAlmacen(p_codigoproducto varchar, p_codigoalmacen varchar)
-RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "Stock" numeric)
+RETURNS TABLE ("Stock" numeric, "CodigoProducto" varchar, "Descripcion" varchar)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT p.codigoproducto, p.descripcion, coalesce(a.stock, 0)
+    RETURN QUERY SELECT coalesce(a.stock, 0), p.codigoproducto, p.descripcion
         FROM producto p LEFT JOIN productoalmacen a ON a.codigoproducto = p.codigoproducto AND a.codigoalmacen = p_codigoalmacen
         WHERE p.codigoproducto = p_codigoproducto;
 END $$;
