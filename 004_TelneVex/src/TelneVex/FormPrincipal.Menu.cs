@@ -50,20 +50,12 @@ namespace TelneVex
 
         private void CerrarCaja()
         {
-            try
+            Abrir(() =>
             {
-                WaitFormRalnevex.Wait();
                 FormCierreCaja objCloseCaja = new FormCierreCaja();
                 objCloseCaja.cargarAvanceCierre();
-                objCloseCaja.MdiParent = this;
-                objCloseCaja.Show();
-                WaitFormRalnevex.ClearWait();
-            }
-            catch (Exception ex)
-            {
-                WaitFormRalnevex.ClearWait();
-                MensajesBox.MensajeError("Error en la aplicación: " + ex.Message);
-            }
+                return objCloseCaja;
+            });
         }
 
         private void CambiarClave()
