@@ -62,6 +62,9 @@ namespace Ralnevex
             this.rbProyectos = new DevComponents.DotNetBar.RibbonBar();
             this.bItemProyectos = new DevComponents.DotNetBar.ButtonItem();
             this.bItemEjecucionProy = new DevComponents.DotNetBar.ButtonItem();
+            this.bItemFichaGasto = new DevComponents.DotNetBar.ButtonItem();
+            this.bItemControlFichas = new DevComponents.DotNetBar.ButtonItem();
+            this.bItemOpeSaldosProy = new DevComponents.DotNetBar.ButtonItem();
             this.ribbonPanel4 = new DevComponents.DotNetBar.RibbonPanel();
             this.rbReportesAlmacen = new DevComponents.DotNetBar.RibbonBar();
             this.bItemRepStockProductos = new DevComponents.DotNetBar.ButtonItem();
@@ -79,6 +82,7 @@ namespace Ralnevex
             this.rbInventAlm = new DevComponents.DotNetBar.RibbonBar();
             this.bItemKardex = new DevComponents.DotNetBar.ButtonItem();
             this.bItemAjusteMov = new DevComponents.DotNetBar.ButtonItem();
+            this.bItemLotes = new DevComponents.DotNetBar.ButtonItem();
             this.rbMovimientosAlm = new DevComponents.DotNetBar.RibbonBar();
             this.bItemIngresoMerca = new DevComponents.DotNetBar.ButtonItem();
             this.bItemConsulEntradas = new DevComponents.DotNetBar.ButtonItem();
@@ -877,11 +881,14 @@ namespace Ralnevex
             this.rbProyectos.HorizontalItemAlignment = DevComponents.DotNetBar.eHorizontalItemsAlignment.Center;
             this.rbProyectos.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.bItemProyectos,
-            this.bItemEjecucionProy});
+            this.bItemEjecucionProy,
+            this.bItemFichaGasto,
+            this.bItemControlFichas,
+            this.bItemOpeSaldosProy});
             this.rbProyectos.Location = new System.Drawing.Point(4, 0);
             this.rbProyectos.Margin = new System.Windows.Forms.Padding(4);
             this.rbProyectos.Name = "rbProyectos";
-            this.rbProyectos.Size = new System.Drawing.Size(184, 124);
+            this.rbProyectos.Size = new System.Drawing.Size(460, 124);
             this.rbProyectos.Style = DevComponents.DotNetBar.eDotNetBarStyle.Metro;
             this.rbProyectos.TabIndex = 17;
             this.rbProyectos.Text = "Proyectos";
@@ -906,6 +913,33 @@ namespace Ralnevex
             this.bItemEjecucionProy.SubItemsExpandWidth = 14;
             this.bItemEjecucionProy.Text = "Estado y Ejecución";
             this.bItemEjecucionProy.Click += new System.EventHandler(this.bItemEjecucionProy_Click);
+            // 
+            // bItemFichaGasto
+            // 
+            this.bItemFichaGasto.Image = global::Ralnevex.Properties.Resources.FileEdit;
+            this.bItemFichaGasto.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+            this.bItemFichaGasto.Name = "bItemFichaGasto";
+            this.bItemFichaGasto.SubItemsExpandWidth = 14;
+            this.bItemFichaGasto.Text = "Fichas de Gasto";
+            this.bItemFichaGasto.Click += new System.EventHandler(this.bItemFichaGasto_Click);
+            // 
+            // bItemControlFichas
+            // 
+            this.bItemControlFichas.Image = global::Ralnevex.Properties.Resources.ControlFichas;
+            this.bItemControlFichas.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+            this.bItemControlFichas.Name = "bItemControlFichas";
+            this.bItemControlFichas.SubItemsExpandWidth = 14;
+            this.bItemControlFichas.Text = "Control de Fichas";
+            this.bItemControlFichas.Click += new System.EventHandler(this.bItemControlFichas_Click);
+            // 
+            // bItemOpeSaldosProy
+            // 
+            this.bItemOpeSaldosProy.Image = global::Ralnevex.Properties.Resources.SaldosCb;
+            this.bItemOpeSaldosProy.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+            this.bItemOpeSaldosProy.Name = "bItemOpeSaldosProy";
+            this.bItemOpeSaldosProy.SubItemsExpandWidth = 14;
+            this.bItemOpeSaldosProy.Text = "Transferencia de Consignas";
+            this.bItemOpeSaldosProy.Click += new System.EventHandler(this.bItemOpeSaldosProy_Click);
             // 
             // ribbonPanel4
             // 
@@ -1104,11 +1138,12 @@ namespace Ralnevex
             this.rbInventAlm.HorizontalItemAlignment = DevComponents.DotNetBar.eHorizontalItemsAlignment.Center;
             this.rbInventAlm.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.bItemKardex,
-            this.bItemAjusteMov});
+            this.bItemAjusteMov,
+            this.bItemLotes});
             this.rbInventAlm.Location = new System.Drawing.Point(275, 0);
             this.rbInventAlm.Margin = new System.Windows.Forms.Padding(4);
             this.rbInventAlm.Name = "rbInventAlm";
-            this.rbInventAlm.Size = new System.Drawing.Size(175, 124);
+            this.rbInventAlm.Size = new System.Drawing.Size(250, 124);
             this.rbInventAlm.Style = DevComponents.DotNetBar.eDotNetBarStyle.Metro;
             this.rbInventAlm.TabIndex = 5;
             this.rbInventAlm.Text = "Inventario";
@@ -1133,6 +1168,15 @@ namespace Ralnevex
             this.bItemAjusteMov.SubItemsExpandWidth = 14;
             this.bItemAjusteMov.Text = "Ajuste de Movimientos";
             this.bItemAjusteMov.Click += new System.EventHandler(this.bItemAjusteMov_Click);
+            // 
+            // bItemLotes
+            // 
+            this.bItemLotes.Image = global::Ralnevex.Properties.Resources.Stock;
+            this.bItemLotes.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
+            this.bItemLotes.Name = "bItemLotes";
+            this.bItemLotes.SubItemsExpandWidth = 14;
+            this.bItemLotes.Text = "Lotes";
+            this.bItemLotes.Click += new System.EventHandler(this.bItemLotes_Click);
             // 
             // rbMovimientosAlm
             // 

@@ -96,7 +96,11 @@ INSERT INTO menu (idmenu, nombremenu, descripcion, posicionorden, idtipomenu, id
 (92, 'bItemAgenda', 'Recordatorios', 92, 2, 0, 1),
 (93, 'bItemSQL', 'Querys', 93, 2, 0, 1),
 (94, 'buttonItem12', 'Opciones', 94, 2, 0, 1),
-(95, 'buttonItem13', 'Salir', 95, 2, 0, 1);
-ALTER SEQUENCE menu_idmenu_seq RESTART WITH 96;
+(95, 'buttonItem13', 'Salir', 95, 2, 0, 1),
+-- added after TelneVex's rows (96 to 184), placed by posicionorden beside the buttons of their bar
+(185, 'bItemFichaGasto', 'Fichas de Gasto', 61, 2, 59, 1),
+(186, 'bItemControlFichas', 'Control de Fichas', 61, 2, 59, 1),
+(187, 'bItemOpeSaldosProy', 'Transferencia de Consignas', 61, 2, 59, 1),
+(188, 'bItemLotes', 'Lotes', 47, 2, 40, 1);
 -- The administrators' group sees every menu.
 INSERT INTO menugrupo (idmenu, idgrupo, habilitado, visible) SELECT idmenu, 1, true, true FROM menu;

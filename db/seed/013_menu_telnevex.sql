@@ -91,6 +91,6 @@ INSERT INTO menu (idmenu, nombremenu, descripcion, posicionorden, idtipomenu, id
 (182, 'bItemAvisos', 'Ver Avisos', 87, 2, 0, 2),
 (183, 'buttonItem12', 'Opciones', 88, 2, 0, 2),
 (184, 'buttonItem13', 'Salir', 89, 2, 0, 2);
-ALTER SEQUENCE menu_idmenu_seq RESTART WITH 185;
+ALTER SEQUENCE menu_idmenu_seq RESTART WITH 189;
 -- The administrators' group sees every menu.
 INSERT INTO menugrupo (idmenu, idgrupo, habilitado, visible) SELECT idmenu, 1, true, true FROM menu WHERE idmodulo = 2;

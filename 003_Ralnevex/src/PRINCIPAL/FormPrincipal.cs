@@ -152,6 +152,10 @@ namespace Ralnevex
         private RibbonBar rbProyectos;
         private ButtonItem bItemProyectos;
         private ButtonItem bItemEjecucionProy;
+        private ButtonItem bItemFichaGasto;
+        private ButtonItem bItemControlFichas;
+        private ButtonItem bItemOpeSaldosProy;
+        private ButtonItem bItemLotes;
         private RibbonBar rbAccesos;
         private ButtonItem bItemAccesoPorGrupo;
         private ButtonItem bItemAccesoPorUsuario;

@@ -156,7 +156,7 @@ namespace Enterprise.Tests.Ralnevex.Inicio
                     if (boton == "bItemCambiarClave" || boton == "bItemCambiarPass") ui.AlAbrir<FormCambiarClave>(cerrar);
                     if (boton == "bItemRepModelDuplica") ui.AlAbrir<FormReport>(cerrar);
                 }));
-                Assert.Equal(82, botones.Count);
+                Assert.Equal(86, botones.Count);
 
                 Ui.Control<ButtonItem>(principal, "buttonItem13").RaiseClick();
                 Assert.True(principal.IsDisposed);
