@@ -31,6 +31,7 @@ namespace Ralnevex.Configuracion
             this.lbClave = new System.Windows.Forms.Label();
             this.textClave = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.checkCajero = new System.Windows.Forms.CheckBox();
+            this.checkVendedor = new System.Windows.Forms.CheckBox();
             this.btnGuardar = new DevComponents.DotNetBar.ButtonX();
             ((System.ComponentModel.ISupportInitialize)(this.dataGrid)).BeginInit();
             this.SuspendLayout();
@@ -162,12 +163,20 @@ namespace Ralnevex.Configuracion
             this.checkCajero.TabIndex = 8;
             this.checkCajero.Text = "Es cajero";
             // 
+            // checkVendedor
+            // 
+            this.checkVendedor.Location = new System.Drawing.Point(230, 409);
+            this.checkVendedor.Name = "checkVendedor";
+            this.checkVendedor.Size = new System.Drawing.Size(120, 20);
+            this.checkVendedor.TabIndex = 9;
+            this.checkVendedor.Text = "Vendedor";
+            // 
             // btnGuardar
             // 
             this.btnGuardar.Location = new System.Drawing.Point(598, 455);
             this.btnGuardar.Name = "btnGuardar";
             this.btnGuardar.Size = new System.Drawing.Size(90, 28);
-            this.btnGuardar.TabIndex = 9;
+            this.btnGuardar.TabIndex = 10;
             this.btnGuardar.Text = "Guardar";
             this.btnGuardar.Click += new System.EventHandler(this.btnGuardar_Click);
             // 
@@ -175,6 +184,7 @@ namespace Ralnevex.Configuracion
             // 
             this.ClientSize = new System.Drawing.Size(700, 500);
             this.Controls.Add(this.btnGuardar);
+            this.Controls.Add(this.checkVendedor);
             this.Controls.Add(this.checkCajero);
             this.Controls.Add(this.textClave);
             this.Controls.Add(this.lbClave);
@@ -213,6 +223,7 @@ namespace Ralnevex.Configuracion
         private System.Windows.Forms.Label lbClave;
         private DevComponents.DotNetBar.Controls.TextBoxX textClave;
         private System.Windows.Forms.CheckBox checkCajero;
+        private System.Windows.Forms.CheckBox checkVendedor;
         private DevComponents.DotNetBar.ButtonX btnGuardar;
     }
 }

@@ -43,7 +43,7 @@ namespace Ralnevex.Configuracion
             filaEditada = null;
             textNombres.Text = textApellidos.Text = textDni.Text = textUsuario.Text = textClave.Text = "";
             cbGrupo.SelectedIndex = -1;
-            checkCajero.Checked = false;
+            checkCajero.Checked = checkVendedor.Checked = false;
             textNombres.Focus();
         }
 
@@ -69,6 +69,7 @@ namespace Ralnevex.Configuracion
             for (int i = 0; i < dtGrupos.Rows.Count; i++)
                 if (dtGrupos.Rows[i]["IdGrupo"].Equals(fila["IdGrupo"])) cbGrupo.SelectedIndex = i;
             checkCajero.Checked = (fila["IsCajero"] + "") == FlagLogico.SI;
+            checkVendedor.Checked = (fila["IsVendedor"] + "") == FlagLogico.SI;
         }
 
         public override void Anular()
@@ -126,7 +127,7 @@ namespace Ralnevex.Configuracion
                 Telefono = fila == null ? "" : fila["Telefono"] + "",
                 Estado = "H",
                 IdCargo = fila == null || fila["IdCargo"] == DBNull.Value ? 0 : (int)fila["IdCargo"],
-                IsVendedor = fila == null ? FlagLogico.NO : fila["IsVendedor"] + "",
+                IsVendedor = checkVendedor.Checked ? FlagLogico.SI : FlagLogico.NO,
                 correo = fila == null ? "" : fila["Correo"] + "",
                 FechaNacimiento = fila == null || fila["FechaNacimiento"] == DBNull.Value ? DateTime.MinValue : (DateTime)fila["FechaNacimiento"],
                 FechaInicio = fila == null || fila["FechaInicio"] == DBNull.Value ? DateTime.Today : (DateTime)fila["FechaInicio"],

@@ -23,10 +23,11 @@ namespace Enterprise.Tests.Ralnevex.Configuracion
             Ui.Control<TextBoxX>(form, "textClave").Text = "secreta";
             Ui.Control<ComboBoxEx>(form, "cbGrupo").SelectedIndex = 0;
             Ui.Control<System.Windows.Forms.CheckBox>(form, "checkCajero").Checked = true;
+            Ui.Control<System.Windows.Forms.CheckBox>(form, "checkVendedor").Checked = true;
         }
 
         private static DataRow Fila(string usuario) =>
-            Sql($"SELECT u.pass, u.iscajero, u.estado, e.apellidos, e.estado AS estadoempleado FROM usuario u JOIN empleado e ON e.idempleado = u.idempleado WHERE u.nombreusuario = '{usuario}'").Rows[0];
+            Sql($"SELECT u.pass, u.iscajero, u.estado, e.apellidos, e.estado AS estadoempleado, e.isvendedor FROM usuario u JOIN empleado e ON e.idempleado = u.idempleado WHERE u.nombreusuario = '{usuario}'").Rows[0];
 
         [Fact]
         public void RegistraModificaMuestraElPersonalYAnulaUnUsuario()
@@ -37,14 +38,17 @@ namespace Enterprise.Tests.Ralnevex.Configuracion
                 var form = ui.Abrir(new FormMantUserPer());
                 Llenar(form, usuario, Unico("", 8));
                 Ui.Control<ButtonX>(form, "btnGuardar").PerformClick();
-                Assert.Equal(new object[] { CnUtil.cifrar("secreta"), "S", "TORRES" }, new[] { Fila(usuario)["pass"], Fila(usuario)["iscajero"], Fila(usuario)["apellidos"] });
+                Assert.Equal(new object[] { CnUtil.cifrar("secreta"), "S", "TORRES", "S" },
+                    new[] { Fila(usuario)["pass"], Fila(usuario)["iscajero"], Fila(usuario)["apellidos"], Fila(usuario)["isvendedor"] });
 
                 Ui.Control<TextBoxX>(form, "textBuscar").Text = usuario;
                 Assert.Equal(1, Ui.Control<DataGridViewX>(form, "dataGrid").Rows.Count);
                 form.Modificar();
+                Assert.True(Ui.Control<System.Windows.Forms.CheckBox>(form, "checkVendedor").Checked);
                 Ui.Control<TextBoxX>(form, "textApellidos").Text = "TORRES VEGA";
+                Ui.Control<System.Windows.Forms.CheckBox>(form, "checkVendedor").Checked = false;
                 Ui.Control<ButtonX>(form, "btnGuardar").PerformClick();
-                Assert.Equal(new object[] { CnUtil.cifrar("secreta"), "TORRES VEGA" }, new[] { Fila(usuario)["pass"], Fila(usuario)["apellidos"] });
+                Assert.Equal(new object[] { CnUtil.cifrar("secreta"), "TORRES VEGA", "N" }, new[] { Fila(usuario)["pass"], Fila(usuario)["apellidos"], Fila(usuario)["isvendedor"] });
 
                 string apellidosVistos = null;
                 ui.AlAbrir<FormEmpleado>(f => { apellidosVistos = f.GetSetApellidos; f.Close(); });

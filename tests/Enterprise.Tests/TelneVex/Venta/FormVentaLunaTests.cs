@@ -20,11 +20,11 @@ namespace Enterprise.Tests.TelneVex
         private readonly string codigo;
         private readonly FormVentaLuna form;
 
-        // an open cash box, a seller, a laboratory and a frame in stock; the sale opened as the main window opens it
+        // an open cash box, a laboratory and a frame in stock; the sale opened as the main window opens it, sold by the
+        // seeded administrator's employee
         public FormVentaLunaTests()
         {
             Datos.AbrirCaja();
-            BlConfiguracion.CIdPersonal = Convert.ToInt32(Sql("INSERT INTO empleado (nombres, apellidos, isvendedor) VALUES ('OPTICO', 'VENDEDOR', 'S') RETURNING idempleado").Rows[0][0]);
             Sql("INSERT INTO proveedor (razonsocial) VALUES ('LABORATORIO " + Datos.Unico() + "') RETURNING 1");
             codigo = Datos.Producto(montura, 5, 250);
             form = ui.Abrir(new FormVentaLuna());
@@ -89,8 +89,8 @@ namespace Enterprise.Tests.TelneVex
             var vista = Assert.Single(Abrir(() => C<Button>("buttonGuardar").PerformClick()));
 
             DataRow venta = Sql("SELECT * FROM venta ORDER BY idventa DESC LIMIT 1").Rows[0];
-            Assert.Equal(new object[] { idCliente, idGraduacion, 290m, 20m, 2, "S", "CREDITO" },
-                new[] { venta["idcliente"], venta["idgraduacion"], venta["total"], venta["dscto"], venta["condicionpago"], venta["ventaluna"], venta["tipopago"] });
+            Assert.Equal(new object[] { idCliente, idGraduacion, 290m, 20m, 2, "S", "CREDITO", 1 },
+                new[] { venta["idcliente"], venta["idgraduacion"], venta["total"], venta["dscto"], venta["condicionpago"], venta["ventaluna"], venta["tipopago"], venta["idvendedor"] });
             Assert.Equal(new object[] { "3 CUOTAS", "CADA 30 DIAS" }, Sql($"SELECT c.descripcion, d.descripcion FROM cuotas c, dias_cuotas d WHERE c.id_cuotas = {venta["cuotas"]} AND d.id_dias_cuotas = {venta["diascuotas"]}").Rows[0].ItemArray);
             DataTable lineas = Sql($"SELECT descripcion, esluna, pventa, descuento, pvlunader, pvlunaizq FROM detalleventa WHERE codigoventa = '{venta["codigoventa"]}' ORDER BY iddetalleventa");
             Assert.Equal(new object[] { "LUNAS MONOFOCAL OD: RESINA BLANCA 1.50", "S", 60m, 18m, 78m, 0m }, lineas.Rows[0].ItemArray);
