@@ -1,6 +1,6 @@
 -- What sales need from the start: the occasional customer (RIdClientePorDefecto = 1), the payment forms (FlagFormaPago),
 -- the series of the sale documents in warehouse 001, and the credit instalment choices.
-INSERT INTO cliente (nombres, apellidop, apellidom, dni, tipo, estado, direccion) VALUES ('CLIENTE EVENTUAL', '', '', '00000000', '0', 'H', '-');
+INSERT INTO cliente (nombres, apellidop, apellidom, dni, tipo, estado, direccion, fecharegistro) VALUES ('CLIENTE EVENTUAL', '', '', '00000000', '0', 'H', '-', now());
 INSERT INTO formapago (nombreformapago, afectacaja, alcontado) VALUES ('EFECTIVO', 'S', 'S'), ('TARJETA', 'S', 'S'), ('CHEQUE', 'S', 'S'),
     ('DEPOSITO EN BANCO', 'N', 'S'), ('NOTA DE CREDITO', 'N', 'S');
 INSERT INTO documentocorrelativo (coddocumento, codalmacen, serieactual, codestablecimiento, soloventas) VALUES

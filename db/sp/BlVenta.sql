@@ -1,13 +1,20 @@
 -- Procedures called by BusinessLayer.BlVenta
--- Sales registered in the cash box.
+-- What has been collected for a sale: its INGRESO operations not annulled (as the sales search counts it).
+CREATE OR REPLACE FUNCTION fnCobradoVenta(p_codigoventa varchar) RETURNS numeric
+LANGUAGE sql STABLE AS $$
+    SELECT coalesce(sum(o.monto), 0) FROM operaciones o WHERE o.codigoventa = p_codigoventa AND o.tipo = 'INGRESO'
+        AND coalesce(o.estado, '') <> 'ANULADO';
+$$;
+
+-- Sales registered in the cash box, not annulled, with what has been collected for them.
 CREATE OR REPLACE FUNCTION spGetVentasPorCaja(p_idcajachica int, p_idcajabanco int)
 RETURNS TABLE ("FechaVenta" timestamp, "Documento" varchar, "NroDoc" varchar, "DocAsociado" varchar, "Cliente" varchar,
     "Pagado" numeric, "TipoPago" varchar, "TipoVenta" varchar, "Entrega" varchar, "Total" numeric, "MontoNc" numeric)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT v.fechaventa, v.documento, concat_ws('-', v.seriedoc, v.nrodoc)::varchar, v.docasociado, v.cliente, v.acuenta,
-        v.tipopago, v.tipoventa, v.entrega, v.total, coalesce(v.montonc, 0)
-        FROM venta v WHERE v.idcajachica = p_idcajachica ORDER BY v.fechaventa;
+    RETURN QUERY SELECT v.fechaventa, v.documento, concat_ws('-', v.seriedoc, v.nrodoc)::varchar, v.docasociado, v.cliente,
+        fnCobradoVenta(v.codigoventa), v.tipopago, v.tipoventa, v.entrega, v.total, coalesce(v.montonc, 0)
+        FROM venta v WHERE v.idcajachica = p_idcajachica AND coalesce(v.estado, 'H') <> 'D' ORDER BY v.fechaventa;
 END $$;
 
 -- Sales of earlier cash boxes paid in this one: the payment and what is still pending.
@@ -59,8 +66,8 @@ BEGIN
     END IF;
 END $$;
 
--- The sales of the warehouse: by dates (p_porfecha 'S'), pending payment only (p_porestadopago 'S'), series, customer and
--- document; p_anulados 'D' gives the annulled ones, 'H' the others; one page of p_registros rows with the totals of all.
+-- The sales of the warehouse: by dates (p_porfecha 'S'), pending payment only (p_porestadopago 'S'), series, customer (name,
+-- DNI, RUC or phone) and document; p_anulados 'D' gives the annulled ones, 'H' the others; one page of p_registros rows with the totals of all.
 CREATE OR REPLACE FUNCTION spFillVentaDirecta(p_fechadesde timestamp, p_fechahasta timestamp, p_serie varchar, p_cliente varchar,
     p_nrodoc varchar, p_estadoentrega varchar, p_estadopago boolean, p_porestadopago varchar, p_porfecha varchar,
     p_codigoalmacen varchar, p_pagina int, p_registros int, p_anulados varchar)
@@ -80,7 +87,8 @@ BEGIN
           AND (p_porfecha <> 'S' OR x.fechaoperacion::date BETWEEN p_fechadesde::date AND p_fechahasta::date)
           AND (p_porestadopago <> 'S' OR (x.estadopago = 'P') = p_estadopago)
           AND (coalesce(p_serie, '') = '' OR x.seriedoc = p_serie)
-          AND (coalesce(p_cliente, '') = '' OR x.cliente ILIKE '%' || p_cliente || '%')
+          AND (coalesce(p_cliente, '') = '' OR x.cliente ILIKE '%' || p_cliente || '%' OR EXISTS (SELECT 1 FROM cliente c
+              WHERE c.idcliente = x.idcliente AND concat_ws(' ', c.dni, c.ruc, c.telefono, c.telmovil) ILIKE '%' || p_cliente || '%'))
           AND (coalesce(p_nrodoc, '') = '' OR concat_ws('-', x.seriedoc, x.nrodoc) ILIKE '%' || p_nrodoc || '%')
           AND (coalesce(p_estadoentrega, '') = '' OR x.codestadoentrega = p_estadoentrega))
     SELECT false, v.fechaoperacion, (v.documento || ' ' || concat_ws('-', v.seriedoc, v.nrodoc))::varchar, v.cliente,
@@ -115,7 +123,7 @@ RETURNS TABLE ("CodigoVenta" varchar, "CodDocumento" varchar, "SerieDoc" varchar
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT v.codigoventa, v.coddocumento, v.seriedoc, v.nrodoc, v.documento, v.idcliente, v.cliente,
-        coalesce(v.fechaoperacion, v.fechaventa), v.total, v.acuenta, coalesce(v.condicionpago, 1), coalesce(v.cuotas, 0),
+        coalesce(v.fechaoperacion, v.fechaventa), v.total, fnCobradoVenta(v.codigoventa), coalesce(v.condicionpago, 1), coalesce(v.cuotas, 0),
         coalesce(v.diascuotas, 0), v.bonificacion, v.estado, v.alcontado, v.observacion,
         coalesce(v.fechavencimiento, v.fechaoperacion, v.fechaventa), coalesce(v.idvendedor, 0), coalesce(v.dscto, 0),
         coalesce(v.fechaentrega, v.fechaoperacion, v.fechaventa), coalesce(v.codestadoentrega, '01')::varchar,
@@ -140,7 +148,7 @@ RETURNS TABLE ("CodigoVenta" varchar, "AlContado" varchar, "FechaOperacion" time
     "Importe" numeric, "Observacion" varchar)
 LANGUAGE plpgsql AS $$
 BEGIN
-    RETURN QUERY SELECT v.codigoventa, v.tipopago, v.fechaoperacion, v.seriedoc, v.nrodoc, v.acuenta, v.cliente, c.nombrecomercial,
+    RETURN QUERY SELECT v.codigoventa, v.tipopago, v.fechaoperacion, v.seriedoc, v.nrodoc, fnCobradoVenta(v.codigoventa), v.cliente, c.nombrecomercial,
         coalesce(nullif(c.ruc, ''), c.dni)::varchar, ''::varchar, c.telefono, c.direccion, d.cantidad, 'UND'::varchar,
         coalesce(nullif(d.descripcion, ''), p.descripcion)::varchar, round(d.pventa, 2), d.importe - d.descuento, v.observacion
         FROM venta v JOIN detalleventa d ON d.codigoventa = v.codigoventa LEFT JOIN producto p ON p.codigoproducto = d.codigoproducto

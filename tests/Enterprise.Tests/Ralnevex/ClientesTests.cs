@@ -36,8 +36,8 @@ namespace Enterprise.Tests.Ralnevex
         }
 
         private static int Cliente(string nombres, string dni) =>
-            Convert.ToInt32(Sql($"DELETE FROM cliente WHERE dni = '{dni}'; INSERT INTO cliente (nombres, dni, tipo, estado, direccion, fechamodificacion) " +
-                $"VALUES ('{nombres}', '{dni}', '0', 'H', 'AV. SOL 1', now()) RETURNING idcliente").Rows[0][0]);
+            Convert.ToInt32(Sql($"DELETE FROM cliente WHERE dni = '{dni}'; INSERT INTO cliente (nombres, dni, tipo, estado, direccion, fechamodificacion, fecharegistro) " +
+                $"VALUES ('{nombres}', '{dni}', '0', 'H', 'AV. SOL 1', now(), now()) RETURNING idcliente").Rows[0][0]);
 
         private FormBuscarClientes Buscar(string texto, int tipo = 0)
         {

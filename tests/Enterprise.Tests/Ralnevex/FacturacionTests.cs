@@ -22,7 +22,7 @@ namespace Enterprise.Tests.Ralnevex
             BlConfiguracion.CCodigoAlmacen = "001";
             BlConfiguracion.CNombreCaja = "CAJA 1";
             BlConfiguracion.CResponsable = "ADMIN";
-            int cliente = Convert.ToInt32(Sql("INSERT INTO cliente (nombres, ruc, tipo, direccion, estado) VALUES ('OPTICA LUNA SAC', '20512345678', '1', 'AV. LIMA 123', 'H') RETURNING idcliente").Rows[0][0]);
+            int cliente = Convert.ToInt32(Sql("INSERT INTO cliente (nombres, ruc, tipo, direccion, estado, fecharegistro) VALUES ('OPTICA LUNA SAC', '20512345678', '1', 'AV. LIMA 123', 'H', now()) RETURNING idcliente").Rows[0][0]);
             Sql($"INSERT INTO venta (codigoventa, fechaventa, total, condicionpago) VALUES ('{venta}', now(), 236, 1); " +
                 $"INSERT INTO detalleventa (codigoventa, codigoproducto, descripcion, cantidad, pventa, importe) VALUES " +
                 $"('{venta}', 'P001', 'MONTURA ACETATO', 1, 177, 177), ('{venta}', 'P002', 'ESTUCHE', 2, 29.5, 59); " +

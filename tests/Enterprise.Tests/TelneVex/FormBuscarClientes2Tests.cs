@@ -16,8 +16,8 @@ namespace Enterprise.Tests.TelneVex
         // a customer of its own (name unique per run); the directory opened on it
         private static FormBuscarClientes2 Directorio(Ui ui, string nombre, bool seleccion)
         {
-            Sql("INSERT INTO cliente (nombres, apellidop, dni, estado, tipo, ocupacion, telmovil, codigoalmacen) VALUES ('" + nombre
-                + "', 'PEREZ', '41234567', 'H', '0', 'DOCENTE', '987654321', '001'); SELECT 1");
+            Sql("INSERT INTO cliente (nombres, apellidop, dni, estado, tipo, ocupacion, telmovil, codigoalmacen, fecharegistro) VALUES ('" + nombre
+                + "', 'PEREZ', '41234567', 'H', '0', 'DOCENTE', '987654321', '001', now()); SELECT 1");
             var form = ui.Abrir(new FormBuscarClientes2(seleccion));
             Ui.Control<TextBox>(form, "textBuscar").Text = nombre;
             Ui.Llamar(form, "buttonBuscar_Click", null, EventArgs.Empty);
@@ -29,7 +29,7 @@ namespace Enterprise.Tests.TelneVex
         {
             string nombre = "ANA " + Guid.NewGuid().ToString("N").Substring(0, 8);
             Entorno.Preparar();
-            Sql("INSERT INTO cliente (nombres, apellidop, dni, estado, tipo, ocupacion) VALUES ('" + nombre + "', 'PEREZ', '41234567', 'H', '0', 'DOCENTE'); SELECT 1");
+            Sql("INSERT INTO cliente (nombres, apellidop, dni, estado, tipo, ocupacion, fecharegistro) VALUES ('" + nombre + "', 'PEREZ', '41234567', 'H', '0', 'DOCENTE', now()); SELECT 1");
             using (var ui = new Ui())
             using (var form = new FormBuscarClientes2(true))
             {

@@ -1,8 +1,10 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BusinessLayer;
+using OfficeOpenXml;
 using Ralnevex.WhatsApp;
 using TelneVex.Gestion;
 using Xunit;
@@ -16,7 +18,7 @@ namespace Enterprise.Tests.TelneVex
         // a customer with a sale of today not delivered yet; the messages screen listing the glasses ready, on that sale
         private static FormMensajes Mensajes(Ui ui, string nombre, string codigo, string telefono)
         {
-            Sql("INSERT INTO cliente (nombres, estado, telmovil, codigoalmacen) VALUES ('" + nombre + "', 'H', '" + telefono + "', '001');"
+            Sql("INSERT INTO cliente (nombres, estado, telmovil, codigoalmacen, fecharegistro) VALUES ('" + nombre + "', 'H', '" + telefono + "', '001', now());"
                 + "INSERT INTO venta (codigoventa, idcliente, cliente, fechaventa, fechaoperacion, fechaentrega, total, estado, codigoalmacen,"
                 + " codestadoentrega, documento, seriedoc, nrodoc) SELECT '" + codigo + "', idcliente, nombres, now(), now(), now(), 300, 'H',"
                 + " '001', '01', 'NOTA DE VENTA', 'N001', '" + codigo + "' FROM cliente WHERE nombres = '" + nombre + "'; SELECT 1");
@@ -51,6 +53,29 @@ namespace Enterprise.Tests.TelneVex
                 Assert.Equal("ENVIADO", envio["ESTADO"]);
                 Assert.Equal(codigo, envio["VENTA"]);
                 Assert.StartsWith("Estimado(a) CARLA " + codigo + ", sus lentes de la orden NOTA DE VENTA N001-" + codigo, envio["MENSAJE"] + "");
+            }
+        }
+
+        [Fact]
+        public void ExportaLaListaDePromocionesConElClienteEventual()
+        {
+            string archivo = Path.Combine(Path.GetTempPath(), "mensajes-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var ui = new Ui())
+            {
+                BlConfiguracion.CCodigoAlmacen = "001";
+                var form = ui.Abrir(new FormMensajes());
+                Ui.Control<ComboBox>(form, "cboTipoBusqueda").SelectedIndex = 2;
+                Ui.Llamar(form, "btnMostrarMensajes_Click", null, EventArgs.Empty);
+                ui.AlGuardarComo(archivo);
+                ui.AlMessageBox();
+                Ui.Llamar(form, "btnExcel_Click", null, EventArgs.Empty);
+            }
+
+            using (var libro = new ExcelPackage(new FileInfo(archivo)))
+            {
+                var hoja = libro.Workbook.Worksheets[1];
+                int cliente = Enumerable.Range(1, hoja.Dimension.Columns).Single(c => hoja.Cells[1, c].Text == "CLIENTE");
+                Assert.Contains("CLIENTE EVENTUAL", Enumerable.Range(2, hoja.Dimension.Rows - 1).Select(f => hoja.Cells[f, cliente].Text));
             }
         }
 

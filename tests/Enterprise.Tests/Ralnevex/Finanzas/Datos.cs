@@ -14,7 +14,7 @@ namespace Enterprise.Tests.Ralnevex.Finanzas
         public static string Unico(string texto) => texto + " " + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
 
         public static int Cliente(string nombres) =>
-            Convert.ToInt32(Sql($"INSERT INTO cliente (nombres, tipo, estado) VALUES ('{nombres}', '0', 'H') RETURNING idcliente").Rows[0][0]);
+            Convert.ToInt32(Sql($"INSERT INTO cliente (nombres, tipo, estado, fecharegistro) VALUES ('{nombres}', '0', 'H', now()) RETURNING idcliente").Rows[0][0]);
 
         public static int Proveedor(string razonSocial) =>
             Convert.ToInt32(Sql($"INSERT INTO proveedor (razonsocial, ruc) VALUES ('{razonSocial}', '20500000001') RETURNING idproveedor").Rows[0][0]);

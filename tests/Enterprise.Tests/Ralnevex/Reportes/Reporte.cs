@@ -22,7 +22,7 @@ namespace Enterprise.Tests.Ralnevex.Reportes
         }
 
         internal static int Cliente(string nombres) =>
-            Nuevo($"INSERT INTO cliente (nombres, apellidop, ruc, direccion, estado) VALUES ('{nombres}', 'PRUEBA', '20{Unico(9)}', 'JR. LOS PINOS 120', 'H') RETURNING idcliente");
+            Nuevo($"INSERT INTO cliente (nombres, apellidop, ruc, direccion, estado, fecharegistro) VALUES ('{nombres}', 'PRUEBA', '20{Unico(9)}', 'JR. LOS PINOS 120', 'H', now()) RETURNING idcliente");
 
         // A product coded as the program numbers them (the next number, eight digits), so that new codes can still be generated.
         internal static string Producto(string descripcion, int pcompra, int pventa, int idcategoria = 0) =>

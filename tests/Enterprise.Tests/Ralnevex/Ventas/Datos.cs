@@ -39,7 +39,7 @@ namespace Enterprise.Tests.Ralnevex.Ventas
         public static int Cliente(string nombres)
         {
             string ruc = "20" + new Random().Next(100000000, 999999999);
-            return Convert.ToInt32(Sql($"INSERT INTO cliente (nombres, ruc, dni, tipo, estado, direccion) VALUES ('{nombres}', '{ruc}', '{ruc.Substring(2, 8)}', '1', 'H', 'JR. UNION 5') RETURNING idcliente").Rows[0][0]);
+            return Convert.ToInt32(Sql($"INSERT INTO cliente (nombres, ruc, dni, tipo, estado, direccion, fecharegistro) VALUES ('{nombres}', '{ruc}', '{ruc.Substring(2, 8)}', '1', 'H', 'JR. UNION 5', now()) RETURNING idcliente").Rows[0][0]);
         }
 
         // Sells the product through the sales screen (cash, the document chosen by its code, the customer picked by name)

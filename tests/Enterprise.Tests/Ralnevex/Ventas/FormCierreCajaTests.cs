@@ -51,6 +51,29 @@ namespace Enterprise.Tests.Ralnevex.Ventas
         }
 
         [Fact]
+        public void ElDetalleDelCierreDejaFueraLaVentaAnulada()
+        {
+            Datos.AbrirCaja();
+            string descripcion = "ESTUCHE " + Datos.Unico();
+            Datos.Producto(descripcion, 5, 40);
+            string queda = Datos.Vender(ui, descripcion, 1)["nrodoc"] + "";
+            string anulada = Datos.Vender(ui, descripcion, 2)["nrodoc"] + "";
+            var buscar = ui.Abrir(new FormBuscarVentas());
+            Ui.Control<TextBoxX>(buscar, "textDocumento").Text = anulada;
+            Ui.Control<ButtonX>(buscar, "btnBuscar").PerformClick();
+            Ui.Control<ButtonX>(buscar, "btnAnular").PerformClick();
+            var form = new FormCierreCaja();
+            form.cargarAvanceCierre();
+            ui.Abrir(form);
+
+            var vista = Assert.Single(Abrir(() => Ui.Control<ButtonX>(form, "btnImprimir").PerformClick()));
+
+            DataRow venta = Assert.Single(vista.Datos["RlCierreVentas"].Rows.Cast<DataRow>());
+            Assert.EndsWith("-" + queda, venta["Documento"] + "");
+            Assert.Equal(new[] { 40d, 40d }, new[] { Convert.ToDouble(venta["Pagado"]), Convert.ToDouble(venta["Total"]) });
+        }
+
+        [Fact]
         public void SinCajaAbiertaNoHayNadaQueCerrar()
         {
             Sql("UPDATE cajachica SET estadocierre = 'C' WHERE idusuario = 1 AND estadocierre = 'A'; SELECT 1");

@@ -46,7 +46,7 @@ namespace Enterprise.Tests.Ralnevex.Ventas
         [Fact]
         public void MuestraElRechazoDelServicioCuandoElClienteNoTieneDocumento()
         {
-            Sql($"INSERT INTO cliente (nombres, dni, tipo, estado, direccion) VALUES ('PEDRO {unico}', '', '0', 'H', '-') RETURNING 1");
+            Sql($"INSERT INTO cliente (nombres, dni, tipo, estado, direccion, fecharegistro) VALUES ('PEDRO {unico}', '', '0', 'H', '-', now()) RETURNING 1");
             Datos.Producto("LUNA " + unico, 5, 80);
             string nro = Datos.Vender(ui, "LUNA " + unico, 1, "03", "PEDRO " + unico)["nrodoc"] + "";
             var form = Pendientes("PEDRO " + unico);

@@ -21,7 +21,7 @@ namespace Enterprise.Tests.TelneVex.Botones
             using (var ui = new Ui())
             {
                 string nombre = "EVA " + Unico(8);
-                int cliente = Nuevo($"INSERT INTO cliente (nombres, apellidop, estado, tipo) VALUES ('{nombre}', 'SOTO', 'H', '0') RETURNING idcliente");
+                int cliente = Nuevo($"INSERT INTO cliente (nombres, apellidop, estado, tipo, fecharegistro) VALUES ('{nombre}', 'SOTO', 'H', '0', now()) RETURNING idcliente");
                 Sql($"INSERT INTO archivoadjunto (descripcion, id_cliente, archivo) VALUES ('RECETA.PDF', {cliente}, '\\x00') RETURNING 1");
                 ui.AlAbrir<FormBuscarClientes2>(f =>
                 {

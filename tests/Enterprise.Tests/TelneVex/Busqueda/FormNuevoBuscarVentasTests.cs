@@ -80,6 +80,20 @@ namespace Enterprise.Tests.TelneVex.Busqueda
         }
 
         [Fact]
+        public void BuscaAlClientePorSuDniOTelefono()
+        {
+            string venta = Venta(0, "P", "01");
+            int cliente = Datos.Cliente("DNI " + unico);
+            string telefono = "9" + new Random().Next(10000000, 99999999);
+            string dni = Sql($"UPDATE cliente SET telmovil = '{telefono}' WHERE idcliente = {cliente}; UPDATE venta SET idcliente = {cliente} WHERE codigoventa = '{venta}';"
+                + $" SELECT dni FROM cliente WHERE idcliente = {cliente}").Rows[0][0] + "";
+            var form = ui.Abrir(new FormNuevoBuscarVentas());
+
+            Assert.Equal(new[] { venta }, Buscar(form, 2, f => Ui.Control<TextBox>(f, "textCliente").Text = dni));
+            Assert.Equal(new[] { venta }, Buscar(form, 2, f => Ui.Control<TextBox>(f, "textCliente").Text = telefono));
+        }
+
+        [Fact]
         public void FacturaLaVentaCobradaUnaSolaVez()
         {
             int cliente = Datos.Cliente("FACT " + unico);

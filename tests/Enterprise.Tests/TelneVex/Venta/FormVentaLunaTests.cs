@@ -3,7 +3,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using BusinessLayer;
+using DevComponents.DotNetBar;
 using Enterprise.Tests.Ralnevex.Ventas;
+using Ralnevex.UtilForm;
 using TelneVex.Gestion;
 using TelneVex.Gestion.Venta.Lunas;
 using TelneVex.Ventas;
@@ -57,7 +59,7 @@ namespace Enterprise.Tests.TelneVex
         [Fact]
         public void VendeLunasYMonturaAlCreditoAUnClienteConGraduacion()
         {
-            int idCliente = Convert.ToInt32(Sql($"INSERT INTO cliente (nombres, apellidop, dni, estado, tipo) VALUES ('{nombre}', 'RUIZ', '45678912', 'H', '0') RETURNING idcliente").Rows[0][0]);
+            int idCliente = Convert.ToInt32(Sql($"INSERT INTO cliente (nombres, apellidop, dni, estado, tipo, fecharegistro) VALUES ('{nombre}', 'RUIZ', '45678912', 'H', '0', now()) RETURNING idcliente").Rows[0][0]);
             int idGraduacion = Convert.ToInt32(Sql("INSERT INTO graduacion (idcliente, fecha, esfericoodlejos, cilindroodlejos, esfericooilejos, cilindrooilejos, estado) " +
                 $"VALUES ({idCliente}, now(), '-1.50', '-2.50', '-1.25', '-0.50', 'H') RETURNING idgraduacion").Rows[0][0]);
             ui.AlAbrir<FormBuscarClientes2>(f =>
@@ -99,6 +101,21 @@ namespace Enterprise.Tests.TelneVex
             Assert.Equal(4, Datos.Stock(codigo));
             Assert.Equal("RlVenta", vista.Reporte);
             Assert.Equal(new[] { "Desea Efectuar la venta", "Desea Imprimir el Comprobante?" }, ui.Mensajes);
+        }
+
+        [Fact]
+        public void LaVentaAlContadoCobradaAlGuardarSeImprimeConLoCobrado()
+        {
+            AgregarMontura("0");
+            C<ComboBox>("cbCondicionPago").Text = "CONTADO";
+            ui.AlAbrir<FormOpcionesVenta>(f => Ui.Control<ButtonX>(f, "btnGuardarImprimir").PerformClick());
+            ui.AlAbrir<FormCobroRapido>(f => Ui.Control<ButtonX>(f, "btnCobrar").PerformClick());
+
+            var vista = Assert.Single(Abrir(() => C<Button>("buttonGuardar").PerformClick()));
+
+            DataRow venta = Sql("SELECT * FROM venta ORDER BY idventa DESC LIMIT 1").Rows[0];
+            Assert.Equal(new object[] { 250m, 0m }, new[] { venta["total"], venta["acuenta"] });
+            Assert.Equal(250m, vista.Datos["Origen"].Rows[0]["ACuenta"]);
         }
 
         [Fact]
