@@ -1,5 +1,5 @@
 -- Procedures called by BusinessLayer.BlVenta
--- What has been collected for a sale: its INGRESO operations not annulled (as the sales search counts it).
+-- What has been collected for a sale: its INGRESO operations not annulled.
 CREATE OR REPLACE FUNCTION fnCobradoVenta(p_codigoventa varchar) RETURNS numeric
 LANGUAGE sql STABLE AS $$
     SELECT coalesce(sum(o.monto), 0) FROM operaciones o WHERE o.codigoventa = p_codigoventa AND o.tipo = 'INGRESO'
@@ -80,8 +80,7 @@ RETURNS TABLE ("SEL." boolean, "FECHA" timestamp, "DOCUMENTO" varchar, "CLIENTE"
 LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY WITH v AS (
-        SELECT x.*, coalesce((SELECT sum(o.monto) FROM operaciones o WHERE o.codigoventa = x.codigoventa AND o.tipo = 'INGRESO'
-            AND coalesce(o.estado, '') <> 'ANULADO'), 0) AS pagado
+        SELECT x.*, fnCobradoVenta(x.codigoventa) AS pagado
         FROM venta x
         WHERE x.codigoalmacen = p_codigoalmacen AND x.estado = p_anulados
           AND (p_porfecha <> 'S' OR x.fechaoperacion::date BETWEEN p_fechadesde::date AND p_fechahasta::date)
@@ -221,8 +220,7 @@ BEGIN
             (CASE WHEN v.facturacion = 'S' THEN 'F' ELSE 'N' END)::varchar AS posicion, v.coddocumento, v.nrodoc,
             v.bonificacion, v.seriedoc, v.tipopago AS modo
         FROM venta v
-        CROSS JOIN LATERAL (SELECT coalesce(sum(o.monto), 0) AS pagado FROM operaciones o WHERE o.codigoventa = v.codigoventa
-            AND o.tipo = 'INGRESO' AND coalesce(o.estado, '') <> 'ANULADO') p
+        CROSS JOIN LATERAL (SELECT fnCobradoVenta(v.codigoventa) AS pagado) p
         LEFT JOIN empleado e ON e.idempleado = v.idvendedor
         LEFT JOIN graduacion g ON g.idgraduacion = v.idgraduacion
         WHERE v_pos IN (1, 2) AND v.estado = 'H' AND v.codigoalmacen = p_codigoalmacen
