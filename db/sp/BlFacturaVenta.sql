@@ -89,6 +89,17 @@ BEGIN
     FROM lineas_factura_venta(p_codventa) d WHERE NOT d.bonificacion;
 END $$;
 
+-- The same totals when the company has no IGV: everything exonerated, values equal to prices.
+CREATE OR REPLACE FUNCTION spGetTotalesVentaFactElecExonerado(p_codventa varchar)
+RETURNS TABLE ("TOTAL_DESCUENTOS" numeric, "TOTAL_OPERACIONES_EXONERADA" numeric, "TOTAL_VALOR" numeric, "SUBTOTAL_VENTA" numeric,
+    "TOTAL_VENTA" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT sum(d.descuento), sum(d.importe - d.descuento), sum(d.importe - d.descuento), sum(d.importe - d.descuento),
+        sum(d.importe - d.descuento)
+    FROM lineas_factura_venta(p_codventa) d WHERE NOT d.bonificacion;
+END $$;
+
 -- Advance-payment documents of the sale already sent.
 CREATE OR REPLACE FUNCTION spGetFacturaAnticipos(p_codventa varchar)
 RETURNS TABLE ("Serie" varchar, "Nro" varchar, "Total" numeric, codigo_tipo_documento_anticipo varchar)

@@ -51,6 +51,18 @@ BEGIN
         WHERE m.codigoventa = p_codigoventa AND m.tipomovimiento = 'S' GROUP BY s.codigoproducto ORDER BY s.codigoproducto;
 END $$;
 
+-- Products that the sales of the closing's days (not annulled) took, with their stock now in the sale's warehouse and the quantity sold.
+CREATE OR REPLACE FUNCTION spGetSaldoStockProdPorCierre(p_fechaapertura timestamp, p_fechacierre timestamp)
+RETURNS TABLE ("CodigoProducto" varchar, "Descripcion" varchar, "StockActual" numeric, "Cant" numeric)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT p.codigoproducto, p.descripcion, coalesce(max(pa.stock), 0), sum(d.cantidad)
+        FROM detalleventa d JOIN venta v ON v.codigoventa = d.codigoventa JOIN producto p ON p.codigoproducto = d.codigoproducto
+        LEFT JOIN productoalmacen pa ON pa.codigoproducto = p.codigoproducto AND pa.codigoalmacen = v.codigoalmacen
+        WHERE coalesce(v.estado, 'H') <> 'D' AND v.fechaventa::date BETWEEN p_fechaapertura::date AND p_fechacierre::date
+        GROUP BY p.codigoproducto, p.descripcion, v.codigoalmacen ORDER BY p.descripcion;
+END $$;
+
 CREATE OR REPLACE FUNCTION spSetFacturaCompra(p_codigomovimiento varchar, p_idfacturacompra int) RETURNS integer
 LANGUAGE plpgsql AS $$
 DECLARE n integer;

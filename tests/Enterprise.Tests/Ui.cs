@@ -75,6 +75,12 @@ namespace Enterprise.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 int i = dialogos.FindIndex(d => d.Key(f));
+                if (i < 0 && f.Visible && f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
+                {
+                    // a box nobody expected fails the test instead of waiting for a person
+                    fallo = fallo ?? new Exception("Unexpected MessageBox: " + f.Text);
+                    f.Close();
+                }
                 if (i < 0 || !f.Visible) continue;
                 var accion = dialogos[i].Value;
                 dialogos.RemoveAt(i);

@@ -9,6 +9,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Ralnevex.UtilForm;
 using Ralnevex.Ventas;
+using Enterprise.Tests.ReportsLayer;
 using Xunit;
 using static Enterprise.Tests.ReportsLayer.Visor;
 
@@ -50,12 +51,14 @@ namespace Enterprise.Tests.Ralnevex.Ventas
             Assert.Contains($"filename=\"Cierre {DateTime.Now.Day}-{DateTime.Now.Month}-{DateTime.Now.Year} Nro {caja:D8}.pdf\"", eml);
         }
 
-        [Fact]
-        public void ElDetalleDelCierreDejaFueraLaVentaAnulada()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ElDetalleDelCierreDejaFueraLaVentaAnulada(bool telneVex)
         {
             Datos.AbrirCaja();
             string descripcion = "ESTUCHE " + Datos.Unico();
-            Datos.Producto(descripcion, 5, 40);
+            string codigo = Datos.Producto(descripcion, 5, 40);
             string queda = Datos.Vender(ui, descripcion, 1)["nrodoc"] + "";
             string anulada = Datos.Vender(ui, descripcion, 2)["nrodoc"] + "";
             var buscar = ui.Abrir(new FormBuscarVentas());
@@ -66,11 +69,20 @@ namespace Enterprise.Tests.Ralnevex.Ventas
             form.cargarAvanceCierre();
             ui.Abrir(form);
 
-            var vista = Assert.Single(Abrir(() => Ui.Control<ButtonX>(form, "btnImprimir").PerformClick()));
+            BlConfiguracion.RIsTelneVex = telneVex;
+            Vista vista;
+            try { vista = Assert.Single(Abrir(() => Ui.Control<ButtonX>(form, "btnImprimir").PerformClick())); }
+            finally { BlConfiguracion.RIsTelneVex = false; }
 
             DataRow venta = Assert.Single(vista.Datos["RlCierreVentas"].Rows.Cast<DataRow>());
             Assert.EndsWith("-" + queda, venta["Documento"] + "");
             Assert.Equal(new[] { 40d, 40d }, new[] { Convert.ToDouble(venta["Pagado"]), Convert.ToDouble(venta["Total"]) });
+            if (telneVex)
+            {
+                Assert.Equal("RlCierreCajaTelneVex", vista.Reporte);
+                DataRow saldo = vista.Datos["SaldosProductos"].Rows.Cast<DataRow>().Single(r => r["CodigoProducto"] + "" == codigo);
+                Assert.Equal(new[] { descripcion, "4", "1" }, new[] { saldo["Descripcion"] + "", Convert.ToDouble(saldo["StockActual"]) + "", Convert.ToDouble(saldo["Cant"]) + "" });
+            }
         }
 
         [Fact]

@@ -1,10 +1,14 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Net.Http;
+using System.Text;
 using System.Windows.Forms;
+using BusinessLayer;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Ralnevex.Ventas;
+using Enterprise.Tests.ReportsLayer;
 using Xunit;
 using static Enterprise.Tests.ReportsLayer.Visor;
 
@@ -38,8 +42,10 @@ namespace Enterprise.Tests.Ralnevex.Ventas
             return form;
         }
 
-        [Fact]
-        public void FacturaDosVentasDelClienteYEnviaLaFactura()
+        [Theory]
+        [InlineData(0.18, "IGV: 20.59")]
+        [InlineData(0, "IGV: 0.00")]
+        public void FacturaDosVentasDelClienteYEnviaLaFactura(double igv, string igvEnviado)
         {
             Datos.Producto("LUNA " + unico, 9, 60);
             Datos.Producto("ESTUCHE " + unico, 9, 15);
@@ -52,12 +58,21 @@ namespace Enterprise.Tests.Ralnevex.Ventas
             string nro = Datos.Numero();
             Ui.Control<TextBoxX>(form, "textNro").Text = nro;
 
-            var impreso = Assert.Single(Abrir(() => Ui.Control<ButtonX>(form, "btnFacturar").PerformClick()));
+            double igvEmpresa = BlConfiguracion.GIgv;
+            BlConfiguracion.GIgv = igv;
+            Vista impreso;
+            try { impreso = Assert.Single(Abrir(() => Ui.Control<ButtonX>(form, "btnFacturar").PerformClick())); }
+            finally { BlConfiguracion.GIgv = igvEmpresa; }
 
             Assert.Equal("F001-" + nro + " : Registrado", ui.Mensajes.Last());
             Assert.Equal(new[] { "LUNA " + unico, "ESTUCHE " + unico }, Columna(impreso.Datos.Values.Single(), "Descripcion"));
             DataRow f = Sql($"SELECT * FROM facturaventa WHERE serie = 'F001' AND nro = '{nro}'").Rows[0];
             Assert.Equal(new object[] { 135m, "Registrado" }, new[] { f["total"], f["estadoweb"] });
+            using (var http = new HttpClient())
+            {
+                string pdf = Encoding.GetEncoding("ISO-8859-1").GetString(http.GetByteArrayAsync(f["url"] + "").Result);
+                Assert.Contains(igvEnviado + ") Tj T*\n(Total: 135.00", pdf);
+            }
             Assert.Equal(new[] { "S", "S" }, ventas.Select(v => Sql($"SELECT facturacion FROM venta WHERE codigoventa = '{v}'").Rows[0][0] + "").ToArray());
         }
 
