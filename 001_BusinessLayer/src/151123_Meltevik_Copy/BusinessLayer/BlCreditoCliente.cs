@@ -163,7 +163,7 @@ namespace BusinessLayer
             else
                 objAd.AbortTransaction();
 
-            return CodigoCredito;
+            return Ifound != 0 ? CodigoCredito : "";
         }
 
         public string RegistrarNuevoCredito(List<BlCreditoVenta> lista)
@@ -214,6 +214,7 @@ namespace BusinessLayer
                                 {
                                     _MensajeErrorTransaction = ": #RCC03 No se pudo Actualizar la venta : " +
                                                           lista[index].CodigoVenta;
+                                    break;
 
                                 }
                             }
@@ -243,7 +244,7 @@ namespace BusinessLayer
             else
                 objAd.AbortTransaction();
 
-            return CodigoCredito;
+            return Ifound != 0 ? CodigoCredito : "";
         }
 
 
