@@ -94,6 +94,7 @@ namespace BusinessLayer
             catch (Exception exe)
             {
                 valInsert = 0;
+                _MensajeErrorTransaction = ", " + exe.Message;
               
             }
             if (valInsert != 0)
@@ -104,7 +105,7 @@ namespace BusinessLayer
             {
                 objAd.AbortTransaction();
             }
-            return IdCajaChica;
+            return valInsert != 0 ? IdCajaChica : 0;
         }
         public int activarcaja(DataTable dtDetalleVenta)
         {
@@ -127,7 +128,7 @@ namespace BusinessLayer
             catch (Exception exe)
             {
                 valInsert = 0;
-
+                _MensajeErrorTransaction = ", " + exe.Message;
             }
             if (valInsert != 0)
             {
@@ -137,7 +138,7 @@ namespace BusinessLayer
             {
                 objAd.AbortTransaction();
             }
-            return IdCajaChica;
+            return valInsert != 0 ? IdCajaChica : 0;
         }
         
         public int CerrarCajaChica()
