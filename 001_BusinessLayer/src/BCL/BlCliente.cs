@@ -267,7 +267,7 @@ namespace BusinessLayer
         public int UpdateLineaCredito()
         {
             var objAd = new AccesoDatos();
-            var parametros = new object[]{IdCliente, mdsctoventa};
+            var parametros = new object[]{IdCliente, lineadecredito};
             return objAd.ExecuteQuery("spUpdateLineaCredito", parametros);
         }
 
