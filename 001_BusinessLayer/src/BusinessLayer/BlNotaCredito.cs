@@ -292,6 +292,7 @@ namespace BusinessLayer
                         }
                         else
                         {
+                            result = 1;
                             if (idfactu != 0)
                             {
                                 BlVenta objv = new BlVenta();
@@ -306,7 +307,7 @@ namespace BusinessLayer
                         result = 1;
                     }
                     //Actualizamos estado de pago de la venta
-                    if (pEstadoPagoVenta)
+                    if (pEstadoPagoVenta && result != 0)
                     {
                         BlVenta objv = new BlVenta
                         {
@@ -315,10 +316,6 @@ namespace BusinessLayer
                         };
                         result = objv.UpdateEstadoPagoVenta(objAd);
                         if (result == 0) { _MensajeErrorTransaction = " ,Transacción #05 :  Al actualizar el estado de Pago de la Venta"; }
-                    }
-                    else
-                    {//Si no se actualiza el estado de la venta se lo coloca por defecto en valor
-                        result = 1;
                     }
 
                     //agregamos los productos enviados
@@ -385,7 +382,7 @@ namespace BusinessLayer
                 if (CodNotaCredito != "")
                 {
                     //Actualizamos estado de pago de la venta
-                    if (pEstadoPagoVenta && CodigoVenta == "")//Si no tiene cod es por que es una nc por operaciones por varios doc
+                    if (pEstadoPagoVenta && CodigoVenta != "")//Si no tiene cod es por que es una nc por operaciones por varios doc
                     {
                         BlVenta objv = new BlVenta
                         {
