@@ -187,11 +187,14 @@ namespace BusinessLayer
 
                 BlOrdenCompra objOrden = new BlOrdenCompra();
                 objOrden.CodigoVenta = CodigoVenta;
-                resultado = objOrden.AnularOrdenCompraCodigoVenta(objAd);
-                            
-                if (resultado == 0)
+                if (resultado != 0)
                 {
-                    _MensajeErrorTransaction = ", Transacción#AVD1 : No se pudo actualizar el Stock del Producto" + objOrden.CodOrdenCompra;
+                    resultado = objOrden.AnularOrdenCompraCodigoVenta(objAd);
+                            
+                    if (resultado == 0)
+                    {
+                        _MensajeErrorTransaction = ", Transacción#AVD1 : No se pudo actualizar el Stock del Producto" + objOrden.CodOrdenCompra;
+                    }
                 }
 
             }
@@ -228,7 +231,7 @@ namespace BusinessLayer
                     objOp.CodigoVenta = CodigoVenta;
                     if (pTieneOperacion)
                     {
-                        objOp.Estado = FlagEstado.Deshabilitado;
+                        objOp.Estado = FlagEstado.Habilitado;
                         resultado = objOp.AnularOperacionPorCodigoVenta(objAd);
                     }
                     else
@@ -616,15 +619,19 @@ namespace BusinessLayer
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception exp)
             {
                 resultado = 0;
+                _MensajeErrorTransaction = " ,Transacción #RVD00 : Excepción " + exp.Message;
             }
 
             if (resultado != 0)
                 objAd.ConfirmTransaction();
             else
+            {
                 objAd.AbortTransaction();
+                codigoVenta = "";
+            }
 
 
             return codigoVenta;
@@ -861,6 +868,7 @@ namespace BusinessLayer
                                 {
                                     _MensajeErrorTransaction = " ,Transacción: Al Agregar la venta y la luna";
                                     resultado = 0;
+                                    break;
                                 }                                
                             }                            
                             else
