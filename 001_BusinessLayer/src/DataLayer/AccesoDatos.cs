@@ -26,8 +26,8 @@ namespace DataLayer
         
         public static string Servidor = "DESKTOP-";
         public static string Puerto = "1433";
-        public static string Usuario = "sa";
-        public static string Password = "123456789";
+        public static string Usuario = "";
+        public static string Password = "";
         public static string BaseDatos = "TELNEVEX_DEMO_2024";
 
         #region CONSTRUCTORES
