@@ -228,7 +228,7 @@ namespace BusinessLayer
 
                     }
 
-                    if (CodAlmacenOriDest != "")
+                    if (CodAlmacenOriDest != "" && (i != 0 || lista.Count == 0))
                     {
                         BlMovimiento bmov = new BlMovimiento
                         {
@@ -828,7 +828,7 @@ namespace BusinessLayer
 
                     }
 
-                    if (CodAlmacenOriDest != "")
+                    if (CodAlmacenOriDest != "" && (i != 0 || lista.Count == 0))
                     {
                         BlMovimiento2 bmov = new BlMovimiento2
                         {
