@@ -923,7 +923,8 @@ namespace BusinessLayer
                         {
                             this._MensajeErrorTransaction = ": #UCV002 Al actualizar el comprobante y el estado de la venta";
                         }
-                        r = objVenta.UpdateOperacionesCanacelado(objAd);
+                        if (r != 0)
+                            r = objVenta.UpdateOperacionesCanacelado(objAd);
                         if (r == 0)
                         {
                             r = 0;
