@@ -165,6 +165,8 @@ namespace Ralnevex.Ventas
                                 if (textBuscar.Text.Length > 0)
                                 {
                                     valorbusqueda += string.Format("CLIENTE LIKE '%{0}%'", textBuscar.Text.Replace("'", "''"));
+                                    if (dataGrid.DataSource == null)
+                                        dataGrid.DataSource = JsonConvert.DeserializeObject<DataTable>(jsonOff);
                                     (dataGrid.DataSource as DataTable).DefaultView.RowFilter = valorbusqueda;
                                 }
                                 else
@@ -177,6 +179,8 @@ namespace Ralnevex.Ventas
                                 if (textBuscar.Text.Length > 0)
                                 {
                                     valorbusqueda += string.Format("DNI LIKE '%{0}%'", textBuscar.Text.Replace("'", "''"));
+                                    if (dataGrid.DataSource == null)
+                                        dataGrid.DataSource = JsonConvert.DeserializeObject<DataTable>(jsonOff);
                                     (dataGrid.DataSource as DataTable).DefaultView.RowFilter = valorbusqueda;
                                 }
                                 else
@@ -259,6 +263,7 @@ namespace Ralnevex.Ventas
         {
             WaitFormRalnevex.Wait("Sincronizando");
             DataTable dt1 = blCliente.fillCliente("");
+            bool sincronizado = false;
             if (dt1.Rows.Count > 0)
             {
                 string jsonCliente = JsonConvert.SerializeObject(dt1, Formatting.Indented);
@@ -291,10 +296,12 @@ namespace Ralnevex.Ventas
                     BlConfiguracion.codigoOfflineCliente = dtClienteArchivo.Rows[0]["id_archivo_json_cliente"].ToString();
                     string path = BlConfiguracion.RRutaOffline + "registros\\clientes\\" + BlConfiguracion.codigoOfflineCliente + ".json";
                     File.WriteAllText(path, jsonCliente);
+                    sincronizado = true;
                 }
             }
             WaitFormRalnevex.ClearWait();
-            buscar();
+            if (sincronizado)
+                buscar();
         }
         private void OfflineClientes()
         {
