@@ -410,6 +410,8 @@ namespace Ralnevex.Herramientas
                                                             //Procesamos Descripcion
                                                             blProducto.Descripcion = _Descripcion == "" ? "" : dataGrid.Rows[i].Cells[_Descripcion].Value + "";
 
+                                                            try
+                                                            {
                                                             // precio venta
                                                             blProducto.PVenta = _PrecioVenta == "" ? 0 : (dataGrid.Rows[i].Cells[_PrecioVenta].Value + "" == "" ? 0 : double.Parse(dataGrid.Rows[i].Cells[_PrecioVenta].Value + ""));
 
@@ -418,6 +420,12 @@ namespace Ralnevex.Herramientas
                                                             blProducto.PVentaMinimo = _PrecioMin == "" ? 0 : (dataGrid.Rows[i].Cells[_PrecioMin].Value + "" == "" ? 0 : double.Parse(dataGrid.Rows[i].Cells[_PrecioMin].Value + ""));
 
                                                             blProducto.UltimoPCompra = _PrecioCompra == "" ? 0 : (dataGrid.Rows[i].Cells[_PrecioCompra].Value + "" == "" ? 0 : double.Parse(dataGrid.Rows[i].Cells[_PrecioCompra].Value + ""));
+                                                            }
+                                                            catch (FormatException ex)
+                                                            {
+                                                                Invoke(new Asignacion(Progreso), new object[] { "Error!!! al leer los precios de la fila " + (i + 2) + ", del Excel, Det: " + ex.Message, progreso, true });
+                                                                banError = true;
+                                                            }
 
                                                             blProducto.SubCodigo = _SubCodigo == "" ? "" : dataGrid.Rows[i].Cells[_SubCodigo].Value + "";
 
@@ -426,12 +434,12 @@ namespace Ralnevex.Herramientas
 
                                                             blProducto.Caracteristicas = _Caracteristica == "" ? "" : dataGrid.Rows[i].Cells[_Caracteristica].Value + "";
 
-                                                            if (blProducto.addProducto() == 0)
+                                                            if (!banError && blProducto.addProducto() == 0)
                                                             {
                                                                 Invoke(new Asignacion(Progreso), new object[] { "Error!!! al asignar el producto de la fila  " + (i + 2) + ", del Excel : " + blProducto.MessageErrorConnection, progreso, true });
                                                                 banError = true;
                                                             }
-                                                            else
+                                                            else if (!banError)
                                                             {
                                                                 Invoke(new Asignacion(Progreso), new object[] { "Se asigno el Producto de la fila N°  " + (i + 2) + ", del Excel :  del excel con código : " + blProducto.CodigoProducto + " % " + progreso, progreso, false });
                                                                 listaCode.Add(new BlItem(blProducto.CodigoProducto, "NUEVO"));
