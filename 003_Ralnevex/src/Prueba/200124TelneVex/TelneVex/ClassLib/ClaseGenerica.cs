@@ -380,7 +380,7 @@ namespace Ralnevex.ClassLib
                         {
                             if (dataGrid.Columns[j].Visible != false)
                             {
-                                exHoja.Cells[i + 2, indiceColumna] = dataGrid.Rows[i].Cells[j].Value.ToString();
+                                exHoja.Cells[i + 2, indiceColumna] = Convert.ToString(dataGrid.Rows[i].Cells[j].Value);
 
                                 indiceColumna++;
                             }
@@ -451,7 +451,7 @@ namespace Ralnevex.ClassLib
                         {
                             if (dataGrid.Columns[j].Visible != false)
                             {
-                                exHoja.Cells[i + 2, indiceColumna] = dataGrid.Rows[i].Cells[j].Value.ToString();
+                                exHoja.Cells[i + 2, indiceColumna] = Convert.ToString(dataGrid.Rows[i].Cells[j].Value);
 
                                 indiceColumna++;
                             }
