@@ -55,7 +55,7 @@ namespace Ralnevex.Almacen
                 string codigo = fila["CodigoProducto"] + "";
                 double cantidad = Convert.ToDouble(fila["Cant"]);
                 DataTable dt = new BlProductoAlmacen { CodigoProducto = codigo, CodigoAlmacen = BlConfiguracion.CCodigoAlmacen }.GetStockProductoAlmacen();
-                double stock = Convert.ToDouble(dt.Rows[0]["Stock"]);
+                double stock = dt == null || dt.Rows.Count == 0 ? 0 : Convert.ToDouble(dt.Rows[0]["Stock"]);
                 if (MensajesBox.MensajeValidacion(cantidad > stock, "Stock insuficiente del producto " + codigo + ", stock: " + stock))
                     return;
                 salidas.Add(new BlSalida { CodigoProducto = codigo, Cantidad = cantidad, FechaSalida = DateTime.Now });
