@@ -38,8 +38,9 @@ namespace Ralnevex.Almacen
             List<BlEntrada> lista = new List<BlEntrada>();
             foreach (DataGridViewRow fila in dataGrid.Rows)
             {
-                double cantidad = Convert.ToDouble(fila.Cells["Cantidad"].Value);
-                double precio = Convert.ToDouble(fila.Cells["PCompra"].Value);
+                double cantidad, precio = 0;
+                if (MensajesBox.MensajeValidacion(!double.TryParse(Convert.ToString(fila.Cells["Cantidad"].Value), out cantidad) || !double.TryParse(Convert.ToString(fila.Cells["PCompra"].Value), out precio), "Ingrese una cantidad y precio válidos"))
+                    return;
                 lista.Add(new BlEntrada
                 {
                     CodigoProducto = fila.Cells["Codigo"].Value + "",
