@@ -44,7 +44,12 @@ namespace Ralnevex.Almacen
                 return;
             List<BlDetallePedidoAlmacen> lista = new List<BlDetallePedidoAlmacen>();
             foreach (DataGridViewRow fila in dataGrid.Rows)
-                lista.Add(new BlDetallePedidoAlmacen { CodigoProducto = fila.Cells["Codigo"].Value + "", Cantidad = Convert.ToDouble(fila.Cells["Cantidad"].Value) });
+            {
+                double cant;
+                if (MensajesBox.MensajeValidacion(!double.TryParse(fila.Cells["Cantidad"].Value + "", out cant) || cant <= 0, "Ingrese una cantidad válida"))
+                    return;
+                lista.Add(new BlDetallePedidoAlmacen { CodigoProducto = fila.Cells["Codigo"].Value + "", Cantidad = cant });
+            }
             BlPedidoAlmacen pedido = new BlPedidoAlmacen
             {
                 CodAlmacenPide = BlConfiguracion.CCodigoAlmacen,
