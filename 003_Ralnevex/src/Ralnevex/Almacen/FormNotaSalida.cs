@@ -25,7 +25,11 @@ namespace Ralnevex.Almacen
             if (MensajesBox.MensajeValidacion(dt == null || dt.Rows.Count == 0, "No existe el producto " + textCodigo.Text))
                 return;
             double stock = Convert.ToDouble(dt.Rows[0]["Stock"]);
-            if (MensajesBox.MensajeValidacion(cantidad > stock, "Stock insuficiente del producto " + textCodigo.Text + ", stock: " + stock))
+            double cantidadEnGrilla = 0;
+            foreach (DataGridViewRow fila in dataGrid.Rows)
+                if (fila.Cells["Codigo"].Value + "" == dt.Rows[0]["CodigoProducto"] + "")
+                    cantidadEnGrilla += Convert.ToDouble(fila.Cells["Cantidad"].Value);
+            if (MensajesBox.MensajeValidacion(cantidad + cantidadEnGrilla > stock, "Stock insuficiente del producto " + textCodigo.Text + ", stock: " + stock))
                 return;
             dataGrid.Rows.Add(dt.Rows[0]["CodigoProducto"], dt.Rows[0]["Descripcion"], stock, cantidad);
             textCodigo.Clear();
@@ -39,10 +43,13 @@ namespace Ralnevex.Almacen
             List<BlSalida> lista = new List<BlSalida>();
             foreach (DataGridViewRow fila in dataGrid.Rows)
             {
+                double cantidad;
+                if (MensajesBox.MensajeValidacion(!double.TryParse(fila.Cells["Cantidad"].Value + "", out cantidad) || cantidad <= 0, "Ingrese una cantidad válida"))
+                    return;
                 lista.Add(new BlSalida
                 {
                     CodigoProducto = fila.Cells["Codigo"].Value + "",
-                    Cantidad = Convert.ToDouble(fila.Cells["Cantidad"].Value),
+                    Cantidad = cantidad,
                     FechaSalida = dtpFecha.Value
                 });
             }

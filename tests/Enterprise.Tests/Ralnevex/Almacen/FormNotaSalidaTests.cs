@@ -27,16 +27,20 @@ namespace Enterprise.Tests.Ralnevex.Almacen
             Assert.Equal(new[] { "4 x 5", "3 x 8" }, salidas.Select(r => $"{r["CantSal"]:0} x {r["PrecioSal"]:0}").ToArray());
         }
 
-        [Fact]
-        public void NoSacaMasQueElStock()
+        // the quantity asked, or the one asked with what the same product already takes in the list, above the stock
+        [Theory]
+        [InlineData("3")]
+        [InlineData("1", "2")]
+        public void NoSacaMasQueElStock(params string[] cantidades)
         {
             string montura = Producto("MONTURA");
             Ingreso(montura, 2, 5);
             var form = ui.Abrir(new FormNotaSalida());
-            Linea(form, montura, "3");
+            foreach (string cantidad in cantidades)
+                Linea(form, montura, cantidad);
 
             Assert.Equal(new[] { "Stock insuficiente del producto " + montura + ", stock: 2" }, ui.Mensajes);
-            Assert.Empty(Grid(form).Rows);
+            Assert.Equal(cantidades.Length - 1, Grid(form).Rows.Count);
             Assert.Equal(2m, Stock(montura));
         }
     }
