@@ -39,6 +39,8 @@ namespace Ralnevex.Configuracion
         {
             if (MensajesBox.MensajeValidacion(cbUsuario.SelectedIndex, -1, "Seleccione el usuario"))
                 return;
+            if (MensajesBox.MensajeAdvertencia(dataGrid.DataSource == null, "No hay almacenes cargados para el usuario"))
+                return;
             dataGrid.EndEdit();
             int idUsuario = (int)dtUsuarios.Rows[cbUsuario.SelectedIndex]["IdUsuario"];
             foreach (DataRow fila in ((DataTable)dataGrid.DataSource).Rows)
