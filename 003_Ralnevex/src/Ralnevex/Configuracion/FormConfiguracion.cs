@@ -73,7 +73,7 @@ namespace Ralnevex.Configuracion
                     if (!Equals(valor, prop.GetValue(null)))
                         cambios[prop] = valor;
                 }
-                catch (FormatException)
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                 {
                     MensajesBox.MensajeValidacion(true, "Valor no válido para " + prop.Name);
                     return;
