@@ -50,6 +50,8 @@ namespace Ralnevex.Finanzas
             double monto = ClassOperaciones.Monto(textMonto);
             if (MensajesBox.MensajeValidacion(monto <= 0, "Ingrese el monto a pagar"))
                 return;
+            if (MensajesBox.MensajeValidacion(monto > Convert.ToDouble(dataGrid.CurrentRow.Cells["Saldo"].Value), "El monto excede el saldo de la nota de crédito"))
+                return;
 
             string codNota = dataGrid.CurrentRow.Cells["CodNotaCredito"].Value + "";
             BlOperaciones ope = ClassOperaciones.Nueva("E", BlConfiguracion.RCodTipoOpeNotaCredito, "PAGO NOTA DE CREDITO " + codNota, monto, cbCaja, cbFormaPago);

@@ -54,6 +54,16 @@ namespace Enterprise.Tests.Ralnevex.Finanzas
         }
 
         [Fact]
+        public void NoPagaMasQueElSaldoDeLaNota()
+        {
+            Abrir();
+            Pagar("40");
+
+            Assert.Equal(new[] { "El monto excede el saldo de la nota de crédito" }, ui.Mensajes);
+            Assert.Equal("P 0.00", EstadoNota());
+        }
+
+        [Fact]
         public void AplicaLaNotaAUnaVentaPendiente()
         {
             string venta = Venta(idCliente, 100);
