@@ -42,6 +42,9 @@ namespace Ralnevex.Finanzas
             double monto = ClassOperaciones.Monto(textMonto);
             if (MensajesBox.MensajeValidacion(monto <= 0, "Ingrese el monto a pagar"))
                 return;
+            double saldo = Convert.ToDouble(dataGrid.CurrentRow.Cells["Saldo"].Value);
+            if (MensajesBox.MensajeValidacion(monto > saldo, "El monto no puede ser mayor al saldo pendiente"))
+                return;
 
             string documento = dataGrid.CurrentRow.Cells["Documento"].Value + "";
             BlOperaciones ope = ClassOperaciones.Nueva("E", CodTipoOpePagoProveedor, "PAGO DOC. " + documento, monto, cbCaja, cbFormaPago);
