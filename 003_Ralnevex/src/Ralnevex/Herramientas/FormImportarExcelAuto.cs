@@ -18,10 +18,12 @@ namespace Ralnevex.Herramientas{
     {
         public void ExportarAExcel(DataGridViewX dataGrid)
         {
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
+            Microsoft.Office.Interop.Excel.Workbook workbook = null;
             try
             {
-                Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
-                Microsoft.Office.Interop.Excel.Workbook workbook = excelApp.Workbooks.Add(Type.Missing);
+                excelApp = new Microsoft.Office.Interop.Excel.Application();
+                workbook = excelApp.Workbooks.Add(Type.Missing);
                 Microsoft.Office.Interop.Excel.Worksheet worksheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Worksheets[1];
                 Microsoft.Office.Interop.Excel.Range range = worksheet.Cells["A1", Convert.ToChar(dataGrid.Columns.Count + 0x41) + ""+ (this.listaCode.Count + 1)];
                 range.NumberFormat = "@";
@@ -47,10 +49,24 @@ namespace Ralnevex.Herramientas{
               
                 workbook.SaveAs(vRutaExcelCarga + "/PROCESADOS.xls", Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal, Type.Missing,Type.Missing, Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                 workbook.Close(true, Type.Missing, Type.Missing);
+                workbook = null;
                 excelApp.Quit();
+                excelApp = null;
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                MessageBox.Show("No se pudo exportar el archivo Excel: " + exception.Message);
+            }
+            finally
+            {
+                if (workbook != null)
+                {
+                    workbook.Close(false, Type.Missing, Type.Missing);
+                }
+                if (excelApp != null)
+                {
+                    excelApp.Quit();
+                }
             }
         }
 
