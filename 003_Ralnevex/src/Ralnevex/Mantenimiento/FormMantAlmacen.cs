@@ -78,6 +78,11 @@ namespace Ralnevex.Mantenimiento
                 cbProvincia.SelectedValue = fila.Cells["IdProvincia"].Value;
                 cbDistrito.SelectedValue = fila.Cells["IdDistrito"].Value;
             }
+            else
+            {
+                cbDepartamento.SelectedIndex = -1;
+                cbDistrito.SelectedIndex = -1;
+            }
         }
 
         public override void Anular()
