@@ -95,6 +95,7 @@ namespace Ralnevex.Mantenimiento
             if (MensajesBox.MensajeValidacion(dataGrid.CurrentRow == null, "Seleccione un producto de la lista")) return;
             if (!MensajesBox.MensajeConfirmacion("¿Desea anular el producto " + dataGrid.CurrentRow.Cells["Descripcion"].Value + "?")) return;
             Modificar();
+            if (Dato("CodigoProducto") != dataGrid.CurrentRow.Cells["CodigoProducto"].Value + "") return;
             chkHabilitado.Checked = false;
             btnGuardar_Click(this, EventArgs.Empty);
         }
