@@ -50,7 +50,11 @@ namespace Ralnevex.Ventas
 
             List<BlMoneda> monedas = new List<BlMoneda>();
             foreach (DataGridViewRow r in dataGridMonedas.Rows)
+            {
+                if (MensajesBox.MensajeValidacion(r.Cells["TC"].Value is DBNull, "Ingrese el tipo de cambio de " + r.Cells["NombreMoneda"].Value))
+                    return;
                 monedas.Add(new BlMoneda { IdMoneda = Convert.ToInt32(r.Cells["IdMoneda"].Value), NombreMoneda = r.Cells["NombreMoneda"].Value + "", TC = Convert.ToDouble(r.Cells["TC"].Value) });
+            }
             BlCajaChica caja = new BlCajaChica
             {
                 IdCajaBanco = Convert.ToInt32(cbCaja.SelectedValue),
