@@ -82,7 +82,7 @@ namespace Ralnevex.Ventas
         {
             if (dataGridDetalle.CurrentRow != null)
             {
-                dtDetalle.Rows.RemoveAt(dataGridDetalle.CurrentRow.Index);
+                dtDetalle.Rows.Remove(((DataRowView)dataGridDetalle.CurrentRow.DataBoundItem).Row);
                 CalcularTotal();
             }
         }
