@@ -94,7 +94,7 @@ namespace Ralnevex.Ventas
         {
             if (dataGridDetalle.CurrentRow != null)
             {
-                dtDetalle.Rows.RemoveAt(dataGridDetalle.CurrentRow.Index);
+                dtDetalle.Rows.Remove(((DataRowView)dataGridDetalle.CurrentRow.DataBoundItem).Row);
                 CalcularTotal();
             }
         }
@@ -211,6 +211,7 @@ namespace Ralnevex.Ventas
 
             WaitFormRalnevex.Wait();
             int resultado = venta.RegistrarVentaDirecta(lista, movimiento, operacion);
+            bool ventaRegistrada = resultado != 0;
             for (int i = 0; resultado != 0 && i < nroCuotas; i++)
             {
                 BlCuotaVenta cuota = new BlCuotaVenta
@@ -226,10 +227,11 @@ namespace Ralnevex.Ventas
                 resultado = cuota.AddCuotaVenta();
             }
             WaitFormRalnevex.ClearWait();
-            if (MensajesBox.MensajeAdvertencia(resultado == 0, "No se pudo registrar la venta" + venta.MessageErrorConnection))
+            if (MensajesBox.MensajeAdvertencia(!ventaRegistrada, "No se pudo registrar la venta" + venta.MessageErrorConnection))
                 return;
 
-            MensajesBox.MensajeInformation("Venta registrada : " + documento);
+            if (!MensajesBox.MensajeAdvertencia(resultado == 0, "Venta registrada : " + documento + ", pero no se pudieron registrar todas las cuotas"))
+                MensajesBox.MensajeInformation("Venta registrada : " + documento);
             if (MensajesBox.MensajeConfirmacion("¿Desea imprimir el comprobante?"))
                 Imprimir(venta.CodigoVenta);
             Limpiar();
