@@ -176,7 +176,11 @@ namespace Ralnevex.Mantenimiento
                                     {
                                         this.Close();
                                     }
-                                    this.limpiar();
+                                    else
+                                    {
+                                        this.limpiar();
+                                        this.vExisteCambios = true;
+                                    }
                                 }
                                 else
                                 {
