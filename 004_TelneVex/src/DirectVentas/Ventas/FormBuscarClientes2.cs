@@ -428,6 +428,7 @@ namespace TelneVex.Ventas
 
         private void buttonAdjuntos_Click(object sender, EventArgs e)
         {
+            if (MensajesBox.IsNullMensajeValidacion(dataGrid.CurrentRow, "No hay nada seleccionado")) return;
             int pIdCliente = int.Parse(dataGrid.CurrentRow.Cells["IdCliente"].Value.ToString());
             var o = new TelneVex.Adjuntar.FormArchivoAdjuntos() { IdCliente = pIdCliente };
             o.ShowDialog();
