@@ -35,6 +35,7 @@ namespace TelneVex.Mantenimiento {
         }
 
         public void modificarTipoTarjeta() {
+            if (dgvTipoTarjeta.CurrentRow == null) return;
             FormManTipoTarjeta tTarjetas = new FormManTipoTarjeta();
             tTarjetas.GetSetIdTipoTarjeta = Convert.ToInt32(dgvTipoTarjeta.CurrentRow.Cells["IdTipoTarjeta"].Value.ToString());
             tTarjetas.GetSetDescripcion = dgvTipoTarjeta.CurrentRow.Cells["NombreTipoTarjeta"].Value.ToString();
