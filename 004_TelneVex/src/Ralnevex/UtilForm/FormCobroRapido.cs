@@ -36,6 +36,8 @@ namespace Ralnevex.UtilForm
             double monto;
             if (MensajesBox.MensajeValidacion(!double.TryParse(textMonto.Text, out monto) || monto <= 0, "Ingrese el monto a cobrar"))
                 return;
+            if (MensajesBox.MensajeValidacion(Math.Round(monto, 2) > Math.Round(vSaldo, 2), "El monto a cobrar no puede ser mayor al saldo"))
+                return;
             if (MensajesBox.IsNullMensajeValidacion(cbCaja.SelectedValue, "Seleccione la caja o cuenta"))
                 return;
 

@@ -3,8 +3,10 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using BusinessLayer;
+using DevComponents.DotNetBar;
 using Enterprise.Tests.Ralnevex.Ventas;
 using Ralnevex.Dialogos;
+using Ralnevex.UtilForm;
 using TelneVex.Gestion;
 using TelneVex.Servicios;
 using TelneVex.Ventas;
@@ -113,6 +115,26 @@ namespace Enterprise.Tests.TelneVex.Busqueda
             Assert.Equal(new[] { "F001-" + nro + " : Registrado", "No tiene cobros para facturar" }, ui.Mensajes.Skip(ui.Mensajes.Count - 2));
             DataRow factura = Sql($"SELECT f.total, f.idclientefacturado, v.facturacion FROM facturaventa f JOIN venta v ON v.idfactura = f.idfactura WHERE v.codigoventa = '{venta}'").Rows[0];
             Assert.Equal(new object[] { 100m, cliente, "S" }, factura.ItemArray);
+        }
+
+        [Fact]
+        public void CobraLaVentaHastaSuSaldoYRecalculaLosTotales()
+        {
+            string venta = Venta(0, "P", "01");
+            var form = PorCliente("CLI " + unico);
+            ui.AlAbrir<FormCobroRapido>(f =>
+            {
+                foreach (string monto in new[] { "100", "80" })
+                {
+                    Ui.Control<TextBox>(f, "textMonto").Text = monto;
+                    Ui.Control<ButtonX>(f, "btnCobrar").PerformClick();
+                }
+            });
+            Ui.Llamar(form, "tsmCobroRapido_Click", null, EventArgs.Empty);
+
+            Assert.Equal(new[] { "El monto a cobrar no puede ser mayor al saldo" }, ui.Mensajes);
+            Assert.Equal(80m, Sql($"SELECT sum(monto) FROM operaciones WHERE codigoventa = '{venta}'").Rows[0][0]);
+            Assert.Equal("80.00", Ui.Control<TextBox>(form, "txtCobrado").Text);
         }
 
         [Fact]
