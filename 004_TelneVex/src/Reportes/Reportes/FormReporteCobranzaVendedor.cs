@@ -140,12 +140,12 @@ namespace TelneVex.Reportes
                 txtProyeccionMes.Text = txtProyeccion.ToString("N2");
                 txtMontoVenderPorDia.Text = txtMonto.ToString("N2");
 
-                txtAvancePorcentaje.Text = Convert.ToInt32((txtAvance / txtMeta) * 100) + "%";
-                txtProyeccionPorcentaje.Text = Convert.ToDouble((txtProyeccion / txtMeta) * 100).ToString("N2") + "%";
+                txtAvancePorcentaje.Text = (txtMeta == 0 ? 0 : Convert.ToInt32((txtAvance / txtMeta) * 100)) + "%";
+                txtProyeccionPorcentaje.Text = (txtMeta == 0 ? 0 : Convert.ToDouble((txtProyeccion / txtMeta) * 100)).ToString("N2") + "%";
             }
-            catch (Exception)
+            catch (Exception error)
             {
-
+                MensajesBox.MensajeError(" Error en la aplicación: " + error.Message);
             }
 
         }
