@@ -365,7 +365,7 @@ namespace TelneVex.Gestion
                                         vDatosClientes[indexInterno].SetValue(dgvMensajes.Columns.Contains("SALDO") ? dgvMensajes.Rows[i].Cells["SALDO"].Value.ToString() : "0.00", 3);
                                         vDatosClientes[indexInterno].SetValue("", 4);
                                         vDatosClientes[indexInterno].SetValue(dgvMensajes.Columns.Contains("IDCLIENTE") ? dgvMensajes.Rows[i].Cells["IDCLIENTE"].Value.ToString() : "0", 5);
-                                        vDatosClientes[indexInterno].SetValue(dgvMensajes.Columns.Contains("FECHA_ENTREGA") ? Convert.ToDateTime(dgvMensajes.Rows[i].Cells["FECHA_ENTREGA"].Value).ToString("dd/MM/yyyy") : "", 6);
+                                        vDatosClientes[indexInterno].SetValue(dgvMensajes.Columns.Contains("FECHA_ENTREGA") ? dgvMensajes.Rows[i].Cells["FECHA_ENTREGA"].Value.ToString().Equals("-") ? "" : Convert.ToDateTime(dgvMensajes.Rows[i].Cells["FECHA_ENTREGA"].Value).ToString("dd/MM/yyyy") : "", 6);
                                         vDatosClientes[indexInterno].SetValue(dgvMensajes.Columns.Contains("DOCUMENTO") ? dgvMensajes.Rows[i].Cells["DOCUMENTO"].Value.ToString() : "", 7);
                                         vDatosClientes[indexInterno].SetValue(dgvMensajes.Columns.Contains("CODIGOVENTA") ? dgvMensajes.Rows[i].Cells["CODIGOVENTA"].Value.ToString() : "", 8);
                                         indexInterno++;
@@ -411,6 +411,7 @@ namespace TelneVex.Gestion
             }
             catch (Exception ex)
             {
+                MensajesBox.MensajeError("Error al enviar mensajes: " + ex.Message);
             }
         }
         private void btnWhatsApp_Click(object sender, EventArgs e)
