@@ -43,7 +43,7 @@ namespace TelneVex.Compras
         {
             dataGrid.EndEdit();
             var pagos = new List<BlOperaciones>();
-            foreach (DataRow fila in ((DataTable)dataGrid.DataSource).Rows)
+            foreach (DataRow fila in ((dataGrid.DataSource as DataTable) ?? new DataTable()).Rows)
             {
                 if (!(fila["Pagar"] is true))
                     continue;
