@@ -160,7 +160,13 @@ namespace TelneVex.Gestion
                 FormBuscarLunas frm = new FormBuscarLunas { vOjo = ojo, vMedidas = rbCerca.Checked && !rbLejos.Checked ? 2 : 1, dtGraduacion = dtGraduacion };
                 frm.ShowDialog();
                 if (!frm.seleccionado)
+                {
+                    vLunasSelect = new List<BlVentaLuna>();
+                    vPrecioOD = vPrecioOI = 0;
+                    textDescripDetLente.Text = "";
+                    textPVLente.Text = "0.00";
                     return;
+                }
                 if (ojo == 1) vPrecioOD = frm.precioSeleccionado; else vPrecioOI = frm.precioSeleccionado;
                 vLunasSelect.Add(new BlVentaLuna { idLuna = frm.idSeleccionado, cantidad = 1, precio = (decimal)frm.precioSeleccionado });
                 descripcion += (ojo == 1 ? "OD: " : " OI: ") + frm.descripcionSeleccionado;
