@@ -131,13 +131,22 @@ namespace TelneVex.Gestion
         {
             lbDscto.Text = chkDescuentoPorcentaje.Checked ? "%Dscto" : "Dscto";
             lbDsctoLente.Text= chkDescuentoPorcentaje.Checked ? "%Dscto" : "Dscto";
-            calcularMontos();
-            CalculoImporteLente();
-            ChangedResultPrecios();
+            try
+            {
+                calcularMontos();
+                CalculoImporteLente();
+                ChangedResultPrecios();
+            }
+            catch (Exception ex)
+            {
+                MensajesBox.MensajeError("Error en la aplicación: " + ex.Message);
+            }
         }
        
         private void DataGridLista_KeyDown(object sender, KeyEventArgs e)
         {
+            if (dataGridLista.CurrentRow == null)
+                return;
             DataGridViewCell cellC = dataGridLista.CurrentRow.Cells["CANTIDAD"];
             foreach (DataGridViewRow row in dataGridLista.Rows)
             {
