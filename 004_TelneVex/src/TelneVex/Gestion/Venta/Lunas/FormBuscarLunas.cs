@@ -272,7 +272,8 @@ namespace TelneVex.Gestion.Venta.Lunas {
                             //OI
                                 case 2:
                                     precioSeleccionado = precioSeleccionado +
-                                    (((EsferaOi >= 6.25) && (CilindroOi >6)) ? Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["PRECIO"].Value.ToString()) + (valor_prats * 3) :
+                                    (((EsferaOi < 6.25) && (CilindroOi >6)) ? Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["PRECIO"].Value.ToString()) + (valor_prats * 2) :
+                                    ((EsferaOi >= 6.25) && (CilindroOi >6)) ? Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["PRECIO"].Value.ToString()) + (valor_prats * 3) :
                                     ((EsferaOi >= 6.25) && ((CilindroOi >= 4.25) && (CilindroOi <= 6))) ? Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["PRECIO"].Value.ToString()) + (valor_prats * 2) :
                                     ((EsferaOi >= 6.25) || (CilindroOi >= 4.25)) ? Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["PRECIO"].Value.ToString()) + valor_prats :
                                     Convert.ToDouble(dgvLunas.Rows[e.RowIndex].Cells["PRECIO"].Value.ToString()));
