@@ -159,13 +159,13 @@ namespace TelneVex.Reportes
                 txtDiasPorLaborar.Text = proyeccion_fin_mes.ToString();
                 txtProyeccionMes.Text = proyeccion_mes.ToString("N2");
                 txtMontoVenderPorDia.Text = monto_vender_dia.ToString("N2");
-                txtAvancePorcentaje.Text = Convert.ToInt32((avance_metas / metas) * 100) + "%";
-                txtProyeccionPorcentaje.Text = Convert.ToDouble((proyeccion_mes / metas) * 100).ToString("N2") + "%";
+                txtAvancePorcentaje.Text = (metas != 0 ? Convert.ToInt32((avance_metas / metas) * 100) : 0) + "%";
+                txtProyeccionPorcentaje.Text = Convert.ToDouble(metas != 0 ? (proyeccion_mes / metas) * 100 : 0).ToString("N2") + "%";
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MensajesBox.MensajeError(" Error en la aplicación: " + ex.Message);
             }
         }
 
