@@ -195,7 +195,7 @@ namespace TelneVex.Gestion
         {
             try
             {
-                if (esBusquedaRepetida())
+                if (esBusquedaRepetida() && !desdeBotonMostrar)
                 {
                     if (!verificarRegistrosNuevos())
                         return;
@@ -640,6 +640,8 @@ namespace TelneVex.Gestion
                 CodigoVenta = codigoVenta,
             };
             DataTable dtDatosVta = blVenta.GetDatosVenta();
+            if (MensajesBox.MensajeAdvertencia(dtDatosVta == null || dtDatosVta.Rows.Count == 0, "No se encontro los datos de la venta: " + blVenta.MessageErrorConnection))
+                return;
             double pagado = 0, pagadoF = 0, total = Convert.ToDouble(dtDatosVta.Rows[0]["Total"]);
             BlOperaciones blOperacion = new BlOperaciones()
             {
