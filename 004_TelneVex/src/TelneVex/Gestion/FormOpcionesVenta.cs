@@ -4,10 +4,10 @@ using Ralnevex.FormMaster;
 
 namespace TelneVex.Gestion
 {
-    /* Al guardar una venta al contado: opcion 1 = guardar e imprimir, 2 = solo guardar, 3 = enviar a caja */
+    /* Al guardar una venta al contado: opcion 1 = guardar e imprimir, 2 = solo guardar, 3 = enviar a caja; 0 si se cierra sin elegir */
     public partial class FormOpcionesVenta : FormMasterForm
     {
-        public int opcion = 3;
+        public int opcion;
 
         public FormOpcionesVenta()
         {

@@ -257,6 +257,10 @@ namespace TelneVex.Gestion
                                             FormOpcionesVenta form = new FormOpcionesVenta();
                                             form.ShowDialog();
                                             opcionesFormulario = form.opcion;
+                                            if (opcionesFormulario != 1 && opcionesFormulario != 2 && opcionesFormulario != 3)
+                                            {
+                                                return;
+                                            }
                                         }
                                         else
                                         {

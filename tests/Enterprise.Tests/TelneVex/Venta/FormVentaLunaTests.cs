@@ -119,6 +119,19 @@ namespace Enterprise.Tests.TelneVex
         }
 
         [Fact]
+        public void CerrarLasOpcionesSinElegirNoRegistraLaVenta()
+        {
+            int ventas = Convert.ToInt32(Sql("SELECT count(*) FROM venta").Rows[0][0]);
+            AgregarMontura("0");
+            C<ComboBox>("cbCondicionPago").Text = "CONTADO";
+            ui.AlAbrir<FormOpcionesVenta>(f => f.Close());
+            C<Button>("buttonGuardar").PerformClick();
+
+            Assert.Equal(ventas, Convert.ToInt32(Sql("SELECT count(*) FROM venta").Rows[0][0]));
+            Assert.Equal(5, Datos.Stock(codigo));
+        }
+
+        [Fact]
         public void NoVendeSinProductosNiLunasSinGraduacionNiUnDescuentoMayorAlPrecio()
         {
             int ventas = Convert.ToInt32(Sql("SELECT count(*) FROM venta").Rows[0][0]);
