@@ -43,7 +43,8 @@ namespace Ralnevex.Finanzas
             if (MensajesBox.IsNullMensajeValidacion(dataGrid.CurrentRow, "Seleccione el documento a cobrar"))
                 return;
             double monto = ClassOperaciones.Monto(textMonto);
-            if (MensajesBox.MensajeValidacion(monto <= 0, "Ingrese el monto a cobrar"))
+            if (MensajesBox.MensajeValidacion(monto <= 0, "Ingrese el monto a cobrar")
+                || MensajesBox.MensajeValidacion(monto > Convert.ToDouble(dataGrid.CurrentRow.Cells["SALDO"].Value), "El monto a cobrar no puede ser mayor al saldo"))
                 return;
 
             string documento = dataGrid.CurrentRow.Cells["DOCUMENTO"].Value + "";
