@@ -51,7 +51,7 @@ namespace Ralnevex.Finanzas
             ope.IdFacturaCompra = Convert.ToInt32(dataGrid.CurrentRow.Cells["IdFactura"].Value);
             ope.IdProveedor = Convert.ToInt32(dataGrid.CurrentRow.Cells["IdProveedor"].Value);
             ope.Documento = documento;
-            bool cancela = monto >= Convert.ToDouble(dataGrid.CurrentRow.Cells["Saldo"].Value);
+            bool cancela = monto >= saldo;
 
             if (ope.RegistrarPagoProveedor(cancela) != 0)
             {
