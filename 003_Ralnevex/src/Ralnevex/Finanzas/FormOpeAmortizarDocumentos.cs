@@ -43,15 +43,16 @@ namespace Ralnevex.Finanzas
             if (MensajesBox.IsNullMensajeValidacion(dataGrid.CurrentRow, "Seleccione el documento a cobrar"))
                 return;
             double monto = ClassOperaciones.Monto(textMonto);
+            double saldo = Convert.ToDouble(dataGrid.CurrentRow.Cells["SALDO"].Value);
             if (MensajesBox.MensajeValidacion(monto <= 0, "Ingrese el monto a cobrar")
-                || MensajesBox.MensajeValidacion(monto > Convert.ToDouble(dataGrid.CurrentRow.Cells["SALDO"].Value), "El monto a cobrar no puede ser mayor al saldo"))
+                || MensajesBox.MensajeValidacion(monto > saldo, "El monto a cobrar no puede ser mayor al saldo"))
                 return;
 
             string documento = dataGrid.CurrentRow.Cells["DOCUMENTO"].Value + "";
             BlOperaciones ope = ClassOperaciones.Nueva("I", BlConfiguracion.RCodeTipoOpeVenta, "COBRO " + documento, monto, cbCaja, cbFormaPago);
             ope.CodigoVenta = dataGrid.CurrentRow.Cells["CODIGOVENTA"].Value + "";
             ope.Documento = documento;
-            bool cancela = monto >= Convert.ToDouble(dataGrid.CurrentRow.Cells["SALDO"].Value);
+            bool cancela = monto >= saldo;
 
             if (ope.RegistrarAmortizacion(cancela, "", 0, false) != 0)
             {
