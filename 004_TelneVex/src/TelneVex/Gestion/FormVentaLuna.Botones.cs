@@ -163,9 +163,8 @@ namespace TelneVex.Gestion
                 {
                     vLunasSelect = new List<BlVentaLuna>();
                     vPrecioOD = vPrecioOI = 0;
-                    textDescripDetLente.Text = "";
-                    textPVLente.Text = "0.00";
-                    return;
+                    descripcion = "";
+                    break;
                 }
                 if (ojo == 1) vPrecioOD = frm.precioSeleccionado; else vPrecioOI = frm.precioSeleccionado;
                 vLunasSelect.Add(new BlVentaLuna { idLuna = frm.idSeleccionado, cantidad = 1, precio = (decimal)frm.precioSeleccionado });
