@@ -9,12 +9,12 @@ namespace Enterprise.Tests.TelneVex
     public class FormBuscarLunasTests
     {
         // far vision: right eye +6.50 -4.50, left eye +1.00 -2.50
-        private static DataTable Graduacion(string cilindroOi = "-2.50")
+        private static DataTable Graduacion(string cilindroOi = "-2.50", string esferaOd = "+6.50")
         {
             DataTable dt = new DataTable();
             foreach (string columna in new[] { "EsfericoOdLejos", "CilindroOdLejos", "EsfericoOiLejos", "CilindroOiLejos" })
                 dt.Columns.Add(columna);
-            dt.Rows.Add("+6.50", "-4.50", "+1.00", cilindroOi);
+            dt.Rows.Add(esferaOd, "-4.50", "+1.00", cilindroOi);
             return dt;
         }
 
@@ -25,12 +25,14 @@ namespace Enterprise.Tests.TelneVex
             Ui.Llamar(form, "dgvLunas_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
         }
 
-        [Fact]
-        public void PrecioDeUnaLunaPratsYDeUnaNacionalConSusSuplementos()
+        [Theory]
+        [InlineData("+6.50")]
+        [InlineData("-6.50")]
+        public void PrecioDeUnaLunaPratsYDeUnaNacionalConSusSuplementos(string esferaOd)
         {
             using (var ui = new Ui())
             {
-                var prats = ui.Abrir(new FormBuscarLunas { vOjo = 1, dtGraduacion = Graduacion() });
+                var prats = ui.Abrir(new FormBuscarLunas { vOjo = 1, dtGraduacion = Graduacion(esferaOd: esferaOd) });
                 ui.AlAbrir<FormSuplementosPrats>(f =>
                 {
                     Ui.Control<RadioButton>(f, "rbFas").Checked = true;
@@ -38,7 +40,7 @@ namespace Enterprise.Tests.TelneVex
                     Ui.Llamar(f, "btnSeleccionar_Click", null, EventArgs.Empty);
                 });
                 Elegir(prats, "PRATS MONOFOCAL TALLADO");
-                // 180 + 2 x 52 (sphere from 6.25 and cylinder 4.25 to 6) + FAS 80 + prism 40
+                // 180 + 2 x 52 (sphere from 6.25, either sign, and cylinder 4.25 to 6) + FAS 80 + prism 40
                 Assert.Equal(404, prats.precioSeleccionado);
                 Assert.Equal("PRATS MONOFOCAL TALLADO 1.50 BLANCO (FAS  PRISMA HASTA 10D )", prats.descripcionSeleccionado);
 

@@ -154,6 +154,8 @@ namespace TelneVex.Gestion.Venta.Lunas {
                 {
                     CilindroOd = CilindroOd < 0 ? CilindroOd * -1 : CilindroOd;
                     CilindroOi = CilindroOi < 0 ? CilindroOi * -1 : CilindroOi;
+                    EsferaOd = EsferaOd < 0 ? EsferaOd * -1 : EsferaOd;
+                    EsferaOi = EsferaOi < 0 ? EsferaOi * -1 : EsferaOi;
                     string vSuplemento = "";
                     //OJO: Seleccionar precio
                     if (dgvLunas.Rows[e.RowIndex].Cells["CATEGORIA"].Value.ToString().Contains("PRATS"))
